@@ -1,0 +1,599 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Diagnostics;
+using System.Net;
+using System.Threading;
+using System.Windows.Input;
+namespace App
+{
+	public sealed partial class ActivityLogger : NotifyPropertyChangedBase, INamed
+	{
+		private MainWindowViewModel account;
+
+		/// <summary>
+		/// Static, so every ActivityLogger shares these maps; a cookie or token stored through one
+		/// instance is seen by all the others.
+		/// </summary>
+		public static Dictionary<string, CookieContainer> Cookies = SingletonHolder041.Invoke();
+
+		public static Dictionary<string, CookieContainer> CookiesD = SingletonHolder041.Invoke();
+
+		public static Dictionary<string, string> token = SingletonHolder0693.CreateDictionary();
+
+		public static Dictionary<string, string> BTokenN = SingletonHolder0693.CreateDictionary();
+
+		public static Dictionary<string, string> BTokenF = SingletonHolder0693.CreateDictionary();
+
+		public static Dictionary<string, string> BTokenD = SingletonHolder0693.CreateDictionary();
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private bool isInitialized;
+
+		public Thread worker;
+
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		private CafePoster work;
+
+		private string logText;
+
+		private ICommand _SaveExcelCommand;
+
+		private ICommand _WIdCommand;
+
+		private ICommand _CafeSCommand;
+
+		private ICommand _HeadCommand;
+
+		private ICommand _DownCommand;
+
+		private ICommand _IsPageCommand;
+
+		private ICommand _IsDelCommand;
+
+		private ICommand _IsSameTimeCommand;
+
+		private ICommand _IsOldCommand;
+
+		private ICommand _PAddCommand;
+
+		private ICommand _PSDelCOmmand;
+
+		private ICommand _WriteCommand;
+
+		private ICommand _StopCommand;
+
+		private ICommand _AddCommand;
+
+		private ICommand _IdCertCommand;
+
+		private ICommand _FAddCommand;
+
+		private ICommand _FAdd1Command;
+
+		private ICommand _WAddCommand;
+
+		private ICommand _PEditCommand;
+
+		private ICommand _SDelCOmmand;
+
+		private ICommand _MarketCommand;
+
+		private ICommand _ADelCOmmand;
+
+		private ICommand _WSDelCommand;
+
+		private ICommand _CheckAllCommand;
+
+		private ICommand _WCheckAllCommand;
+
+		private ICommand _LogSaveCommand;
+
+		private ICommand _LogCommand;
+
+		private ICommand _PCheckAllCommand;
+
+		private INamed owner;
+
+		private string accountKey;
+
+		private ObservableCollection<CafePoster> workItems;
+
+		private ObservableCollection<CafePoster.AccountInfo> workItemLogs;
+
+		private ObservableCollection<CafePoster.PostData> workItemStatuses;
+
+		private ObservableCollection<string> options;
+
+		private ObservableCollection<string> regions;
+
+		private ObservableCollection<string> categories;
+
+		private ObservableCollection<string> filters;
+
+		private ObservableCollection<string> fields;
+
+		private string pageUrl;
+
+		private string cookieName;
+
+		private string referer;
+
+		private string emptyText;
+
+		private string userAgent;
+
+		private string loginPath;
+
+		private string boardPath;
+
+		private string threadPath;
+
+		private string titleFormat;
+
+		private string dateFormat;
+
+		private string timeFormat;
+
+		private string exportPath;
+
+		public List<ObservableCollection<CrawlModels.StoreRecord>> Rows;
+
+		private bool autoStart;
+
+		private string searchWord;
+
+		private string sortOrder;
+
+		private string startDate;
+
+		private string endDate;
+
+		private string lastDate;
+
+		private List<string> pageHeaders;
+
+		private string baseUrl;
+
+		private bool isPageMode;
+
+		private bool isDeleteMode;
+
+		private bool isSameTime;
+
+		private bool isOld;
+
+		private ObservableCollection<string> pageTitles;
+
+		/// <summary>
+		/// Static like the maps above, so the store is shared by every instance.
+		/// </summary>
+		public static List<CrawlModels.StoreRecord> TempStore
+		{
+			get;
+			set;
+		} = InstanceHolder099.Invoke();
+
+
+		private ObservableCollection<CrawlModels.StoreEntry> storeEntries;
+
+		private ObservableCollection<string> selectedPages;
+
+		private ObservableCollection<string> selectedWorkers;
+
+		private string excelPath;
+
+		private string itemLabelA;
+
+		private string itemLabelB;
+
+		private string itemLabelC;
+
+		private string itemLabelD;
+
+		private string itemLabelE;
+
+		private string itemLabelF;
+
+		private bool saveLogs;
+
+		private bool writeHeaders;
+
+		private bool stopOnError;
+
+		private string cafeName;
+
+		private string cafeId;
+
+		private string cafeUrl;
+
+		private string memberId;
+
+		private string menuTitle;
+
+		private string boardName;
+
+		private string itemPath;
+
+		public Component Session;
+
+		private int pageCount;
+
+		private int maxPages;
+
+		private int delayMs;
+
+		private int retryCount;
+
+		private double ratio;
+
+		/// <summary>
+		/// Loads defaults, attaches a CafePoster for the view model, then restores saved state.
+		/// </summary>
+		public ActivityLogger(MainWindowViewModel viewModel)
+		{
+			// Flags from BinaryResources are true for any nonzero stored value; the int reads run
+			// at 4-byte steps up to 4968, and the double follows at 4972.
+			isInitialized = BinaryResources.ReadInt32(4940) != 0;
+			work = null;
+			logText = "";
+			accountKey = StringResources.ReadString(7492);
+			workItems = new ObservableCollection<CafePoster>();
+			workItemLogs = new ObservableCollection<CafePoster.AccountInfo>();
+			workItemStatuses = new ObservableCollection<CafePoster.PostData>();
+			options = new ObservableCollection<string>();
+			regions = new ObservableCollection<string>();
+			categories = new ObservableCollection<string>();
+			filters = new ObservableCollection<string>();
+			fields = new ObservableCollection<string>();
+			emptyText = string.Empty;
+			loginPath = StringResources.ReadString(10886);
+			boardPath = StringResources.ReadString(13054);
+			// boardPath and threadPath read the same entry, so they start out equal.
+			threadPath = StringResources.ReadString(13054);
+			titleFormat = StringResources.ReadString(7544);
+			// titleFormat, dateFormat and timeFormat also share one entry and start equal.
+			dateFormat = StringResources.ReadString(7544);
+			timeFormat = StringResources.ReadString(7544);
+			exportPath = StringResources.ReadString(12987);
+			List<string> headers = new List<string>();
+			SingletonHolder0353.AddItem(headers, StringResources.ReadString(12533));
+			SingletonHolder0353.AddItem(headers, StringResources.ReadString(12540));
+			pageHeaders = headers;
+			ObservableCollection<string> titles = new ObservableCollection<string>();
+			ListAppender.AddItem(titles, StringResources.ReadString(12533));
+			ListAppender.AddItem(titles, StringResources.ReadString(8900));
+			ListAppender.AddItem(titles, StringResources.ReadString(10179));
+			pageTitles = titles;
+			storeEntries = new ObservableCollection<CrawlModels.StoreEntry>();
+			Rows = new List<ObservableCollection<CrawlModels.StoreRecord>>();
+			searchWord = "";
+			sortOrder = "";
+			startDate = StringResources.ReadString(7541);
+			endDate = StringResources.ReadString(12533);
+			lastDate = StringResources.ReadString(7541);
+			selectedPages = new ObservableCollection<string>();
+			ObservableCollection<string> workers = new ObservableCollection<string>();
+			ListAppender.AddItem(workers, StringResources.ReadString(10179));
+			ListAppender.AddItem(workers, StringResources.ReadString(8900));
+			ListAppender.AddItem(workers, StringResources.ReadString(12533));
+			selectedWorkers = workers;
+			excelPath = StringResources.ReadString(9631);
+			itemLabelA = StringResources.ReadString(28566);
+			itemLabelB = StringResources.ReadString(28573);
+			itemLabelC = StringResources.ReadString(28578);
+			itemLabelD = StringResources.ReadString(28573);
+			itemLabelE = StringResources.ReadString(28566);
+			itemLabelF = StringResources.ReadString(28583);
+			saveLogs = BinaryResources.ReadInt32(4944) != 0;
+			writeHeaders = BinaryResources.ReadInt32(4948) != 0;
+			stopOnError = BinaryResources.ReadInt32(4952) != 0;
+			cafeName = "";
+			cafeId = "";
+			cafeUrl = "";
+			memberId = "";
+			menuTitle = "";
+			boardName = "";
+			itemPath = "";
+			Session = null;
+			pageCount = BinaryResources.ReadInt32(4956);
+			maxPages = BinaryResources.ReadInt32(4960);
+			delayMs = BinaryResources.ReadInt32(4964);
+			retryCount = BinaryResources.ReadInt32(4968);
+			ratio = BinaryResources.ReadDouble(4972);
+			account = viewModel;
+			// This needs the view model, so it runs after account is set.
+			SlotHolder25.Invoke(this, new CafePoster(viewModel));
+			string text;
+			// The assignment inside the call hands the same string to the next call, so both
+			// receive the identical value.
+			SingletonHolder1412.Invoke(this, text = StringResources.ReadString(8900));
+			SingletonHolder114.Invoke(this, text);
+			ObservableCollection<string> headerItems = new ObservableCollection<string>();
+			ListAppender.AddItem(headerItems, StringResources.ReadString(12533));
+			ListAppender.AddItem(headerItems, StringResources.ReadString(12540));
+			Marker75.Invoke(this, headerItems);
+			SingletonHolder036.Invoke(this, StringResources.ReadString(12533));
+			// LoadState runs last, after every field has its default, so nothing above overwrites
+			// what it restores.
+			LoadState();
+		}
+
+		/// <summary>
+		/// The setter raises no change notification, so a bound view will not refresh when this
+		/// changes.
+		/// </summary>
+		public bool IsInitialize
+		{
+			get
+			{
+				return isInitialized;
+			}
+			set
+			{
+				isInitialized = value;
+			}
+		}
+
+		/// <summary>
+		/// Like IsInitialize, this setter raises no notification.
+		/// </summary>
+		public CafePoster Work
+		{
+			get
+			{
+				return work;
+			}
+			set
+			{
+				work = value;
+			}
+		}
+
+		/// <summary>
+		/// Read from resources on every access rather than cached.
+		/// </summary>
+		public string Name
+		{
+			get
+			{
+				return StringResources.ReadString(11639);
+			}
+		}
+
+		public string LogText
+		{
+			get
+			{
+				return logText;
+			}
+			set
+			{
+				logText = value;
+				// Notifies on every set, even when the new text equals the old.
+				OnPropertyChanged(StringResources.ReadString(11678));
+			}
+		}
+
+		/// <summary>
+		/// Each command is built on first read and reused afterwards, so every binding shares one
+		/// instance; the handler passed in, not the property name, decides what runs.
+		/// </summary>
+		public ICommand SaveExcelCommand
+		{
+			get
+			{
+				if (_SaveExcelCommand == null)
+				{
+					_SaveExcelCommand = new RelayCommand(HandleRefresh);
+				}
+				return _SaveExcelCommand;
+			}
+		}
+
+		public ICommand WIdCommand
+		{
+			get
+			{
+				if (_WIdCommand == null)
+				{
+					_WIdCommand = new RelayCommand(HandleClear);
+				}
+				return _WIdCommand;
+			}
+		}
+
+		public ICommand CafeSCommand
+		{
+			get
+			{
+				if (_CafeSCommand == null)
+				{
+					_CafeSCommand = new RelayCommand(HandleExport);
+				}
+				return _CafeSCommand;
+			}
+		}
+
+		public ICommand HeadCommand
+		{
+			get
+			{
+				if (_HeadCommand == null)
+				{
+					_HeadCommand = new RelayCommand(HandleImport);
+				}
+				return _HeadCommand;
+			}
+		}
+
+		public ICommand DownCommand
+		{
+			get
+			{
+				if (_DownCommand == null)
+				{
+					_DownCommand = new RelayCommand(HandleCopy);
+				}
+				return _DownCommand;
+			}
+		}
+
+		public ICommand IsPageCommand
+		{
+			get
+			{
+				if (_IsPageCommand == null)
+				{
+					_IsPageCommand = new RelayCommand(HandleOpenFolder);
+				}
+				return _IsPageCommand;
+			}
+		}
+
+		public ICommand IsDelCommand
+		{
+			get
+			{
+				if (_IsDelCommand == null)
+				{
+					_IsDelCommand = new RelayCommand(HandlePause);
+				}
+				return _IsDelCommand;
+			}
+		}
+
+		public ICommand IsSameTimeCommand
+		{
+			get
+			{
+				if (_IsSameTimeCommand == null)
+				{
+					_IsSameTimeCommand = new RelayCommand(HandleOpenFile);
+				}
+				return _IsSameTimeCommand;
+			}
+		}
+
+		/// <summary>
+		/// d defaults to 0, and the first branch runs only when d equals the stored value.
+		/// </summary>
+		private void UpdateLoginState(int d = 0)
+		{
+			if (d == BinaryResources.ReadInt32(2456))
+			{
+				// When the first branch is taken but this check fails, nothing is set; no status
+				// text is written in that case.
+				if (SlotHolder99.Invoke(this))
+				{
+					FlagZeta.Invoke(this, StringResources.ReadString(7492));
+					Sentinel027.Invoke(this, BinaryResources.ReadInt32(2460) != 0);
+				}
+			}
+			else if (Sentinel107.Invoke(this))
+			{
+				FlagZeta.Invoke(this, StringResources.ReadString(7837));
+				SingletonHolder1383.Invoke(this, BinaryResources.ReadInt32(2464) != 0);
+			}
+			else
+			{
+				FlagZeta.Invoke(this, StringResources.ReadString(7492));
+			}
+		}
+
+		public ICommand IsOldCommand
+		{
+			get
+			{
+				if (_IsOldCommand == null)
+				{
+					_IsOldCommand = new RelayCommand(HandleResume);
+				}
+				return _IsOldCommand;
+			}
+		}
+
+		public ICommand PAddCommand
+		{
+			get
+			{
+				if (_PAddCommand == null)
+				{
+					_PAddCommand = new RelayCommand(HandleFilter);
+				}
+				return _PAddCommand;
+			}
+		}
+
+		public ICommand PSDelCOmmand
+		{
+			get
+			{
+				if (_PSDelCOmmand == null)
+				{
+					_PSDelCOmmand = new RelayCommand(HandleSort);
+				}
+				return _PSDelCOmmand;
+			}
+		}
+
+		public ICommand WriteCommand
+		{
+			get
+			{
+				if (_WriteCommand == null)
+				{
+					_WriteCommand = new RelayCommand(HandleSelectAll);
+				}
+				return _WriteCommand;
+			}
+		}
+
+		public ICommand StopCommand
+		{
+			get
+			{
+				if (_StopCommand == null)
+				{
+					_StopCommand = new RelayCommand(HandleDelete);
+				}
+				return _StopCommand;
+			}
+		}
+
+		public ICommand AddCommand
+		{
+			get
+			{
+				if (_AddCommand == null)
+				{
+					_AddCommand = new RelayCommand(HandleReload);
+				}
+				return _AddCommand;
+			}
+		}
+
+		public ICommand IdCertCommand
+		{
+			get
+			{
+				if (_IdCertCommand == null)
+				{
+					_IdCertCommand = new RelayCommand(HandleSave);
+				}
+				return _IdCertCommand;
+			}
+		}
+
+		public ICommand FAddCommand
+		{
+			get
+			{
+				if (_FAddCommand == null)
+				{
+					_FAddCommand = new RelayCommand(HandleRename);
+				}
+				return _FAddCommand;
+			}
+		}
+	}
+}
