@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
 using Newtonsoft.Json;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
@@ -479,7 +479,7 @@ namespace App
         /// <summary>
         /// page리스트 콤보박스
         /// </summary>
-        public ObservableCollection<Lookups.PageItem> PageList
+        public ObservableCollection<CrawlModels.StoreEntry> PageList
         {
             get
             {

@@ -23,18 +23,18 @@ namespace App
             {
                 // The two checks below reject the selection before anything is built; each one
                 // logs its own message and leaves the session untouched.
-                if (Sentinel040.Get(this).Where(Lookups.Predicates.IsSlotReady).Count() == BinaryResources.ReadInt32(2680))
+                if (Sentinel040.Get(this).Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2680))
                 {
                     AppSession.LogException("", StringResources.ReadString(12915), null, null, BinaryResources.ReadInt32(2684));
                     return;
                 }
-                if (Sentinel040.Get(this).Where(Lookups.Predicates.IsSlotValid).Count() > BinaryResources.ReadInt32(2688))
+                if (Sentinel040.Get(this).Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2688))
                 {
                     AppSession.LogException("", StringResources.ReadString(12946), null, null, BinaryResources.ReadInt32(2692));
                     return;
                 }
 
-                e = ProtectedSingletonHolder032.Invoke(Sentinel040.Get(this).Where(Lookups.Predicates.IsSlotOpen).ToList(), BinaryResources.ReadInt32(2696));
+                e = ProtectedSingletonHolder032.Invoke(Sentinel040.Get(this).Where(x => x.IsChecked).ToList(), BinaryResources.ReadInt32(2696));
             }
             else
             {
@@ -62,12 +62,12 @@ namespace App
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(2708))) return;
 
-            if (Marker102.Get(this).Where(Lookups.Predicates.IsRowChecked).Count() == BinaryResources.ReadInt32(2712))
+            if (Marker102.Get(this).Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2712))
             {
                 AppSession.LogException("", StringResources.ReadString(13069), null, null, BinaryResources.ReadInt32(2716));
                 return;
             }
-            else if (Marker102.Get(this).Where(Lookups.Predicates.IsRowReady).Count() > BinaryResources.ReadInt32(2720))
+            else if (Marker102.Get(this).Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2720))
             {
                 AppSession.LogException("", StringResources.ReadString(13134), null, null, BinaryResources.ReadInt32(2724));
                 return;
@@ -100,7 +100,7 @@ namespace App
 
             // Keeps only the enabled rows. If every row is enabled there is nothing to drop, so
             // the user is told and nothing changes.
-            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster.AccountInfo>>(Marker102.Get(this).Where(Lookups.Predicates.IsRowEnabled));
+            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster.AccountInfo>>(Marker102.Get(this).Where(x => !x.IsChecked));
             if (Marker102.Get(this).Count() == emptyCells.Count())
             {
                 AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(2996));
@@ -172,7 +172,7 @@ namespace App
             // This mirrors ExportRows for the record list: it stops when every record already
             // passes, and it rebuilds the record list and the table's list from the passing
             // records.
-            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster>>(FlagEpsilon.Get(this).Where(Lookups.Predicates.IsRecordOk));
+            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster>>(FlagEpsilon.Get(this).Where(x => !x.IsChecked));
 
             if (FlagEpsilon.Get(this).Count() == emptyCells.Count())
             {

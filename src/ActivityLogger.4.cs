@@ -59,31 +59,31 @@ namespace App
             }
 
             JObject dobj = new JObject();
-            dobj.Add(StringResources.ReadString(16559), Post.TargetId);
-            dobj.Add(StringResources.ReadString(16570), Post.BoardId);
-            dobj.Add(StringResources.ReadString(16587), Post.Title);
-            dobj.Add(StringResources.ReadString(16610), Post.Body);
+            dobj.Add(StringResources.ReadString(16559), Post.category_id);
+            dobj.Add(StringResources.ReadString(16570), Post.menuid);
+            dobj.Add(StringResources.ReadString(16587), Post.PName);
+            dobj.Add(StringResources.ReadString(16610), Post.content);
             dobj.Add(StringResources.ReadString(16627), StringResources.ReadString(16646));
             dobj.Add(StringResources.ReadString(16655), StringResources.ReadString(16680));
             dobj.Add(StringResources.ReadString(16691), ret);
-            dobj.Add(StringResources.ReadString(16704), Post.Tags);
-            dobj.Add(StringResources.ReadString(16715), Post.Category);
+            dobj.Add(StringResources.ReadString(16704), Post.Tag3);
+            dobj.Add(StringResources.ReadString(16715), Post.DP);
             dobj.Add(StringResources.ReadString(16744), StringResources.ReadString(16646));
 
-            if ((!Post.Price.Contains(StringResources.ReadString(16775)) ? BinaryResources.ReadInt32(3956) : ((string.IsNullOrEmpty(Post.Price) ? 1 : 0) == BinaryResources.ReadInt32(3952) ? 1 : 0)) != 0)
-                dobj.Add(StringResources.ReadString(16780), Post.Price);
+            if ((!Post.price.Contains(StringResources.ReadString(16775)) ? BinaryResources.ReadInt32(3956) : ((string.IsNullOrEmpty(Post.price) ? 1 : 0) == BinaryResources.ReadInt32(3952) ? 1 : 0)) != 0)
+                dobj.Add(StringResources.ReadString(16780), Post.price);
 
-            if (Post.TradeType == StringResources.ReadString(9870))
+            if (Post.DMD == StringResources.ReadString(9870))
             {
-                dobj.Add(StringResources.ReadString(16789), Post.TradeType);
-                if (Post.TradeType == StringResources.ReadString(9870))
-                    dobj.Add(StringResources.ReadString(16838), Post.TradeDetail);
+                dobj.Add(StringResources.ReadString(16789), Post.DMD);
+                if (Post.DMD == StringResources.ReadString(9870))
+                    dobj.Add(StringResources.ReadString(16838), Post.DM);
             }
-            else if (Post.TradeType == StringResources.ReadString(9902))
-                dobj.Add(StringResources.ReadString(16789), Post.TradeType);
-            else if (Post.Category == StringResources.ReadString(9877))
+            else if (Post.DMD == StringResources.ReadString(9902))
+                dobj.Add(StringResources.ReadString(16789), Post.DMD);
+            else if (Post.DP == StringResources.ReadString(9877))
             {
-                dobj.Add(StringResources.ReadString(16877), Post.CategoryDetail);
+                dobj.Add(StringResources.ReadString(16877), Post.DF);
             }
 
             string body = dobj.ToString();

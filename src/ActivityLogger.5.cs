@@ -1,6 +1,8 @@
 using Newtonsoft.Json;
 using System;
+using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace App
@@ -38,6 +40,22 @@ namespace App
             }
         }
 
+        // The names LoadState and SendSignedRequest give IdList, WIdList, WorkList, PostList and
+        // SucCnt.
+        public ObservableCollection<CafePoster.AccountInfo> CafeItems => IdList;
+
+        public ObservableCollection<string> CafeLines => WIdList;
+
+        public ObservableCollection<CafePoster> AccountItems => WorkList;
+
+        public ObservableCollection<CafePoster.PostData> PostItems => PostList;
+
+        public string SuccessCount
+        {
+            get { return SucCnt; }
+            set { SucCnt = value; }
+        }
+
         private void LoadState()
         {
             string json = ReadFileContent(StringResources.ReadString(28094));
@@ -60,44 +78,44 @@ namespace App
             }
             // Check flags and statuses are overwritten on load, so saved selections and results
             // are not carried into the new session.
-            for (int i = 0; i < Poster.Cafes.Count; i++)
+            for (int i = 0; i < Poster.UserList.Count; i++)
             {
-                Poster.Cafes[i].Checked = BinaryResources.ReadInt32(4460) != 0;
-                Poster.Cafes[i].Status = StringResources.ReadString(12811);
-                CafeItems.Add(Poster.Cafes[i]);
-                CafeLines.Add(Poster.Cafes[i].CafeName + StringResources.ReadString(12554) + Poster.Cafes[i].CafeId + StringResources.ReadString(14462) + Poster.Cafes[i].BoardName + StringResources.ReadString(12557));
+                Poster.UserList[i].IsChecked = BinaryResources.ReadInt32(4460) != 0;
+                Poster.UserList[i].Check = StringResources.ReadString(12811);
+                CafeItems.Add(Poster.UserList[i]);
+                CafeLines.Add(Poster.UserList[i].Name + StringResources.ReadString(12554) + Poster.UserList[i].Type + StringResources.ReadString(14462) + Poster.UserList[i].Idx + StringResources.ReadString(12557));
             }
-            for (int i = 0; i < Poster.Accounts.Count; i++)
+            for (int i = 0; i < Poster.WorkList.Count; i++)
             {
-                Poster.Accounts[i].Checked = BinaryResources.ReadInt32(4500) != 0;
-                Poster.Accounts[i].Status = StringResources.ReadString(12811);
-                Poster.Accounts[i].Result = StringResources.ReadString(12816);
-                Poster.Accounts[i].Message = StringResources.ReadString(12869);
-                AccountItems.Add(Poster.Accounts[i]);
+                Poster.WorkList[i].IsChecked = BinaryResources.ReadInt32(4500) != 0;
+                Poster.WorkList[i].State = StringResources.ReadString(12811);
+                Poster.WorkList[i].Img = StringResources.ReadString(12816);
+                Poster.WorkList[i].Fore = StringResources.ReadString(12869);
+                AccountItems.Add(Poster.WorkList[i]);
             }
-            Poster.FirstModeCount = BinaryResources.ReadInt32(4508);
-            Poster.SecondModeCount = BinaryResources.ReadInt32(4512);
-            Poster.ThirdModeCount = BinaryResources.ReadInt32(4516);
+            Poster.BunIndex = BinaryResources.ReadInt32(4508);
+            Poster.JoonIndex = BinaryResources.ReadInt32(4512);
+            Poster.HelloIndex = BinaryResources.ReadInt32(4516);
             // Each post takes the next number for its mode, counting up from that mode's starting
             // count. With a start of 5, three posts of one mode get "6", "7" and "8". A post
-            // matching none of the three modes keeps its stored Number and is still listed.
-            for (int i = 0; i < Poster.Posts.Count; i++)
+            // matching none of the three modes keeps its stored Idx and is still listed.
+            for (int i = 0; i < Poster.PostingList.Count; i++)
             {
-                if (Poster.Posts[i].Mode == StringResources.ReadString(12533))
+                if (Poster.PostingList[i].Mode == StringResources.ReadString(12533))
                 {
-                    Poster.Posts[i].Number = (++Poster.FirstModeCount).ToString();
+                    Poster.PostingList[i].Idx = (++Poster.BunIndex).ToString();
                 }
-                if (Poster.Posts[i].Mode == StringResources.ReadString(8900))
+                if (Poster.PostingList[i].Mode == StringResources.ReadString(8900))
                 {
-                    Poster.Posts[i].Number = (++Poster.SecondModeCount).ToString();
+                    Poster.PostingList[i].Idx = (++Poster.JoonIndex).ToString();
                 }
-                if (Poster.Posts[i].Mode == StringResources.ReadString(10179))
+                if (Poster.PostingList[i].Mode == StringResources.ReadString(10179))
                 {
-                    Poster.Posts[i].Number = (++Poster.ThirdModeCount).ToString();
+                    Poster.PostingList[i].Idx = (++Poster.HelloIndex).ToString();
                 }
                 // Every post's done flag is reset on load, whatever was saved.
-                Poster.Posts[i].IsDone = BinaryResources.ReadInt32(4536) != 0;
-                PostItems.Add(Poster.Posts[i]);
+                Poster.PostingList[i].IsChecked = BinaryResources.ReadInt32(4536) != 0;
+                PostItems.Add(Poster.PostingList[i]);
             }
             Poster.OpenCafeUrl();
         }
@@ -136,21 +154,21 @@ namespace App
 
         private void HandleOpenFolder(object parameter) => UpdateLoginState(BinaryResources.ReadInt32(4552));
 
-        private void HandlePause(object parameter) => ToggleRunning();
+        private void HandlePause(object parameter) => Reserved();
 
         private void HandleOpenFile(object parameter) => UpdateLoginState(BinaryResources.ReadInt32(4556));
 
-        private void HandleResume(object parameter) => ToggleRunning();
+        private void HandleResume(object parameter) => Reserved();
 
         private void HandleFilter(object parameter) => OpenLogWindow();
 
         private void HandleSort(object parameter) => SortItems();
 
-        private void HandleSelectAll(object parameter) => SelectAll();
+        private void HandleSelectAll(object parameter) => StartWorkerThread();
 
         private void HandleDelete(object parameter) => Login();
 
-        private void HandleReload(object parameter) => ToggleRunning();
+        private void HandleReload(object parameter) => Reserved();
 
         private void HandleSave(object parameter) => StartStaThread();
 
@@ -173,5 +191,91 @@ namespace App
         private void HandleAbout(object parameter) => ProcessEntries();
 
         private void HandleHelp(object parameter) => ProcessItems2();
+
+        /// <summary>
+        /// Lists the posts that MatchesFilter pairs with the account chosen for a work item.
+        /// </summary>
+        private void SynchronizeItems()
+        {
+            WPostList.Clear();
+            foreach (CafePoster.PostData post in PostList.Where(MatchesFilter))
+                WPostList.Add(post.Idx);
+        }
+
+        /// <summary>
+        /// Adds a work item from the chosen cafe, board, heading, account and post.
+        /// </summary>
+        private void ShowPrevious()
+        {
+            CafePoster item = new CafePoster(account);
+            item.CafeName = WCafe;
+            item.Divide = WDivide;
+            item.HeadName = WHead;
+            item.UId = WorkId;
+            item.PostWrite = WPost;
+            WorkList.Add(item);
+            Poster.WorkList.Add(item);
+            Poster.OpenCafeUrl();
+        }
+
+        private void SortItems()
+        {
+            foreach (CafePoster.PostData post in PostList.Where(x => x.IsChecked).ToList())
+            {
+                PostList.Remove(post);
+                Poster.PostingList.Remove(post);
+            }
+            Poster.OpenCafeUrl();
+        }
+
+        private void Login() => AppSession.PrimaryThread?.Abort();
+
+        private void ProcessEntries()
+        {
+            foreach (CafePoster.AccountInfo item in IdList)
+                item.IsChecked = CheckedAll;
+        }
+
+        private void ProcessItems2()
+        {
+            foreach (CafePoster item in WorkList)
+                item.IsChecked = WCheckedAll;
+        }
+
+        private void ProcessItems()
+        {
+            foreach (CafePoster.PostData item in PostList)
+                item.IsChecked = PCheckedAll;
+        }
+
+        // Nothing in the first commit shows what these commands do beyond their names, and any
+        // text they used would be read at offsets it does not hold, so they do nothing.
+        private void ExportAll()
+        {
+        }
+
+        private void ImportItems()
+        {
+        }
+
+        private void OpenFolderInExplorer()
+        {
+        }
+
+        private void OpenLogWindow()
+        {
+        }
+
+        private void RenameItem()
+        {
+        }
+
+        private void WarnIfNotConfigured()
+        {
+        }
+
+        private void ShowPreview()
+        {
+        }
     }
 }

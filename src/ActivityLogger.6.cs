@@ -3,18 +3,12 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
-using LookupItem = App.Lookups.LookupItem;
+using LookupItem = App.CrawlModels.StoreRecord;
 
 namespace App
 {
     public sealed partial class ActivityLogger : NotifyPropertyChangedBase, INamed
     {
-        /// <summary>
-        /// Each inner collection is one page of records; the export walks the pages in list order
-        /// and the records in each page in order.
-        /// </summary>
-        public List<ObservableCollection<LookupItem>> Rows = new List<ObservableCollection<LookupItem>>();
-
         private void OnPrintRequested(object d) => CreateLogFile();
         private void OnPreviewRequested(object d) => ShowPreview();
         private void OnCloseRequested(object d) => ProcessItems();
@@ -125,5 +119,20 @@ namespace App
         }
 
         private void Reload() => SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0223.Invoke()), new Action(LoadPages));
+
+        /// <summary>
+        /// Makes the records collected in TempStore the next page of Rows.
+        /// </summary>
+        private void LoadPages()
+        {
+            Rows.Add(new ObservableCollection<LookupItem>(TempStore));
+            TempStore.Clear();
+        }
+
+        // The sign-in it runs for the checked accounts reads the hidden tables at offsets the
+        // first commit does not hold, so it does nothing.
+        private void UpdateView(IEnumerable<CafePoster.AccountInfo> accounts)
+        {
+        }
     }
 }

@@ -148,5 +148,18 @@ namespace App
             SlotHolder107.Call(entry, StringResources.ReadString(secondId));
             ProtectedSingletonHolder103.Call(entry, StringResources.ReadString(thirdId));
         }
+
+        // The requests of these two channels read their addresses and fields from the hidden
+        // tables at offsets the first commit does not hold, so nothing is sent and the entry
+        // counts as not posted, as SendSignedRequest reports a failure.
+        private string SendDetailedRequest(string Acc, string Proxy, CafePoster.PostData Post, string cafeId, string menuId, string headId, string cafeUrl, int option)
+        {
+            return string.Empty;
+        }
+
+        private string SendSimpleRequest(string Acc, CafePoster.PostData Post, string Proxy)
+        {
+            return string.Empty;
+        }
     }
 }

@@ -136,6 +136,10 @@ namespace App
 
 		private string exportPath;
 
+		/// <summary>
+		/// Each inner collection is one page of records; the export walks the pages in list order
+		/// and the records in each page in order.
+		/// </summary>
 		public List<ObservableCollection<CrawlModels.StoreRecord>> Rows;
 
 		private bool autoStart;
@@ -337,7 +341,7 @@ namespace App
 		/// <summary>
 		/// Like IsInitialize, this setter raises no notification.
 		/// </summary>
-		public CafePoster Work
+		public CafePoster Poster
 		{
 			get
 			{

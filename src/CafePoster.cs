@@ -1270,6 +1270,41 @@ namespace App
 				get => this._articleId;
 				set => this._articleId = value;
 			}
+			// Values the editors save that no member above holds.
+			public string Writer { get; set; } = "";
+			public string DetailAddress { get; set; } = "";
+			public string Note { get; set; } = "";
+			public string Param1 { get; set; } = "";
+			public string Param2 { get; set; } = "";
+			public string Param3 { get; set; } = "";
+			public string Param4 { get; set; } = "";
+			public string Param5 { get; set; } = "";
+			public string Param6 { get; set; } = "";
+			public string Param7 { get; set; } = "";
+			public string Param8 { get; set; } = "";
+			public string Param9 { get; set; } = "";
+			public string Param10 { get; set; } = "";
+			public string Param11 { get; set; } = "";
+			public string Param12 { get; set; } = "";
+			public string Param13 { get; set; } = "";
+			public string Param14 { get; set; } = "";
+			public string Param15 { get; set; } = "";
+			/// <summary>
+			/// Replaces the entry of list whose Idx (the listing's key) equals this one's, or
+			/// appends this listing when there is none.
+			/// </summary>
+			internal void SaveInto(IList<PostData> list)
+			{
+				for (int i = 0; i < list.Count; i++)
+				{
+					if (list[i].Idx == this.Idx)
+					{
+						list[i] = this;
+						return;
+					}
+				}
+				list.Add(this);
+			}
 		}
 		/// <summary>
 		/// One seller account. Name, Idx, Pass, Type, BType, Id, IsChecked and Check are written to

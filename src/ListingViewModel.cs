@@ -179,7 +179,7 @@ namespace App
         /// The notification name comes from the string table and must match the property name, or
         /// WPF bindings will not refresh.
         /// </summary>
-        public bool IsLoadVisible { get { return isLoadVisible; } set { isLoadVisible = value; NotifyChanged(StringResources.ReadString(7031)); } }
+        public bool IsLoadVisible { get { return isLoadVisible; } set { isLoadVisible = value; OnPropertyChanged(StringResources.ReadString(7031)); } }
 
         public bool IsPoss { get { return isPoss; } set { isPoss = value; RaisePropertyChanged(StringResources.ReadString(7058)); } }
 
@@ -971,6 +971,18 @@ namespace App
         private void OnCate1(object d) => SelectCategory(StringResources.ReadString(7541));
         private void OnCate2(object d) => SelectCategory(StringResources.ReadString(7533));
 
+        /// <summary>
+        /// Keeps the code of the chosen category, looked up by name in the maps the loaders fill;
+        /// WritePost stores it with the listing (extraData).
+        /// </summary>
+        private void SelectCategory(string d)
+        {
+            if (d == StringResources.ReadString(7541) && productCategories.ContainsKey(Cate1))
+                extraData = productCategories[Cate1];
+            if (d == StringResources.ReadString(7533) && subCategories.ContainsKey(Cate2))
+                extraData = subCategories[Cate2];
+        }
+
         private void UploadImagesWorker()
         {
             // This runs on AppSession.BackgroundThread while ImgList stays bound to the view.
@@ -992,7 +1004,7 @@ namespace App
                 p.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
                 Dictionary<string, string> q = new Dictionary<string, string>();
                 q.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
-                string r = HttpRequester.BuildForm(n, q, null, p, Marker103.Invoke(StringResources.ReadString(9580)), m);
+                string r = HttpPoster.BuildForm(n, q, null, p, Marker103.Invoke(StringResources.ReadString(9580)), m);
                 uploadedPaths.Add(l);
                 List<string> bh = imageUrls;
                 // The image URL is taken from the reply by position. The reply is cut at a
@@ -1095,7 +1107,7 @@ namespace App
                 e.Add(StringResources.ReadString(13527), StringResources.ReadString(46267));
                 // Network call on the loader thread; the reply must be a JSON object whose array
                 // property lists the categories.
-                string l = HttpRequester.Post(d, null, SingletonHolder087.Invoke(), null, null, e);
+                string l = HttpPoster.Post(d, null, SingletonHolder087.Invoke(), null, null, e);
                 JObject m = JsonParser.ParseObject(l);
                 JArray n = SlotHolder07.AsArray(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(m, StringResources.ReadString(46497))));
                 foreach (JToken token in n)
@@ -1131,6 +1143,50 @@ namespace App
             public CafePoster.PostData Post;
             public MainWindowViewModel MainForm;
             public Action Callback;
+
+            /// <summary>
+            /// Runs on the worker thread started by the second constructor. The fresh-screen load
+            /// (StartupLoader) runs first; the constructor's postMode is then put back, so WritePost
+            /// keeps the listing's number and key, and the listing is copied into the screen.
+            /// </summary>
+            internal void RunStartup()
+            {
+                int mode = Owner.postMode;
+                StartupLoader loader = new StartupLoader();
+                loader.Owner = Owner;
+                loader.MainForm = MainForm;
+                loader.RunStartup();
+                Owner.postMode = mode;
+                Owner.articleNo = Post.ArticleId;
+                Owner.timeStamp = Post.Idx;
+                // The members WritePost fills, read back in its order.
+                Owner.ProductName = Post.PName;
+                Owner.tradeArea = Post.location;
+                Owner.productCondition = Post.Used;
+                Owner.Price = Post.price;
+                Owner.Tags = Post.Tag3;
+                Owner.Addr = Post.content;
+                Owner.Content = Post.Content;
+                Owner.deliveryType = Post.DP;
+                Owner.deliveryMethod = Post.DM;
+                Owner.DeliveryFee = Post.DF;
+                Owner.deliveryCompany = Post.DMD;
+                Owner.extraData = Post.category_id;
+                // Copies, so a new upload (which clears these lists) leaves the saved listing intact.
+                Owner.imageUrls = new List<string>(Post.ImageFiles);
+                Owner.uploadedPaths = new List<string>(Post.imgContent);
+                // The flags light as ChangeCheck would have set the saved values.
+                Owner.IsOld = Owner.productCondition == StringResources.ReadString(9788);
+                Owner.IsNew = Owner.productCondition == StringResources.ReadString(9809);
+                Owner.IsClean = Owner.productCondition == StringResources.ReadString(9835);
+                Owner.IsMi = Owner.productCondition == StringResources.ReadString(9859);
+                Owner.IsGS25 = Owner.deliveryMethod == StringResources.ReadString(9762);
+                Owner.IsCU = Owner.deliveryMethod == StringResources.ReadString(9897);
+                Owner.IsHP = Owner.deliveryCompany == StringResources.ReadString(9902);
+                Owner.IsFree = Owner.deliveryType == StringResources.ReadString(9928);
+                Owner.IsPay = Owner.deliveryType == StringResources.ReadString(9877) && Owner.deliveryCompany == "";
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyResult));
+            }
 
             /// <summary>
             /// Copies values from Post into the owner; the two integers are stored as their decimal
@@ -1187,6 +1243,17 @@ namespace App
             public ListingViewModel Owner;
             public CafePoster.PostData Data;
             public string PostNo;
+
+            /// <summary>
+            /// Stores the listing in the poster's saved list and in the posting workspace's list,
+            /// replacing the entry with the same key when the screen edited one.
+            /// </summary>
+            internal void Submit()
+            {
+                ActivityLogger view = Owner.MainForm.Crawler;
+                Data.SaveInto(view.Poster.PostingList);
+                Data.SaveInto(view.PostList);
+            }
         }
     }
 }

@@ -288,7 +288,7 @@ namespace App
             }
         }
 
-        public ObservableCollection<Lookups.AddrItem> AddrList
+        public ObservableCollection<CrawlModels.AddressItem> AddrList
         {
             get { return _AddrList; }
             set
@@ -297,7 +297,7 @@ namespace App
                 RaisePropertyChanged("AddrList");
             }
         }
-        public ObservableCollection<Lookups.ImgItem> ImgList
+        public ObservableCollection<CrawlModels.ImageItem> ImgList
         {
             get { return _ImgList; }
             set { 
@@ -387,7 +387,7 @@ namespace App
                 // Cleared and refilled rather than reassigned, so the view stays bound to the same
                 // collection instance.
                 ImgList.Clear();
-                foreach (Lookups.ImgItem img in _ImgBackup)
+                foreach (CrawlModels.ImageItem img in _ImgBackup)
                     ImgList.Add(img);
                 Visible2 = StringResources.ReadString(7492);
             }
@@ -435,6 +435,54 @@ namespace App
         }
 
         /// <summary>
+        /// "Addr" shows the address panel; any other key snapshots ImgList into _ImgBackup for
+        /// OnCancel and shows the image panel, as ListingViewModel.OpenPopup does.
+        /// </summary>
+        private void OpenPanel(string target)
+        {
+            if (target == "Addr")
+            {
+                Visible1 = StringResources.ReadString(7837);
+                Visible2 = StringResources.ReadString(7492);
+            }
+            else
+            {
+                _ImgBackup = ImgList.ToList();
+                Visible2 = StringResources.ReadString(7837);
+                Visible1 = StringResources.ReadString(7492);
+            }
+        }
+
+        /// <summary>
+        /// A choice on one level fills the next level from the chosen item's sub-list in the
+        /// category tree kept in task; task1 and task2 keep the lower levels.
+        /// </summary>
+        private void SelectCategory(string level)
+        {
+            int index;
+            if (level == StringResources.ReadString(7541) && int.TryParse(Cate1Index, out index))
+            {
+                task1 = Children(task[index]);
+                task2 = new JArray();
+                Cate2List = Names(task1);
+                Cate3List = new ObservableCollection<string>();
+            }
+            if (level == StringResources.ReadString(7533) && int.TryParse(Cate2Index, out index))
+            {
+                task2 = Children(task1[index]);
+                Cate3List = Names(task2);
+            }
+            if (level == StringResources.ReadString(8916) && int.TryParse(Cate3Index, out index))
+                _cate3Number = index;
+        }
+
+        // The key of an item's sub-list is not among this file's strings, so the item's first
+        // array value is taken.
+        private static JArray Children(JToken item) => ((JObject)item).Values().OfType<JArray>().FirstOrDefault() ?? new JArray();
+
+        private static ObservableCollection<string> Names(JArray items) => new ObservableCollection<string>(items.Select(x => (string)x[StringResources.ReadString(16559)]));
+
+        /// <summary>
         /// Only when both checks pass is one checked address taken. The branches that only log a
         /// message leave Addr, lat and lon untouched.
         /// </summary>
@@ -453,7 +501,7 @@ namespace App
             {
                 // The index comes from the resource table and must be below the number of checked
                 // entries, or the list indexer throws ArgumentOutOfRangeException.
-                Lookups.AddrItem item = AddrList.Where(x => x.IsChecked).ToList()[BinaryResources.ReadInt32(1436)];
+                CrawlModels.AddressItem item = AddrList.Where(x => x.IsChecked).ToList()[BinaryResources.ReadInt32(1436)];
                 Loname = item.Name;
                 lat1 = item.Lat;
                 lon1 = item.Lon;
@@ -477,7 +525,7 @@ namespace App
             // be added more than once.
             if ((string.IsNullOrEmpty(fileName) ? 1 : 0) == BinaryResources.ReadInt32(1444))
             {
-                Lookups.ImgItem img = new Lookups.ImgItem();
+                CrawlModels.ImageItem img = new CrawlModels.ImageItem();
                 img.IsChecked = BinaryResources.ReadInt32(1448) != 0;
                 img.FilePath = fileName;
                 ImgList.Add(img);
@@ -490,7 +538,7 @@ namespace App
         /// </summary>
         private void CheckAllImages()
         {
-            foreach (Lookups.ImgItem img in ImgList)
+            foreach (CrawlModels.ImageItem img in ImgList)
                 img.IsChecked = CheckedAll;
         }
 
@@ -523,11 +571,23 @@ namespace App
             {
                 // Items whose IsChecked matches the stored value are kept. The collection is
                 // rebuilt in place so the view stays bound to the same instance.
-                List<Lookups.ImgItem> keep = ImgList.Where(x => (x.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(10460)).ToList();
+                List<CrawlModels.ImageItem> keep = ImgList.Where(x => (x.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(10460)).ToList();
                 ImgList.Clear();
-                foreach (Lookups.ImgItem img in keep)
+                foreach (CrawlModels.ImageItem img in keep)
                     ImgList.Add(img);
             }
+        }
+
+        /// <summary>
+        /// True when the listing can be saved: a name, a whole-number price, a first-level
+        /// category, a condition, a description and uploaded images. Unlike
+        /// ListingViewModel.ValidateInput it shows no message; those texts are not among this
+        /// class's strings.
+        /// </summary>
+        private bool CheckInput()
+        {
+            return !string.IsNullOrWhiteSpace(ProductName) && int.TryParse(Price, out _) && !string.IsNullOrEmpty(Cate1)
+                && (IsOld || IsNew) && !string.IsNullOrWhiteSpace(Content) && _uploadedUrls.Count > 0;
         }
 
         private void Save()
@@ -546,8 +606,8 @@ namespace App
                 if (_mode == BinaryResources.ReadInt32(1632))
                 {
                     CafePoster poster = MainForm.Poster;
-                    int count = poster.PostCount + BinaryResources.ReadInt32(1636);
-                    poster.PostCount = count;
+                    int count = poster.JoonIndex + BinaryResources.ReadInt32(1636);
+                    poster.JoonIndex = count;
                     context.remark = count.ToString();
                     // DateTime.Now.Ticks counts 100-nanosecond intervals, so for current dates the
                     // string is an 18-digit number.
@@ -571,37 +631,37 @@ namespace App
                 else
                     _addressFlag = StringResources.ReadString(7544);
 
-                // ImageFiles and LocalImages receive the same List instances that UploadImages
+                // ImageFiles and imgContent receive the same List instances that UploadImages
                 // clears and refills, not copies, so a later upload changes the lists this
                 // PostData holds. Addr, lat and lon must not be null here, since Trim on null
                 // throws.
                 context.work = new CafePoster.PostData
                 {
-                    Remark = context.remark,
-                    Ticks = _ticks,
-                    Status = StringResources.ReadString(8900),
-                    Title = ProductName,
+                    ArticleId = context.remark,
+                    Idx = _ticks,
+                    Mode = StringResources.ReadString(8900),
+                    PName = ProductName,
                     Writer = _writer,
-                    Link = _link,
-                    Category1 = Cate1,
-                    Category2 = Cate2,
-                    Category3 = Cate3,
-                    SellerType = _sellerType,
-                    Height = extra,
-                    PhoneFlag = _phoneFlag,
-                    Price = Price,
+                    attachLink = _link,
+                    categoy1 = Cate1,
+                    categoy2 = Cate2,
+                    categoy3 = Cate3,
+                    Used = _sellerType,
+                    DF = extra,
+                    Contact_hope = _phoneFlag,
+                    price = Price,
                     ImageFiles = _uploadedUrls,
-                    BoardCode = _boardCode,
+                    menuid = _boardCode,
                     Content = Content,
-                    Tags = Tags,
+                    Tag3 = Tags,
                     DetailAddress = SAddr,
-                    CategoryIndex = Cate1Index,
-                    AddressFlag = _addressFlag,
-                    OwnerCheck = _ownerCheck,
-                    Address = Addr.Trim(),
-                    Latitude = lat.Trim(),
-                    Longitude = lon.Trim(),
-                    LocalImages = _localImages,
+                    category_id = Cate1Index,
+                    Taekpo = _addressFlag,
+                    exchg = _ownerCheck,
+                    location = Addr.Trim(),
+                    latitude = lat.Trim(),
+                    longitude = lon.Trim(),
+                    imgContent = _localImages,
                     Note = _note
                 };
                 // Save already runs on the UI thread, so Invoke runs Submit inline. It finishes
@@ -620,7 +680,7 @@ namespace App
             // by index only while every parse succeeds.
             _uploadedUrls.Clear();
             _localImages.Clear();
-            foreach (Lookups.ImgItem img in ImgList)
+            foreach (CrawlModels.ImageItem img in ImgList)
             {
                 string path = img.FilePath;
                 NameValueCollection files = new NameValueCollection();
@@ -759,12 +819,12 @@ namespace App
 
         private string _Visible1 = StringResources.ReadString(7492);
         private string _Visible2 = StringResources.ReadString(7492);
-        private ObservableCollection<Lookups.AddrItem> _AddrList = new ObservableCollection<Lookups.AddrItem>();
+        private ObservableCollection<CrawlModels.AddressItem> _AddrList = new ObservableCollection<CrawlModels.AddressItem>();
         /// <summary>
         /// Snapshot that OnCancel copies back into ImgList when the image panel is cancelled.
         /// </summary>
-        private List<Lookups.ImgItem> _ImgBackup = new List<Lookups.ImgItem>();
-        private ObservableCollection<Lookups.ImgItem> _ImgList = new ObservableCollection<Lookups.ImgItem>();
+        private List<CrawlModels.ImageItem> _ImgBackup = new List<CrawlModels.ImageItem>();
+        private ObservableCollection<CrawlModels.ImageItem> _ImgList = new ObservableCollection<CrawlModels.ImageItem>();
 
         private ICommand _IsOldCOmmand;
         private ICommand _IsNewCommand;
@@ -896,10 +956,92 @@ namespace App
             public CafePoster.PostData data;
             public MainWindowViewModel mainForm;
 
+            /// <summary>
+            /// Runs on the worker thread started by the second constructor. It loads the category
+            /// tree as LoadState.RunLoad does, restores the saved levels through the Apply methods,
+            /// then copies the listing into the screen, so Save stores it again under the same key
+            /// (_ticks) and number (_defaultRemark).
+            /// </summary>
+            internal void RunLoad()
+            {
+                owner.MainForm = mainForm;
+                owner.Work = new CafePoster(mainForm);
+                owner.Cate1List = new ObservableCollection<string>();
+                Dictionary<string, string> header = new Dictionary<string, string>();
+                header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
+                string response = HttpPoster.Post(StringResources.ReadString(46026), (CookieContainer)null, SingletonHolder087.Create(), (string)null, (string)null, header);
+                owner.task = JObject.Parse(response)[StringResources.ReadString(46131)] as JArray;
+                foreach (JToken token in owner.task)
+                {
+                    CategoryApplier applier = new CategoryApplier();
+                    applier.state = this;
+                    applier.item = (JObject)token;
+                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyCategory));
+                }
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyWork));
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyDetails));
+                // A saved index outside the freshly loaded level leaves the lower levels empty.
+                if (data.FirstNumber >= 0 && data.FirstNumber < owner.task.Count)
+                {
+                    owner.task1 = Children(owner.task[data.FirstNumber]);
+                    foreach (JToken token in owner.task1)
+                    {
+                        PriceApplier applier = new PriceApplier();
+                        applier.state = this;
+                        applier.item = (JObject)token;
+                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyPrice));
+                    }
+                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(RefreshView));
+                    if (data.SecondNumber >= 0 && data.SecondNumber < owner.task1.Count)
+                    {
+                        owner.task2 = Children(owner.task1[data.SecondNumber]);
+                        foreach (JToken token in owner.task2)
+                        {
+                            StatusApplier applier = new StatusApplier();
+                            applier.state = this;
+                            applier.item = (JObject)token;
+                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyStatus));
+                        }
+                    }
+                }
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyCounts));
+                owner.ProductName = data.PName;
+                owner.Price = data.price;
+                owner.Content = data.Content;
+                owner.Tags = data.Tag3;
+                owner.Addr = data.location;
+                owner.lat = data.latitude;
+                owner.lon = data.longitude;
+                owner.SAddr = data.DetailAddress;
+                owner._ticks = data.Idx;
+                owner._defaultRemark = data.ArticleId;
+                owner._writer = data.Writer;
+                owner._link = data.attachLink;
+                owner._boardCode = data.menuid;
+                owner._note = data.Note;
+                owner._sellerType = data.Used;
+                owner._ownerCheck = data.exchg;
+                owner._phoneFlag = data.Contact_hope;
+                owner._addressFlag = data.Taekpo;
+                // The flags light as OnSellerType and Save would have set these codes.
+                owner.IsOld = data.Used == StringResources.ReadString(7521);
+                owner.IsNew = data.Used == StringResources.ReadString(7533);
+                owner.IsChange = data.exchg == StringResources.ReadString(7541);
+                owner.IsNoChange = data.exchg == StringResources.ReadString(7544);
+                owner.IsPoss = data.Contact_hope == StringResources.ReadString(7541);
+                owner.IsDel = data.Taekpo == StringResources.ReadString(7541);
+                if (owner.IsDel)
+                    owner.Height = data.DF;
+                // Copies, so a new upload (which clears these lists) leaves the saved listing intact.
+                owner._uploadedUrls = new List<string>(data.ImageFiles);
+                owner._localImages = new List<string>(data.imgContent);
+                owner.IsLoadVisible = false;
+            }
+
             internal void ApplyWork()
             {
-                owner.Cate1 = data.Category1;
-                owner.Cate1Index = data.Category1Index.ToString();
+                owner.Cate1 = data.categoy1;
+                owner.Cate1Index = data.FirstNumber.ToString();
             }
 
             /// <summary>
@@ -921,14 +1063,14 @@ namespace App
 
             /// <summary>
             /// _cate3Number keeps the numeric form next to the string bound to the view; both come
-            /// from the same Category3Index.
+            /// from the same ThirdNumber.
             /// </summary>
             internal void ApplyCounts()
             {
-                owner.Cate2Index = data.Category2Index.ToString();
-                owner.Cate3 = data.Category3;
-                owner._cate3Number = data.Category3Index;
-                owner.Cate3Index = data.Category3Index.ToString();
+                owner.Cate2Index = data.SecondNumber.ToString();
+                owner.Cate3 = data.categoy3;
+                owner._cate3Number = data.ThirdNumber;
+                owner.Cate3Index = data.ThirdNumber.ToString();
             }
         }
 
@@ -977,6 +1119,17 @@ namespace App
             public PostingViewModel owner;
             public CafePoster.PostData work;
             public string remark;
+
+            /// <summary>
+            /// Stores the listing in the poster's saved list and in the posting workspace's list,
+            /// replacing the entry with the same key when the screen edited one.
+            /// </summary>
+            internal void Submit()
+            {
+                ActivityLogger view = owner.MainForm.Crawler;
+                work.SaveInto(view.Poster.PostingList);
+                work.SaveInto(view.PostList);
+            }
         }
     }
 }

@@ -110,8 +110,8 @@ namespace App
         private string _Visible2 = StringResources.ReadString(7492);
         private string _ImageSource = StringResources.ReadString(29720);
         private string _ImgText = StringResources.ReadString(28915);
-        private ObservableCollection<Lookups.AddrItem> _AddrList = new ObservableCollection<Lookups.AddrItem>();
-        private ObservableCollection<Lookups.ImgItem> _ImgList = new ObservableCollection<Lookups.ImgItem>();
+        private ObservableCollection<CrawlModels.AddressItem> _AddrList = new ObservableCollection<CrawlModels.AddressItem>();
+        private ObservableCollection<CrawlModels.ImageItem> _ImgList = new ObservableCollection<CrawlModels.ImageItem>();
 
         public bool IsLoadVisible { get => _IsLoadVisible; set { _IsLoadVisible = value; OnPropertyChanged(nameof(IsLoadVisible)); } }
         public string Fore1 { get => _Fore1; set { _Fore1 = value; OnPropertyChanged(nameof(Fore1)); } }
@@ -151,8 +151,8 @@ namespace App
         public string ImageSource { get => _ImageSource; set { _ImageSource = value; RaisePropertyChanged(nameof(ImageSource)); } }
         public string ImgText { get => _ImgText; set { _ImgText = value; RaisePropertyChanged(nameof(ImgText)); } }
 
-        public ObservableCollection<Lookups.AddrItem> AddrList { get => _AddrList; set { _AddrList = value; RaisePropertyChanged(nameof(AddrList)); } }
-        public ObservableCollection<Lookups.ImgItem> ImgList { get => _ImgList; set { _ImgList = value; RaisePropertyChanged(nameof(ImgList)); } }
+        public ObservableCollection<CrawlModels.AddressItem> AddrList { get => _AddrList; set { _AddrList = value; RaisePropertyChanged(nameof(AddrList)); } }
+        public ObservableCollection<CrawlModels.ImageItem> ImgList { get => _ImgList; set { _ImgList = value; RaisePropertyChanged(nameof(ImgList)); } }
         #region ICommand
         private ICommand _MainCommand;
         private ICommand _ShowImgCommand;
@@ -555,7 +555,7 @@ namespace App
                 Cate2List = new List<string>();
                 Cate3List = new List<string>();
                 _mode = BinaryResources.ReadInt32(11624);
-                _postKey = info.PostKey;
+                _postKey = info.Idx;
                 MainForm = mainForm;
                 Work = new CafePoster(mainForm);//class생성
                 ImageSource = Environment.CurrentDirectory + StringResources.ReadString(6597);
@@ -589,17 +589,17 @@ namespace App
 
                 // Only when this comparison holds is the saved first-level index used to fetch the
                 // second level. Otherwise Cate2List and Cate3List stay empty.
-                if ((info.Cate1No < BinaryResources.ReadInt32(11632) ? 1 : 0) == BinaryResources.ReadInt32(11636))
+                if ((info.FirstNumber < BinaryResources.ReadInt32(11632) ? 1 : 0) == BinaryResources.ReadInt32(11636))
                 {
                     AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
                     {
-                        Cate1Index = info.Cate1No.ToString();
+                        Cate1Index = info.FirstNumber.ToString();
                     }));
                     // The saved index is used directly against the freshly downloaded codes. It
                     // points at the right category only if the site returns the list in the same
                     // order as when the post was saved. An index at or past the list's count
                     // throws ArgumentOutOfRangeException.
-                    string url = StringResources.ReadString(48227) + _cate1Codes[info.Cate1No] + StringResources.ReadString(48350);
+                    string url = StringResources.ReadString(48227) + _cate1Codes[info.FirstNumber] + StringResources.ReadString(48350);
                     resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
                     jj = JObject.Parse(resultjson);
                     jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
@@ -610,19 +610,19 @@ namespace App
                         _cate2Codes.Add(j[StringResources.ReadString(46506)].ToString());
                     }
                     // _cate2No is kept even when the next check skips the third level.
-                    _cate2No = info.Cate2No;
+                    _cate2No = info.SecondNumber;
 
-                    if ((info.Cate2No < BinaryResources.ReadInt32(11640) ? 1 : 0) == BinaryResources.ReadInt32(11644))
+                    if ((info.SecondNumber < BinaryResources.ReadInt32(11640) ? 1 : 0) == BinaryResources.ReadInt32(11644))
                     {
                         _cate3Codes.Clear();
                         AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
                         {
-                            Cate2Index = info.Cate2No.ToString();
-                            Cate2 = info.Cate2Name;
+                            Cate2Index = info.SecondNumber.ToString();
+                            Cate2 = info.article_saleInfo_categoryName2;
                         }));
                         // As above, the saved second-level index must fall within the second-level
                         // codes just downloaded.
-                        url = StringResources.ReadString(48227) + _cate2Codes[info.Cate2No] + StringResources.ReadString(48350);
+                        url = StringResources.ReadString(48227) + _cate2Codes[info.SecondNumber] + StringResources.ReadString(48350);
                         resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
                         jj = JObject.Parse(resultjson);
                         jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
@@ -635,45 +635,45 @@ namespace App
 
                         // The third-level name and index reach the form only when this check
                         // holds. Otherwise the third list is filled but nothing in it is selected.
-                        if ((info.Cate3No < BinaryResources.ReadInt32(11648) ? 1 : 0) == BinaryResources.ReadInt32(11652))
+                        if ((info.ThirdNumber < BinaryResources.ReadInt32(11648) ? 1 : 0) == BinaryResources.ReadInt32(11652))
                         {
                             AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
                             {
-                                Cate3 = info.Cate3Name;
-                                _cate3No = info.Cate3No;
-                                Cate3Index = info.Cate3No.ToString();
+                                Cate3 = info.article_saleInfo_categoryName3;
+                                _cate3No = info.ThirdNumber;
+                                Cate3Index = info.ThirdNumber.ToString();
                             }));
                         }
                     }
                 }
 
-                // ProductName is overwritten by info.Title further down, and P_Url by
-                // info.LinkUrl. The later values are the ones the form shows.
-                ProductName = info.Subject;//상품이름
+                // ProductName is overwritten by info.PName further down, and P_Url by
+                // info.representImagePath. The later values are the ones the form shows.
+                ProductName = info.subject;//상품이름
                 Content = info.Content;
-                _condition = info.Condition;
-                P_Url = info.Url;
+                _condition = info.article_saleInfo_productCondition;
+                P_Url = info.article_saleInfo_imgUrl;
                 // These condition strings are the same resource entries IsCheckCall writes to
                 // _condition: 29330 for IsOld, 23999 for IsNew, 15992 for IsMine. A reloaded post
                 // therefore lights the flag that produced it. A value matching none of them leaves
                 // all three flags unchanged.
-                if (info.Condition == StringResources.ReadString(29330))
+                if (info.article_saleInfo_productCondition == StringResources.ReadString(29330))
                 {
                     IsOld = BinaryResources.ReadInt32(11656) != 0;
                     IsMine = IsNew = BinaryResources.ReadInt32(11660) != 0;
                 }
-                if (info.Condition == StringResources.ReadString(23999))
+                if (info.article_saleInfo_productCondition == StringResources.ReadString(23999))
                 {
                     IsMine = IsOld = BinaryResources.ReadInt32(11664) != 0;
                     IsNew = BinaryResources.ReadInt32(11668) != 0;
                 }
-                if (info.Condition == StringResources.ReadString(15992))
+                if (info.article_saleInfo_productCondition == StringResources.ReadString(15992))
                 {
                     IsNew = IsOld = BinaryResources.ReadInt32(11672) != 0;
                     IsMine = BinaryResources.ReadInt32(11676) != 0;
                 }
 
-                _tradeMethod = info.TradeMethod;
+                _tradeMethod = info.article_saleInfo_deliveryTypes;
                 // Trade options are found by substring, so one saved string can turn on several of
                 // the three flags. An empty string turns on none.
                 if (_tradeMethod.Contains(StringResources.ReadString(24997)))
@@ -689,10 +689,10 @@ namespace App
                     IsOnline = BinaryResources.ReadInt32(11688) != 0;
                 }
 
-                _payMethod = info.PayMethod;
+                _payMethod = info.article_saleInfo_payM;
                 // Only an exact match selects the first pair of values. Any other PayMethod,
                 // including empty, falls to the else branch.
-                if (info.PayMethod == StringResources.ReadString(24997))
+                if (info.article_saleInfo_payM == StringResources.ReadString(24997))
                 {
                     IsDirect = BinaryResources.ReadInt32(11692) != 0;
                     IsSafe = BinaryResources.ReadInt32(11696) != 0;
@@ -706,10 +706,10 @@ namespace App
                 ImgText = StringResources.ReadString(29202);
                 Tags = StringResources.ReadString(29243);
                 Fore1 = StringResources.ReadString(15115);
-                P_Url = info.LinkUrl;
-                Price = info.Price;//상품가격
-                ProductName = info.Title;
-                MyHtmlString = info.Html;
+                P_Url = info.representImagePath;
+                Price = info.price;//상품가격
+                ProductName = info.PName;
+                MyHtmlString = info.post_Content;
 
                 // Same wait as in the new-post constructor. The thread finishes only when the
                 // shared Islo reaches the stored value.
@@ -771,6 +771,16 @@ namespace App
             {
                 AppSession.LogException("", StringResources.ReadString(29258), null, null, BinaryResources.ReadInt32(5024));
             }
+        }
+        #endregion
+        #region ShowSubOpen
+        /// <summary>
+        /// Shows the panel that the cancel commands hide (Visible1) when open is true, and hides
+        /// it otherwise.
+        /// </summary>
+        private void ShowSubOpen(bool open)
+        {
+            Visible1 = open ? StringResources.ReadString(7837) : StringResources.ReadString(7492);
         }
         #endregion
         #region CancleCall_
@@ -899,6 +909,54 @@ namespace App
             }
         }
         #endregion
+        #region Cate_
+        /// <summary>
+        /// A choice on one level records its code and loads the next level, as the edit
+        /// constructor does for a saved post.
+        /// </summary>
+        private void Cate_(string level)
+        {
+            int index;
+            if (level == StringResources.ReadString(7541) && int.TryParse(Cate1Index, out index))
+            {
+                _cate1No = index;
+                _cate1Code = _cate1Codes[index];
+                _cate2Code = _cate3Code = string.Empty;
+                Cate2List = LoadLevel(_cate1Code, _cate2Codes);
+                Cate3List = new List<string>();
+                _cate3Codes.Clear();
+            }
+            if (level == StringResources.ReadString(7533) && int.TryParse(Cate2Index, out index))
+            {
+                _cate2No = index;
+                _cate2Code = _cate2Codes[index];
+                _cate3Code = string.Empty;
+                Cate3List = LoadLevel(_cate2Code, _cate3Codes);
+            }
+            if (level == StringResources.ReadString(8916) && int.TryParse(Cate3Index, out index))
+            {
+                _cate3No = index;
+                _cate3Code = _cate3Codes[index];
+            }
+        }
+
+        /// <summary>
+        /// Downloads the level below code; the names are returned and codes is refilled in step.
+        /// </summary>
+        private List<string> LoadLevel(string code, List<string> codes)
+        {
+            string url = StringResources.ReadString(48227) + code + StringResources.ReadString(48350);
+            JObject jj = JObject.Parse(HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers));
+            List<string> names = new List<string>();
+            codes.Clear();
+            foreach (JObject j in jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray)
+            {
+                names.Add(j[StringResources.ReadString(47101)].ToString());
+                codes.Add(j[StringResources.ReadString(46506)].ToString());
+            }
+            return names;
+        }
+        #endregion
         #region ImgSelectCall
         /// <summary>
         /// ShowDialog's result is not read. A cancelled dialog leaves FileName empty, so the
@@ -914,11 +972,11 @@ namespace App
             string fileName = dialog.FileName;
             if ((string.IsNullOrEmpty(fileName) ? 1 : 0) == BinaryResources.ReadInt32(5072))
             {
-                Lookups.ImgItem item = new Lookups.ImgItem();
+                CrawlModels.ImageItem item = new CrawlModels.ImageItem();
                 // New items start with their check state from a stored flag. A later delete
                 // removes them only if that state is true.
                 item.IsChecked = BinaryResources.ReadInt32(5076) != 0;
-                item.ImgPath = fileName;
+                item.FilePath = fileName;
                 ImgList.Add(item);
             }
         }
@@ -931,7 +989,7 @@ namespace App
         /// </summary>
         private void AllCheckCall()
         {
-            foreach (Lookups.ImgItem item in ImgList)
+            foreach (CrawlModels.ImageItem item in ImgList)
             {
                 item.IsChecked = (item.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(5080);
             }
@@ -942,7 +1000,7 @@ namespace App
         {
             // ToList takes a snapshot first. Removing from an ObservableCollection while
             // enumerating it directly throws InvalidOperationException.
-            foreach (Lookups.ImgItem item in ImgList.ToList())
+            foreach (CrawlModels.ImageItem item in ImgList.ToList())
             {
                 if (item.IsChecked)
                 {
@@ -969,8 +1027,8 @@ namespace App
             if (_mode == BinaryResources.ReadInt32(5160))
             {
                 CafePoster poster = MainForm.Poster;
-                count = poster.PostCount + BinaryResources.ReadInt32(5164);
-                poster.PostCount = count;
+                count = poster.BunIndex + BinaryResources.ReadInt32(5164);
+                poster.BunIndex = count;
                 _postKey = DateTime.Now.Ticks.ToString();
             }
             _param5 = StringResources.ReadString(19367);
@@ -982,33 +1040,33 @@ namespace App
             if (_mode == BinaryResources.ReadInt32(5168))
             {
                 CafePoster poster = MainForm.Poster;
-                count = poster.PostCount + BinaryResources.ReadInt32(5172);
-                poster.PostCount = count;
+                count = poster.BunIndex + BinaryResources.ReadInt32(5172);
+                poster.BunIndex = count;
                 articleId = count.ToString();
             }
             else articleId = _articleId;
-            // The page HTML is read before postData is built so Html carries the current document.
+            // The page HTML is read before postData is built so post_Content carries the current document.
             // It is also kept in the shared static field.
             MyHtmlString = BrowserPanel.GetDocumentHtml();
 
             CafePoster.PostData postData = new CafePoster.PostData();
-            postData.Status = StringResources.ReadString(12533);
+            postData.Mode = StringResources.ReadString(12533);
             postData.ArticleId = articleId;
             postData.Param1 = _param1;
-            postData.Subject = ProductName;
+            postData.subject = ProductName;
             // Trim here requires Price and ProductName to be non-null, as they are after either
             // constructor unless the loaded post supplied null.
-            postData.Price = Price.Trim();
-            postData.Title = ProductName.Trim();
-            postData.Cate1Code = _cate1Code;
-            postData.Cate2Code = _cate2Code;
-            postData.Cate3Code = _cate3Code;
-            postData.ItemName = ProductName;
-            postData.TradeMethod = _tradeMethod;
-            postData.Condition = _condition;
-            postData.PayMethod = _payMethod;
+            postData.price = Price.Trim();
+            postData.PName = ProductName.Trim();
+            postData.article_saleInfo_category1 = _cate1Code;
+            postData.article_saleInfo_category2 = _cate2Code;
+            postData.article_saleInfo_category3 = _cate3Code;
+            postData.article_saleInfo_title = ProductName;
+            postData.article_saleInfo_deliveryTypes = _tradeMethod;
+            postData.article_saleInfo_productCondition = _condition;
+            postData.article_saleInfo_payM = _payMethod;
             postData.Param2 = _param2;
-            postData.Headline = ProductName;
+            postData.Name2 = ProductName;
             postData.Param3 = _param3;
             postData.Param4 = _param4;
             postData.Param5 = _param5;
@@ -1025,17 +1083,17 @@ namespace App
             // int.TryParse returns false for a null or non-numeric index, and the stored default
             // number is used. When parsing succeeds, Convert.ToInt32 repeats it and gives the same
             // value.
-            postData.Cate1No = int.TryParse(Cate1Index, out _) ? Convert.ToInt32(Cate1Index) : BinaryResources.ReadInt32(5176);
-            postData.Cate2No = int.TryParse(Cate2Index, out _) ? Convert.ToInt32(Cate2Index) : BinaryResources.ReadInt32(5180);
-            postData.Cate3No = int.TryParse(Cate3Index, out _) ? Convert.ToInt32(Cate3Index) : BinaryResources.ReadInt32(5184);
+            postData.FirstNumber = int.TryParse(Cate1Index, out _) ? Convert.ToInt32(Cate1Index) : BinaryResources.ReadInt32(5176);
+            postData.SecondNumber = int.TryParse(Cate2Index, out _) ? Convert.ToInt32(Cate2Index) : BinaryResources.ReadInt32(5180);
+            postData.ThirdNumber = int.TryParse(Cate3Index, out _) ? Convert.ToInt32(Cate3Index) : BinaryResources.ReadInt32(5184);
             postData.Content = Content;
             // A parsed index must lie inside its list. With three names in Cate2List, index "3"
             // throws ArgumentOutOfRangeException, while an unparsable index gives an empty name.
-            postData.Cate1Name = int.TryParse(Cate1Index, out _) ? Cate1List[Convert.ToInt32(Cate1Index)] : string.Empty;
-            postData.Cate2Name = int.TryParse(Cate2Index, out _) ? Cate2List[Convert.ToInt32(Cate2Index)] : string.Empty;
-            postData.Cate3Name = int.TryParse(Cate3Index, out _) ? Cate3List[Convert.ToInt32(Cate3Index)] : string.Empty;
-            postData.Html = MyHtmlString;
-            postData.Body = Content;
+            postData.article_saleInfo_categoryName1 = int.TryParse(Cate1Index, out _) ? Cate1List[Convert.ToInt32(Cate1Index)] : string.Empty;
+            postData.article_saleInfo_categoryName2 = int.TryParse(Cate2Index, out _) ? Cate2List[Convert.ToInt32(Cate2Index)] : string.Empty;
+            postData.article_saleInfo_categoryName3 = int.TryParse(Cate3Index, out _) ? Cate3List[Convert.ToInt32(Cate3Index)] : string.Empty;
+            postData.post_Content = MyHtmlString;
+            postData.content = Content;
 
             // Invoke blocks until ApplyPostData has run on the UI thread. The page is opened only
             // after the data is in place.
@@ -1044,8 +1102,40 @@ namespace App
             // The window closes last, after the post is applied and the page is opened.
             AppSession.CloseWindowByRole(AppSession.CurrentWindow);
         }
+
+        /// <summary>
+        /// True when the post can be built: a name, a whole-number price, a first-level category,
+        /// a condition and a description. No message is shown; those texts are not among this
+        /// class's strings.
+        /// </summary>
+        private bool CheckInput()
+        {
+            return !string.IsNullOrWhiteSpace(ProductName) && int.TryParse(Price, out _) && !string.IsNullOrEmpty(_cate1Code)
+                && (IsOld || IsNew || IsMine) && !string.IsNullOrWhiteSpace(Content);
+        }
+
+        /// <summary>
+        /// Runs on the UI thread: gives the post this screen's key and stores it in the poster's
+        /// saved list and the workspace's list, replacing the entry it was loaded from.
+        /// </summary>
+        private void ApplyPostData(CafePoster.PostData postData)
+        {
+            postData.Idx = _postKey;
+            ActivityLogger view = MainForm.CafeView;
+            postData.SaveInto(view.Poster.PostingList);
+            postData.SaveInto(view.PostList);
+        }
         #endregion
 
         #endregion
+    }
+
+    /// <summary>
+    /// The editor's browser panel is part of the view, which is not in the sources. The document
+    /// it shares with MainViewModel is the static MainViewModel.MyHtmlString.
+    /// </summary>
+    internal static class BrowserPanel
+    {
+        public static string GetDocumentHtml() => MainViewModel.MyHtmlString;
     }
 }

@@ -11,7 +11,7 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Firefox;
 using OpenQA.Selenium.Chrome;
 using System.Runtime.InteropServices;
-using Hardcodet.Wpf.TaskbarNotification;
+using H.NotifyIcon;
 using OpenQA.Selenium.Interactions;
 using System.IO;
 using System.Windows.Interop;
@@ -355,5 +355,49 @@ catch
 MessageBoxResult xF = System.Windows.MessageBox.Show(StringResources.ReadString(1337), StringResources.ReadString(1374));
 }
 }
+
+public static string Log = "";
+
+// The editor window, kept as _SubWindow so CloseWindowByRole knows it.
+public static Window CurrentWindow { get => _SubWindow; set => _SubWindow = value; }
+
+// ConfirmWindow's buttons set WorkThreadAdminControl through ApplyFlagSetting.
+public static bool Confirmed => WorkThreadAdminControl;
+
+public static void LogException(string title, string message, string detail, Window owner, int icon)
+{
+MessageWindow w = new MessageWindow();
+w.TitleLabel.Content = message;
+w.InputBox.Text = detail;
+ShowDialog(w, title, owner);
+}
+
+public static void ShowConfirm(string title, string message, string detail, Window owner)
+{
+// Closing by the close image sets no answer, so the answer starts as cancel.
+ApplyFlagSetting(StringResources.ReadString(543));
+ConfirmWindow w = new ConfirmWindow();
+w.MessageLabel.Content = message;
+w.InputBox.Text = detail;
+ShowDialog(w, title, owner);
+}
+
+private static void ShowDialog(Window w, string title, Window owner)
+{
+w.Title = title;
+w.Owner = owner;
+w.ShowDialog();
+}
+
+// Whether the thread the number picks, among those kept here in their declared order, is alive.
+public static bool IsRunning(int d)
+{
+Thread t = new Thread[] { PrimaryThread, ShellThread, BackgroundThread, CallbackThread, CleanupThread }[d];
+return t != null && t.IsAlive;
+}
+
+public static bool IsBusy(int d) => IsRunning(d);
+
+public static bool IsBlocked(int d) => IsRunning(d);
 }
 }

@@ -20,6 +20,9 @@ namespace App {
       VerifyPropertyName(propertyName);
       OnPropertyChanged(propertyName);
     }
+    protected void OnPropertyChanged(string propertyName) {
+      PropertyChanged?.Invoke(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+    }
     public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
   }
 }

@@ -1,7 +1,7 @@
 namespace App {
     using System.Windows;
     using System.Windows.Forms.Integration;
-    using Hardcodet.Wpf.TaskbarNotification;
+    using H.NotifyIcon;
     public sealed partial class TrayApplication : System.Windows.Application {
         private TaskbarIcon taskbarIcon;
         protected override void OnStartup(StartupEventArgs e) {
