@@ -98,20 +98,20 @@ namespace App
             Poster.HelloIndex = BinaryResources.ReadInt32(4516);
             // Each post takes the next number for its mode, counting up from that mode's starting
             // count. With a start of 5, three posts of one mode get "6", "7" and "8". A post
-            // matching none of the three modes keeps its stored Idx and is still listed.
+            // matching none of the three modes keeps its stored ArticleId and is still listed.
             for (int i = 0; i < Poster.PostingList.Count; i++)
             {
                 if (Poster.PostingList[i].Mode == StringResources.ReadString(12533))
                 {
-                    Poster.PostingList[i].Idx = (++Poster.BunIndex).ToString();
+                    Poster.PostingList[i].ArticleId = (++Poster.BunIndex).ToString();
                 }
                 if (Poster.PostingList[i].Mode == StringResources.ReadString(8900))
                 {
-                    Poster.PostingList[i].Idx = (++Poster.JoonIndex).ToString();
+                    Poster.PostingList[i].ArticleId = (++Poster.JoonIndex).ToString();
                 }
                 if (Poster.PostingList[i].Mode == StringResources.ReadString(10179))
                 {
-                    Poster.PostingList[i].Idx = (++Poster.HelloIndex).ToString();
+                    Poster.PostingList[i].ArticleId = (++Poster.HelloIndex).ToString();
                 }
                 // Every post's done flag is reset on load, whatever was saved.
                 Poster.PostingList[i].IsChecked = BinaryResources.ReadInt32(4536) != 0;
@@ -199,7 +199,7 @@ namespace App
         {
             WPostList.Clear();
             foreach (CafePoster.PostData post in PostList.Where(MatchesFilter))
-                WPostList.Add(post.Idx);
+                WPostList.Add(post.ArticleId);
         }
 
         /// <summary>
@@ -212,7 +212,8 @@ namespace App
             item.Divide = WDivide;
             item.HeadName = WHead;
             item.UId = WorkId;
-            item.PostWrite = WPost;
+            item.Num = WPost;
+            item.Market = PostMarket;
             WorkList.Add(item);
             Poster.WorkList.Add(item);
             Poster.OpenCafeUrl();

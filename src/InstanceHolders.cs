@@ -26,7 +26,7 @@ namespace App
     }
 
     internal static class InstanceHolder034 {
-        internal static void Invoke(CafePoster.PostData data, string link) => data.location = link;
+        internal static void Invoke(CafePoster.PostData data, string link) => data.attachLink = link;
     }
 
     internal static class InstanceHolder035 {

@@ -1161,12 +1161,12 @@ namespace App
                 Owner.timeStamp = Post.Idx;
                 // The members WritePost fills, read back in its order.
                 Owner.ProductName = Post.PName;
-                Owner.tradeArea = Post.location;
+                Owner.tradeArea = Post.attachLink;
                 Owner.productCondition = Post.Used;
                 Owner.Price = Post.price;
                 Owner.Tags = Post.Tag3;
-                Owner.Addr = Post.content;
-                Owner.Content = Post.Content;
+                Owner.Addr = Post.location;
+                Owner.Content = Post.content;
                 Owner.deliveryType = Post.DP;
                 Owner.deliveryMethod = Post.DM;
                 Owner.DeliveryFee = Post.DF;

@@ -17,6 +17,9 @@ namespace App
         {
             Crawler = new ActivityLogger(this);
             pages = new List<INamed> { Crawler, new RegistrationViewModel(this), new ListingViewModel(this), new PostingViewModel(this), new MainViewModel(this) };
+            // Nothing else starts the update check: it compares the versions and, when this one is
+            // older, downloads and runs the setup.
+            UpdateChecker.SelectUpdateUrl();
         }
 
         public TaskbarIcon TaskbarIcon { get; set; }

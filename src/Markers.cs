@@ -100,6 +100,6 @@ namespace App
     }
 
     internal static class Marker98 {
-        internal static void Invoke(CafePoster.PostData data, string content) => data.content = content;
+        internal static void Invoke(CafePoster.PostData data, string address) => data.location = address;
     }
 }

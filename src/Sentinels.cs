@@ -17,8 +17,9 @@ namespace App
     }
 
     internal static class Sentinel019 {
-        // Stands where VersionUpdater.InstallUpdate starts the downloaded setup file by its path.
-        internal static string Create() => Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8888)), StringResources.ReadString(42103));
+        // Stands where VersionUpdater.InstallUpdate starts the downloaded setup file by its path: the
+        // same path DownloadAndLaunch downloads it to.
+        internal static string Create() => SingletonHolder0953.UrlEncode(Sentinel117.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8888)), StringResources.ReadString(42103));
     }
 
     internal static class Sentinel025 {

@@ -201,7 +201,7 @@ namespace App
     }
 
     internal static class SingletonHolder0762 {
-        internal static void Invoke(CafePoster.PostData data, string value) => data.Content = value;
+        internal static void Invoke(CafePoster.PostData data, string value) => data.content = value;
     }
 
     internal static class SingletonHolder077 {
