@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Web;
 
 namespace App
 {
@@ -53,7 +52,7 @@ namespace App
             foreach (string name in files)
             {
                 string path = files[name];
-                Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"; filename=\"" + Path.GetFileName(path) + "\"\r\nContent-Type: " + MimeMapping.GetMimeMapping(path) + "\r\n\r\n");
+                Write("--" + boundary + "\r\nContent-Disposition: form-data; name=\"" + name + "\"; filename=\"" + Path.GetFileName(path) + "\"\r\nContent-Type: application/octet-stream\r\n\r\n");
                 byte[] file = File.ReadAllBytes(path);
                 body.Write(file, 0, file.Length);
                 Write("\r\n");
