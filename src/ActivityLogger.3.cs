@@ -41,10 +41,18 @@ namespace App
                 e = d as CafePoster.PostData;
             }
 
+            ShowEditor(e, SingletonHolder0832.Invoke(e));
+        }
+
+        /// <summary>
+        /// Shows the market's editor on the listing, or on a new one when e is null, then saves.
+        /// </summary>
+        private void ShowEditor(CafePoster.PostData e, string market)
+        {
             // The splash window is set up before Session is created, and the window from
             // SingletonHolder0833 is configured only once Session exists.
             SlotHolder12.Get(new SplashWindow());
-            Session = new Component(account, e, SingletonHolder0832.Invoke(e));
+            Session = new Component(account, e, market);
 
             SingletonHolder1082.Invoke(SingletonHolder0833.Get(), Session);
             InstanceHolder102.Invoke(SingletonHolder0833.Get(), SingletonHolder0223.Get());

@@ -168,7 +168,7 @@ namespace App
 
         private void HandleDelete(object parameter) => Login();
 
-        private void HandleReload(object parameter) => Reserved();
+        private void HandleReload(object parameter) => AddAccount();
 
         private void HandleSave(object parameter) => StartStaThread();
 
@@ -219,6 +219,30 @@ namespace App
             Poster.OpenCafeUrl();
         }
 
+        /// <summary>
+        /// Opens the chosen market's editor on a new listing, as OpenEntry opens an existing one.
+        /// </summary>
+        private void OpenLogWindow()
+        {
+            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2676))) return;
+            ShowEditor(null, PostMarket);
+        }
+
+        /// <summary>
+        /// Adds the account typed for the chosen market, with its line in LoadState's form.
+        /// </summary>
+        private void AddAccount()
+        {
+            CafePoster.AccountInfo item = new CafePoster.AccountInfo();
+            item.Name = UserId;
+            item.Pass = UserPw;
+            item.Type = PostMarket;
+            IdList.Add(item);
+            Poster.UserList.Add(item);
+            WIdList.Add(item.Name + StringResources.ReadString(12554) + item.Type + StringResources.ReadString(14462) + item.Idx + StringResources.ReadString(12557));
+            Poster.OpenCafeUrl();
+        }
+
         private void SortItems()
         {
             foreach (CafePoster.PostData post in PostList.Where(x => x.IsChecked).ToList())
@@ -260,10 +284,6 @@ namespace App
         }
 
         private void OpenFolderInExplorer()
-        {
-        }
-
-        private void OpenLogWindow()
         {
         }
 

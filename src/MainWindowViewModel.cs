@@ -41,16 +41,18 @@ namespace App
     }
 
     /// <summary>
-    /// The editor window's view model: the editor for the listing's market. The three names are the
-    /// markets ActivityLogger's worker picks a channel by; each editor stamps its listings with one.
+    /// The editor window's view model: the editor for the listing's market, or a new listing's. The
+    /// three names are the markets ActivityLogger's worker picks a channel by; each editor stamps
+    /// its listings with one.
     /// </summary>
     public sealed class Component
     {
         public Component(MainWindowViewModel shell, CafePoster.PostData data, string market)
         {
-            if (market == StringResources.ReadString(12533)) CurrentPageViewModel = new MainViewModel(shell, data);
-            if (market == StringResources.ReadString(8900)) CurrentPageViewModel = new PostingViewModel(shell, data);
-            if (market == StringResources.ReadString(10179)) CurrentPageViewModel = new ListingViewModel(shell, data);
+            // With no listing, the editor's new-listing form, whose save draws the market's next number.
+            if (market == StringResources.ReadString(12533)) CurrentPageViewModel = data == null ? new MainViewModel(shell) : new MainViewModel(shell, data);
+            if (market == StringResources.ReadString(8900)) CurrentPageViewModel = data == null ? new PostingViewModel(shell) : new PostingViewModel(shell, data);
+            if (market == StringResources.ReadString(10179)) CurrentPageViewModel = data == null ? new ListingViewModel(shell) : new ListingViewModel(shell, data);
         }
 
         public INamed CurrentPageViewModel { get; }
