@@ -14,7 +14,7 @@ namespace App
         /// </summary>
         public void AppendLogEntry(string message)
         {
-            lock (LogText)
+            lock (logLock)
             {
                 LogText += StringResources.ReadString(13197) + DateTime.Now.ToString(StringResources.ReadString(27913)) + StringResources.ReadString(27952) + message + StringResources.ReadString(6513);
             }

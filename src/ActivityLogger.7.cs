@@ -8,8 +8,8 @@ namespace App
     {
         /// <summary>
         /// Submits each pending entry through the channel it names and stops once the processed
-        /// count equals the number of entries that pass Marker51. Any exception is swallowed, so
-        /// the closing calls after the loop are skipped.
+        /// count equals the number of entries that pass Marker51. An exception is written to the
+        /// log, and the closing calls run either way.
         /// </summary>
         private void ProcessEntries2()
         {
@@ -89,9 +89,12 @@ namespace App
                         }
 
                         AppendLogEntry(StringResources.ReadString(28505));
-                        // Runs for every entry that reaches this point, so it replaces any status
-                        // set inside the channel branches.
-                        SetEntryStatus(entry, 13185, 28464, 10871);
+                        // As in the signed channel's else: a failed request keeps the status its
+                        // branch set.
+                        if (!ReferenceEquals(result, StringHolder.Text))
+                        {
+                            SetEntryStatus(entry, 13185, 28464, 10871);
+                        }
                         processed += BinaryResources.ReadInt32(4928);
                         // Re-enumerates and recounts on every pass. The == test never fires if
                         // processed steps past the count; the loop then ends when the entries run
@@ -114,13 +117,14 @@ namespace App
                         InstanceHolder077.Dispose(entries);
                     }
                 }
-                SingletonHolder0384.Invoke(this, StringResources.ReadString(16285));
-                SingletonHolder044.Invoke(this, StringResources.ReadString(10886));
-                SingletonHolder0424.Invoke(this, StringResources.ReadString(7544));
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                AppendLogEntry(e.Message);
             }
+            SingletonHolder0384.Invoke(this, StringResources.ReadString(16285));
+            SingletonHolder044.Invoke(this, StringResources.ReadString(10886));
+            SingletonHolder0424.Invoke(this, StringResources.ReadString(7544));
         }
 
         /// <summary>

@@ -36,6 +36,9 @@ namespace App
 
 		private string logText;
 
+		// AppendLogEntry locks this, not the log string, which each append replaces.
+		private readonly object logLock = new object();
+
 		private ICommand _SaveExcelCommand;
 
 		private ICommand _WIdCommand;

@@ -40,7 +40,7 @@ namespace App
 
     internal static class DoubleParser
     {
-        internal static double Parse(string s) => double.Parse(s);
+        internal static double Parse(string s) => double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
     }
 
     internal static class StringSplitHelper

@@ -910,9 +910,9 @@ namespace App
             }
             else d.PostNo = articleNo;
             e = string.Empty;
-            if (Sentinel061.Invoke(priceFlag, StringResources.ReadString(7541))) e = SlotHolder105.Invoke(this);
             if (Marker85.Invoke(this)) safeTradeFlag = StringResources.ReadString(7541); else safeTradeFlag = StringResources.ReadString(7544);
             if (Marker11.Invoke(this)) priceFlag = StringResources.ReadString(7541); else priceFlag = StringResources.ReadString(7544);
+            if (Sentinel061.Invoke(priceFlag, StringResources.ReadString(7541))) e = SlotHolder105.Invoke(this);
             CafePoster.PostData au = new CafePoster.PostData();
             Marker43.WriteCounter(au, d.PostNo);
             ProtectedSingletonHolder001.WriteTicks(au, timeStamp);
@@ -985,40 +985,47 @@ namespace App
 
         private void UploadImagesWorker()
         {
-            // This runs on AppSession.BackgroundThread while ImgList stays bound to the view.
-            // Adding or removing images during the upload changes the collection under the
-            // foreach, which then throws InvalidOperationException.
-            foreach (CrawlModels.ImageItem e in ImgList)
+            // This runs on AppSession.BackgroundThread while ImgList stays bound to the view, so
+            // it walks a copy; images added or removed meanwhile wait for the next upload. A
+            // failed request or reply ends the upload and is written to the log file.
+            try
             {
-                string l = InstanceHolder066.Invoke(e);
-                NameValueCollection m = NameValueFactory.CreateCollection();
-                m.Add(StringResources.ReadString(8919), l);
-                string n = StringResources.ReadString(8928);
-                Dictionary<string, string> p = new Dictionary<string, string>();
-                p.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
-                p.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
-                p.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
-                p.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
-                p.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                p.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
-                p.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
-                Dictionary<string, string> q = new Dictionary<string, string>();
-                q.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
-                string r = HttpPoster.BuildForm(n, q, null, p, Marker103.Invoke(StringResources.ReadString(9580)), m);
-                uploadedPaths.Add(l);
-                List<string> bh = imageUrls;
-                // The image URL is taken from the reply by position. The reply is cut at a
-                // resource marker, the chosen piece is joined and split on single characters held
-                // in resources, and one element is kept. If the reply layout changes, the index
-                // picks the wrong piece, or the final string.Split index throws
-                // IndexOutOfRangeException.
-                string bl = StringSplitHelper.SplitBy(r, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
-                char[] bm = new char[BinaryResources.ReadInt32(1988)];
-                bm[BinaryResources.ReadInt32(1992)] = (char)BinaryResources.ReadInt32(1996);
-                string bn = SlotHolder140.Join(bl, bm);
-                char[] bo = new char[BinaryResources.ReadInt32(2000)];
-                bo[BinaryResources.ReadInt32(2004)] = (char)BinaryResources.ReadInt32(2008);
-                bh.Add(bn.Split(bo)[BinaryResources.ReadInt32(2012)]);
+                foreach (CrawlModels.ImageItem e in ImgList.ToList())
+                {
+                    string l = InstanceHolder066.Invoke(e);
+                    NameValueCollection m = NameValueFactory.CreateCollection();
+                    m.Add(StringResources.ReadString(8919), l);
+                    string n = StringResources.ReadString(8928);
+                    Dictionary<string, string> p = new Dictionary<string, string>();
+                    p.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
+                    p.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
+                    p.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
+                    p.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
+                    p.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
+                    p.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
+                    p.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
+                    Dictionary<string, string> q = new Dictionary<string, string>();
+                    q.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
+                    string r = HttpPoster.BuildForm(n, q, null, p, Marker103.Invoke(StringResources.ReadString(9580)), m);
+                    uploadedPaths.Add(l);
+                    List<string> bh = imageUrls;
+                    // The image URL is taken from the reply by position. The reply is cut at a
+                    // resource marker, the chosen piece is joined and split on single characters held
+                    // in resources, and one element is kept. If the reply layout changes, the index
+                    // picks the wrong piece, or the final string.Split index throws
+                    // IndexOutOfRangeException.
+                    string bl = StringSplitHelper.SplitBy(r, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
+                    char[] bm = new char[BinaryResources.ReadInt32(1988)];
+                    bm[BinaryResources.ReadInt32(1992)] = (char)BinaryResources.ReadInt32(1996);
+                    string bn = SlotHolder140.Join(bl, bm);
+                    char[] bo = new char[BinaryResources.ReadInt32(2000)];
+                    bo[BinaryResources.ReadInt32(2004)] = (char)BinaryResources.ReadInt32(2008);
+                    bh.Add(bn.Split(bo)[BinaryResources.ReadInt32(2012)]);
+                }
+            }
+            catch (Exception ex)
+            {
+                AppSession.WriteLog(ex.ToString());
             }
         }
 
@@ -1106,18 +1113,26 @@ namespace App
                 Dictionary<string, string> e = new Dictionary<string, string>();
                 e.Add(StringResources.ReadString(13527), StringResources.ReadString(46267));
                 // Network call on the loader thread; the reply must be a JSON object whose array
-                // property lists the categories.
-                string l = HttpPoster.Post(d, null, SingletonHolder087.Invoke(), null, null, e);
-                JObject m = JsonParser.ParseObject(l);
-                JArray n = SlotHolder07.AsArray(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(m, StringResources.ReadString(46497))));
-                foreach (JToken token in n)
+                // property lists the categories. A failed request or reply leaves the lists empty
+                // and is written to the log file.
+                try
                 {
-                    // Each row gets its own binder so the action it is handed always reads its own
-                    // row, whenever it runs.
-                    ProductRowBinder v = new ProductRowBinder();
-                    v.Loader = this;
-                    v.Row = JObjectCast.ToJObject(token);
-                    SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0833.Invoke()), new Action(v.AddProductRow));
+                    string l = HttpPoster.Post(d, null, SingletonHolder087.Invoke(), null, null, e);
+                    JObject m = JsonParser.ParseObject(l);
+                    JArray n = SlotHolder07.AsArray(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(m, StringResources.ReadString(46497))));
+                    foreach (JToken token in n)
+                    {
+                        // Each row gets its own binder so the action it is handed always reads its own
+                        // row, whenever it runs.
+                        ProductRowBinder v = new ProductRowBinder();
+                        v.Loader = this;
+                        v.Row = JObjectCast.ToJObject(token);
+                        SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0833.Invoke()), new Action(v.AddProductRow));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    AppSession.WriteLog(ex.ToString());
                 }
                 SingletonHolder0394.Invoke(Owner, BinaryResources.ReadInt32(10524) != 0);
             }

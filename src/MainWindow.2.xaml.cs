@@ -680,43 +680,52 @@ namespace App
             // by index only while every parse succeeds.
             _uploadedUrls.Clear();
             _localImages.Clear();
-            foreach (CrawlModels.ImageItem img in ImgList)
+            // It walks a copy, as the view may add or remove images meanwhile. A failed request
+            // or reply ends the upload and is written to the log file.
+            try
             {
-                string path = img.FilePath;
-                NameValueCollection files = new NameValueCollection();
-                files.Add(StringResources.ReadString(8919), path);
-                string url = StringResources.ReadString(8928);
+                foreach (CrawlModels.ImageItem img in ImgList.ToList())
+                {
+                    string path = img.FilePath;
+                    NameValueCollection files = new NameValueCollection();
+                    files.Add(StringResources.ReadString(8919), path);
+                    string url = StringResources.ReadString(8928);
 
-                Dictionary<string, string> fields = new Dictionary<string, string>();
-                fields.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
-                fields.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
-                fields.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
-                fields.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
-                fields.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                fields.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
-                fields.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
+                    Dictionary<string, string> fields = new Dictionary<string, string>();
+                    fields.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
+                    fields.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
+                    fields.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
+                    fields.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
+                    fields.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
+                    fields.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
+                    fields.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
 
-                Dictionary<string, string> headers = new Dictionary<string, string>();
-                headers.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
+                    Dictionary<string, string> headers = new Dictionary<string, string>();
+                    headers.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
 
-                string response = HttpPoster.BuildForm(url, headers, null, fields, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
-                // Recorded before parsing. If the split or an index below throws, _localImages
-                // ends one entry longer than _uploadedUrls and the remaining images are not
-                // uploaded.
-                _localImages.Add(path);
+                    string response = HttpPoster.BuildForm(url, headers, null, fields, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
+                    // Recorded before parsing. If the split or an index below throws, _localImages
+                    // ends one entry longer than _uploadedUrls and the remaining images are not
+                    // uploaded.
+                    _localImages.Add(path);
 
-                // If the pattern does not occur, Regex.Split returns a one-element array holding
-                // the whole response, so any index other than zero throws
-                // IndexOutOfRangeException.
-                string part = Regex.Split(response, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1640)];
-                // Each char array takes its length and its slot index from the resource table. The
-                // slot must be less than the length or the assignment throws.
-                char[] trimChars = new char[BinaryResources.ReadInt32(1644)];
-                trimChars[BinaryResources.ReadInt32(1648)] = (char)BinaryResources.ReadInt32(1652);
-                string trimmed = part.Trim(trimChars);
-                char[] separators = new char[BinaryResources.ReadInt32(1656)];
-                separators[BinaryResources.ReadInt32(1660)] = (char)BinaryResources.ReadInt32(1664);
-                _uploadedUrls.Add(trimmed.Split(separators)[BinaryResources.ReadInt32(1668)]);
+                    // If the pattern does not occur, Regex.Split returns a one-element array holding
+                    // the whole response, so any index other than zero throws
+                    // IndexOutOfRangeException.
+                    string part = Regex.Split(response, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1640)];
+                    // Each char array takes its length and its slot index from the resource table. The
+                    // slot must be less than the length or the assignment throws.
+                    char[] trimChars = new char[BinaryResources.ReadInt32(1644)];
+                    trimChars[BinaryResources.ReadInt32(1648)] = (char)BinaryResources.ReadInt32(1652);
+                    string trimmed = part.Trim(trimChars);
+                    char[] separators = new char[BinaryResources.ReadInt32(1656)];
+                    separators[BinaryResources.ReadInt32(1660)] = (char)BinaryResources.ReadInt32(1664);
+                    _uploadedUrls.Add(trimmed.Split(separators)[BinaryResources.ReadInt32(1668)]);
+                }
+            }
+            catch (Exception e)
+            {
+                AppSession.WriteLog(e.ToString());
             }
         }
 
@@ -904,27 +913,33 @@ namespace App
                 // any ItemApplier adds to Cate1List.
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(ShowLoaded));
 
-                string url = StringResources.ReadString(46026);
-                Dictionary<string, string> header = new Dictionary<string, string>();
-                header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
-                string response = HttpPoster.Post(url, (CookieContainer)null, SingletonHolder087.Create(), (string)null, (string)null, header);
-                JObject json = JObject.Parse(response);
-                // If the response lacks this key or its value is not an array, the as-cast yields
-                // null and the foreach below throws NullReferenceException. JObject.Parse itself
-                // throws on a response that is not JSON.
-                owner.task = json[StringResources.ReadString(46131)] as JArray;
-                foreach (JToken token in owner.task)
+                try
                 {
-                    // A new applier per token gives each dispatched call its own item.
-                    // Dispatcher.Invoke waits for each add, so Cate1List keeps the order of the
-                    // response.
-                    ItemApplier applier = new ItemApplier();
-                    applier.state = this;
-                    applier.item = (JObject)token;
-                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyItem));
+                    string url = StringResources.ReadString(46026);
+                    Dictionary<string, string> header = new Dictionary<string, string>();
+                    header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
+                    string response = HttpPoster.Post(url, (CookieContainer)null, SingletonHolder087.Create(), (string)null, (string)null, header);
+                    JObject json = JObject.Parse(response);
+                    // If the response lacks this key or its value is not an array, the as-cast yields
+                    // null and the foreach below throws NullReferenceException. JObject.Parse itself
+                    // throws on a response that is not JSON. The catch below logs either.
+                    owner.task = json[StringResources.ReadString(46131)] as JArray;
+                    foreach (JToken token in owner.task)
+                    {
+                        // A new applier per token gives each dispatched call its own item.
+                        // Dispatcher.Invoke waits for each add, so Cate1List keeps the order of the
+                        // response.
+                        ItemApplier applier = new ItemApplier();
+                        applier.state = this;
+                        applier.item = (JObject)token;
+                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyItem));
+                    }
                 }
-                // Cleared only after every item is applied. An exception above leaves the loading
-                // indicator as it was.
+                catch (Exception e)
+                {
+                    AppSession.WriteLog(e.ToString());
+                }
+                // Cleared once the items are applied or the load has failed.
                 owner.IsLoadVisible = BinaryResources.ReadInt32(10376) != 0;
             }
 
@@ -967,42 +982,51 @@ namespace App
                 owner.MainForm = mainForm;
                 owner.Work = new CafePoster(mainForm);
                 owner.Cate1List = new ObservableCollection<string>();
-                Dictionary<string, string> header = new Dictionary<string, string>();
-                header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
-                string response = HttpPoster.Post(StringResources.ReadString(46026), (CookieContainer)null, SingletonHolder087.Create(), (string)null, (string)null, header);
-                owner.task = JObject.Parse(response)[StringResources.ReadString(46131)] as JArray;
-                foreach (JToken token in owner.task)
+                // A failed request or reply leaves the category levels as far as they came and is
+                // written to the log file; the listing is still copied below.
+                try
                 {
-                    CategoryApplier applier = new CategoryApplier();
-                    applier.state = this;
-                    applier.item = (JObject)token;
-                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyCategory));
-                }
-                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyWork));
-                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyDetails));
-                // A saved index outside the freshly loaded level leaves the lower levels empty.
-                if (data.FirstNumber >= 0 && data.FirstNumber < owner.task.Count)
-                {
-                    owner.task1 = Children(owner.task[data.FirstNumber]);
-                    foreach (JToken token in owner.task1)
+                    Dictionary<string, string> header = new Dictionary<string, string>();
+                    header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
+                    string response = HttpPoster.Post(StringResources.ReadString(46026), (CookieContainer)null, SingletonHolder087.Create(), (string)null, (string)null, header);
+                    owner.task = JObject.Parse(response)[StringResources.ReadString(46131)] as JArray;
+                    foreach (JToken token in owner.task)
                     {
-                        PriceApplier applier = new PriceApplier();
+                        CategoryApplier applier = new CategoryApplier();
                         applier.state = this;
                         applier.item = (JObject)token;
-                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyPrice));
+                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyCategory));
                     }
-                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(RefreshView));
-                    if (data.SecondNumber >= 0 && data.SecondNumber < owner.task1.Count)
+                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyWork));
+                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyDetails));
+                    // A saved index outside the freshly loaded level leaves the lower levels empty.
+                    if (data.FirstNumber >= 0 && data.FirstNumber < owner.task.Count)
                     {
-                        owner.task2 = Children(owner.task1[data.SecondNumber]);
-                        foreach (JToken token in owner.task2)
+                        owner.task1 = Children(owner.task[data.FirstNumber]);
+                        foreach (JToken token in owner.task1)
                         {
-                            StatusApplier applier = new StatusApplier();
+                            PriceApplier applier = new PriceApplier();
                             applier.state = this;
                             applier.item = (JObject)token;
-                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyStatus));
+                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyPrice));
+                        }
+                        System.Windows.Application.Current.Dispatcher.Invoke(new Action(RefreshView));
+                        if (data.SecondNumber >= 0 && data.SecondNumber < owner.task1.Count)
+                        {
+                            owner.task2 = Children(owner.task1[data.SecondNumber]);
+                            foreach (JToken token in owner.task2)
+                            {
+                                StatusApplier applier = new StatusApplier();
+                                applier.state = this;
+                                applier.item = (JObject)token;
+                                System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyStatus));
+                            }
                         }
                     }
+                }
+                catch (Exception e)
+                {
+                    AppSession.WriteLog(e.ToString());
                 }
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyCounts));
                 owner.ProductName = data.PName;

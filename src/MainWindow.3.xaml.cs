@@ -502,19 +502,27 @@ namespace App
                 _headers.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
                 _headers.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
                 _headers.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                // Posted with no cookie container and UTF-8. If the response is not JSON,
-                // JObject.Parse throws and the rest of the thread never runs.
-                string resultjson = HttpPoster.Post(sUrl, sData, (CookieContainer)null, Encoding.UTF8, _headers);
-
-                JObject jj = JObject.Parse(resultjson);
-                // The "as" cast gives null when the node is not an array. The foreach below then
-                // throws before any category is added.
-                JArray jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
-                Cate1List.Clear();
-                foreach (JObject j in jArray)
+                // Posted with no cookie container and UTF-8. A failed request or a reply that is
+                // not the expected JSON leaves the first level empty and is written to the log
+                // file; the polling loop below still runs.
+                try
                 {
-                    Cate1List.Add(j[StringResources.ReadString(47101)].ToString());
-                    _cate1Codes.Add(j[StringResources.ReadString(46506)].ToString());
+                    string resultjson = HttpPoster.Post(sUrl, sData, (CookieContainer)null, Encoding.UTF8, _headers);
+
+                    JObject jj = JObject.Parse(resultjson);
+                    // The "as" cast gives null when the node is not an array. The foreach below then
+                    // throws before any category is added, and the catch below logs it.
+                    JArray jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
+                    Cate1List.Clear();
+                    foreach (JObject j in jArray)
+                    {
+                        Cate1List.Add(j[StringResources.ReadString(47101)].ToString());
+                        _cate1Codes.Add(j[StringResources.ReadString(46506)].ToString());
+                    }
+                }
+                catch (Exception e)
+                {
+                    AppSession.WriteLog(e.ToString());
                 }
 
                 // This polls the shared static Islo without sleeping. It returns only once Islo
@@ -569,82 +577,91 @@ namespace App
                 _headers.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
                 _headers.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
                 _headers.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                string resultjson = HttpPoster.Post(_categoryUrl, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
-
-                JObject jj = JObject.Parse(resultjson);
-                JArray jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
-                _cate1Codes.Clear();
-                Cate1List.Clear();
-                foreach (JObject item in jArray)
+                // A failed request or reply leaves the category levels as far as they came and is
+                // written to the log file; the saved fields below are still copied.
+                try
                 {
-                    // Each first-level name and code is added through the window's dispatcher, one
-                    // blocking call per item. Both lists are therefore appended in the same order.
-                    AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
-                    {
-                        Cate1List.Add(item[StringResources.ReadString(47101)].ToString());
-                        _cate1Codes.Add(item[StringResources.ReadString(46506)].ToString());
-                    }));
-                }
-                Cate2List.Clear();
+                    string resultjson = HttpPoster.Post(_categoryUrl, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
 
-                // Only when this comparison holds is the saved first-level index used to fetch the
-                // second level. Otherwise Cate2List and Cate3List stay empty.
-                if ((info.FirstNumber < BinaryResources.ReadInt32(11632) ? 1 : 0) == BinaryResources.ReadInt32(11636))
-                {
-                    AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
+                    JObject jj = JObject.Parse(resultjson);
+                    JArray jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
+                    _cate1Codes.Clear();
+                    Cate1List.Clear();
+                    foreach (JObject item in jArray)
                     {
-                        Cate1Index = info.FirstNumber.ToString();
-                    }));
-                    // The saved index is used directly against the freshly downloaded codes. It
-                    // points at the right category only if the site returns the list in the same
-                    // order as when the post was saved. An index at or past the list's count
-                    // throws ArgumentOutOfRangeException.
-                    string url = StringResources.ReadString(48227) + _cate1Codes[info.FirstNumber] + StringResources.ReadString(48350);
-                    resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
-                    jj = JObject.Parse(resultjson);
-                    jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
-                    _cate2Codes.Clear();
-                    foreach (JObject j in jArray)
-                    {
-                        Cate2List.Add(j[StringResources.ReadString(47101)].ToString());
-                        _cate2Codes.Add(j[StringResources.ReadString(46506)].ToString());
-                    }
-                    // _cate2No is kept even when the next check skips the third level.
-                    _cate2No = info.SecondNumber;
-
-                    if ((info.SecondNumber < BinaryResources.ReadInt32(11640) ? 1 : 0) == BinaryResources.ReadInt32(11644))
-                    {
-                        _cate3Codes.Clear();
+                        // Each first-level name and code is added through the window's dispatcher, one
+                        // blocking call per item. Both lists are therefore appended in the same order.
                         AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
                         {
-                            Cate2Index = info.SecondNumber.ToString();
-                            Cate2 = info.article_saleInfo_categoryName2;
+                            Cate1List.Add(item[StringResources.ReadString(47101)].ToString());
+                            _cate1Codes.Add(item[StringResources.ReadString(46506)].ToString());
                         }));
-                        // As above, the saved second-level index must fall within the second-level
-                        // codes just downloaded.
-                        url = StringResources.ReadString(48227) + _cate2Codes[info.SecondNumber] + StringResources.ReadString(48350);
+                    }
+                    Cate2List.Clear();
+
+                    // Only when this comparison holds is the saved first-level index used to fetch the
+                    // second level. Otherwise Cate2List and Cate3List stay empty.
+                    if ((info.FirstNumber < BinaryResources.ReadInt32(11632) ? 1 : 0) == BinaryResources.ReadInt32(11636))
+                    {
+                        AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
+                        {
+                            Cate1Index = info.FirstNumber.ToString();
+                        }));
+                        // The saved index is used directly against the freshly downloaded codes. It
+                        // points at the right category only if the site returns the list in the same
+                        // order as when the post was saved. An index at or past the list's count
+                        // throws ArgumentOutOfRangeException.
+                        string url = StringResources.ReadString(48227) + _cate1Codes[info.FirstNumber] + StringResources.ReadString(48350);
                         resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
                         jj = JObject.Parse(resultjson);
                         jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
-                        _cate3Codes.Clear();
+                        _cate2Codes.Clear();
                         foreach (JObject j in jArray)
                         {
-                            Cate3List.Add(j[StringResources.ReadString(47101)].ToString());
-                            _cate3Codes.Add(j[StringResources.ReadString(46506)].ToString());
+                            Cate2List.Add(j[StringResources.ReadString(47101)].ToString());
+                            _cate2Codes.Add(j[StringResources.ReadString(46506)].ToString());
                         }
+                        // _cate2No is kept even when the next check skips the third level.
+                        _cate2No = info.SecondNumber;
 
-                        // The third-level name and index reach the form only when this check
-                        // holds. Otherwise the third list is filled but nothing in it is selected.
-                        if ((info.ThirdNumber < BinaryResources.ReadInt32(11648) ? 1 : 0) == BinaryResources.ReadInt32(11652))
+                        if ((info.SecondNumber < BinaryResources.ReadInt32(11640) ? 1 : 0) == BinaryResources.ReadInt32(11644))
                         {
+                            _cate3Codes.Clear();
                             AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
                             {
-                                Cate3 = info.article_saleInfo_categoryName3;
-                                _cate3No = info.ThirdNumber;
-                                Cate3Index = info.ThirdNumber.ToString();
+                                Cate2Index = info.SecondNumber.ToString();
+                                Cate2 = info.article_saleInfo_categoryName2;
                             }));
+                            // As above, the saved second-level index must fall within the second-level
+                            // codes just downloaded.
+                            url = StringResources.ReadString(48227) + _cate2Codes[info.SecondNumber] + StringResources.ReadString(48350);
+                            resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
+                            jj = JObject.Parse(resultjson);
+                            jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
+                            _cate3Codes.Clear();
+                            foreach (JObject j in jArray)
+                            {
+                                Cate3List.Add(j[StringResources.ReadString(47101)].ToString());
+                                _cate3Codes.Add(j[StringResources.ReadString(46506)].ToString());
+                            }
+
+                            // The third-level name and index reach the form only when this check
+                            // holds. Otherwise the third list is filled but nothing in it is selected.
+                            if ((info.ThirdNumber < BinaryResources.ReadInt32(11648) ? 1 : 0) == BinaryResources.ReadInt32(11652))
+                            {
+                                AppSession.CurrentWindow.Dispatcher.Invoke(new Action(() =>
+                                {
+                                    Cate3 = info.article_saleInfo_categoryName3;
+                                    _cate3No = info.ThirdNumber;
+                                    Cate3Index = info.ThirdNumber.ToString();
+                                }));
+                            }
                         }
                     }
+                }
+                catch (Exception e)
+                {
+                    AppSession.WriteLog(e.ToString());
                 }
 
                 // ProductName is overwritten by info.PName further down, and P_Url by
@@ -879,7 +896,7 @@ namespace App
             }
             if (param == StringResources.ReadString(29347))
             {
-                if (IsMeet)
+                if (IsOnline)
                 {
                     if ((_tradeMethod.Contains(StringResources.ReadString(29360)) ? 1 : 0) == BinaryResources.ReadInt32(5060)) _tradeMethod = _tradeMethod + StringResources.ReadString(29365);
                 }
@@ -983,15 +1000,13 @@ namespace App
         #endregion
         #region AllCheckCall
         /// <summary>
-        /// Each item's new state comes from its own current state, compared with a stored value,
-        /// not from CheckedAll. Items therefore do not all end up the same unless they started the
-        /// same.
+        /// Every item takes the header checkbox's state, CheckedAll.
         /// </summary>
         private void AllCheckCall()
         {
             foreach (CrawlModels.ImageItem item in ImgList)
             {
-                item.IsChecked = (item.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(5080);
+                item.IsChecked = CheckedAll;
             }
         }
         #endregion

@@ -60,7 +60,7 @@ namespace App
     }
 
     internal static class Marker46 {
-        internal static bool TryParse(string text, ref double result) => double.TryParse(text, out result);
+        internal static bool TryParse(string text, ref double result) => double.TryParse(text, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out result);
     }
 
     internal static class Marker51 {

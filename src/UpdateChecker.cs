@@ -108,8 +108,9 @@ namespace App
             {
                 return string.Empty;
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                AppSession.WriteLog(e.ToString());
                 return string.Empty;
             }
         }
@@ -128,16 +129,22 @@ namespace App
                 {
                     SingletonHolder1173.Delete(setupPath);
                 }
-                WebClient client = SingletonHolder119.Create();
-                SingletonHolder0123.DownloadFile(client, Marker118.CreateUri(StringResources.ReadString(42188)), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42103)));
-                Process process = Sentinel110.Create();
-                SingletonHolder0264.SetWorkingDirectory(SingletonHolder0033.GetStartInfo(process), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42076)));
-                Marker72.SetProperty(SingletonHolder0033.GetStartInfo(process), Sentinel019.Create());
-                SingletonHolder1262.SetWindowStyle(SingletonHolder0033.GetStartInfo(process), (ProcessWindowStyle)BinaryResources.ReadInt32(8896));
-                SlotHolder58.Start(process);
+                using (WebClient client = SingletonHolder119.Create())
+                {
+                    SingletonHolder0123.DownloadFile(client, Marker118.CreateUri(StringResources.ReadString(42188)), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42103)));
+                }
+                using (Process process = Sentinel110.Create())
+                {
+                    SingletonHolder0264.SetWorkingDirectory(SingletonHolder0033.GetStartInfo(process), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42076)));
+                    Marker72.SetProperty(SingletonHolder0033.GetStartInfo(process), Sentinel019.Create());
+                    SingletonHolder1262.SetWindowStyle(SingletonHolder0033.GetStartInfo(process), (ProcessWindowStyle)BinaryResources.ReadInt32(8896));
+                    SlotHolder58.Start(process);
+                }
             }
-            catch
+            catch (Exception e)
             {
+                AppSession.WriteLog(e.ToString());
+                return;
             }
             AppSession.LogException("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(8900));
         }

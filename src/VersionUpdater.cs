@@ -3,6 +3,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Threading;
@@ -52,7 +53,7 @@ namespace App
 				{
 					text = text.Replace(StringResources.ReadString(41636), string.Empty);
 				}
-				if (double.TryParse(text, out num))
+				if (double.TryParse(text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out num))
 				{
 					result = num;
 				}
@@ -94,7 +95,7 @@ namespace App
 				{
 					if (flag2)
 					{
-						num3 = double.Parse(String.Join("", File.ReadAllLines(text)).Replace(StringResources.ReadString(40036), ""));
+						num3 = double.Parse(String.Join("", File.ReadAllLines(text)).Replace(StringResources.ReadString(40036), ""), CultureInfo.InvariantCulture);
 						if ((!(num3 > BinaryResources.ReadDouble(9348)) ? BinaryResources.ReadInt32(9356) : ((num3 < num) ? 1 : 0)) != 0)
 						{
 							VersionUpdater.InstallUpdate();
@@ -112,7 +113,7 @@ namespace App
 							AppSession.LogException("", StringResources.ReadString(42021), null, null, BinaryResources.ReadInt32(9372));
 							return string.Empty;
 						}
-						num2 = double.Parse(String.Join("", File.ReadAllLines(path)).Replace(StringResources.ReadString(40036), ""));
+						num2 = double.Parse(String.Join("", File.ReadAllLines(path)).Replace(StringResources.ReadString(40036), ""), CultureInfo.InvariantCulture);
 						if ((!(num2 > BinaryResources.ReadDouble(9360)) ? BinaryResources.ReadInt32(9368) : ((num2 < num) ? 1 : 0)) != 0)
 						{
 							VersionUpdater.InstallUpdate();
@@ -129,8 +130,9 @@ namespace App
 			{
 				result = string.Empty;
 			}
-			catch (Exception)
+			catch (Exception e)
 			{
+				AppSession.WriteLog(e.ToString());
 				result = string.Empty;
 			}
 			return result;
@@ -150,14 +152,20 @@ namespace App
 				{
 					File.Delete(text);
 				}
-				WebClient webClient = new WebClient();
-				webClient.DownloadFile(StringResources.ReadString(42188), text);
-				Process process = Process.Start(text);
-				process.WaitForExit();
+				using (WebClient webClient = new WebClient())
+				{
+					webClient.DownloadFile(StringResources.ReadString(42188), text);
+				}
+				using (Process process = Process.Start(text))
+				{
+					process.WaitForExit();
+				}
 				File.Delete(text);
 			}
-			catch
+			catch (Exception e)
 			{
+				AppSession.WriteLog(e.ToString());
+				return;
 			}
 			AppSession.LogException("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(9388));
 		}
