@@ -10,7 +10,7 @@ namespace App
     public sealed partial class ActivityLogger : NotifyPropertyChangedBase, INamed
     {
         /// <summary>
-        /// Opens one entry. A null-or-other `d` equal to ObjectHolder.Value builds the entry from
+        /// Opens one entry. A null `d` builds the entry from
         /// the open slots in the current selection; any other `d` is used as the entry.
         /// </summary>
         private void OpenEntry(object d)
@@ -19,29 +19,29 @@ namespace App
 
             CafePoster.PostData e = new CafePoster.PostData();
 
-            if (d == ObjectHolder.Value)
+            if (d == null)
             {
                 // The two checks below reject the selection before anything is built; each one
                 // logs its own message and leaves the session untouched.
-                if (Sentinel040.Get(this).Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2680))
+                if (PostList.Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2680))
                 {
                     AppSession.LogException("", StringResources.ReadString(12915), null, null, BinaryResources.ReadInt32(2684));
                     return;
                 }
-                if (Sentinel040.Get(this).Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2688))
+                if (PostList.Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2688))
                 {
                     AppSession.LogException("", StringResources.ReadString(12946), null, null, BinaryResources.ReadInt32(2692));
                     return;
                 }
 
-                e = ProtectedSingletonHolder032.Invoke(Sentinel040.Get(this).Where(x => x.IsChecked).ToList(), BinaryResources.ReadInt32(2696));
+                e = PostList.Where(x => x.IsChecked).ToList()[BinaryResources.ReadInt32(2696)];
             }
             else
             {
                 e = d as CafePoster.PostData;
             }
 
-            ShowEditor(e, SingletonHolder0832.Invoke(e));
+            ShowEditor(e, e.Mode);
         }
 
         /// <summary>
@@ -49,17 +49,17 @@ namespace App
         /// </summary>
         private void ShowEditor(CafePoster.PostData e, string market)
         {
-            // The splash window is set up before Session is created, and the window from
-            // SingletonHolder0833 is configured only once Session exists.
-            SlotHolder12.Get(new SplashWindow());
+            // The splash window is set up before Session is created, and
+            // AppSession.CurrentWindow is configured only once Session exists.
+            AppSession.CurrentWindow = new SplashWindow();
             Session = new Component(account, e, market);
 
-            SingletonHolder1082.Invoke(SingletonHolder0833.Get(), Session);
-            InstanceHolder102.Invoke(SingletonHolder0833.Get(), SingletonHolder0223.Get());
-            SingletonHolder0963.Invoke(SingletonHolder0833.Get(), (WindowStartupLocation)BinaryResources.ReadInt32(2700));
-            ProtectedSingletonHolder135.Invoke(SingletonHolder0833.Get());
+            AppSession.CurrentWindow.DataContext = Session;
+            AppSession.CurrentWindow.Owner = Application.Current.MainWindow;
+            AppSession.CurrentWindow.WindowStartupLocation = (WindowStartupLocation)BinaryResources.ReadInt32(2700);
+            AppSession.CurrentWindow.ShowDialog();
 
-            Table.Get(this).OpenCafeUrl();
+            Poster.OpenCafeUrl();
         }
 
         /// <summary>
@@ -70,12 +70,12 @@ namespace App
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(2708))) return;
 
-            if (Marker102.Get(this).Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2712))
+            if (IdList.Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2712))
             {
                 AppSession.LogException("", StringResources.ReadString(13069), null, null, BinaryResources.ReadInt32(2716));
                 return;
             }
-            else if (Marker102.Get(this).Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2720))
+            else if (IdList.Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2720))
             {
                 AppSession.LogException("", StringResources.ReadString(13134), null, null, BinaryResources.ReadInt32(2724));
                 return;
@@ -84,11 +84,11 @@ namespace App
             // The thread is stored on AppSession before it is configured, so the same object is
             // the one later code reaches through PrimaryThread.
             AppSession.PrimaryThread = new Thread(new ThreadStart(RefreshView));
-            // The apartment state is applied before the thread is handed to Sentinel145, since a
+            // The apartment state is applied before the thread is started, since a
             // thread's apartment state cannot be changed after it starts.
-            SingletonHolder1483.Invoke(AppSession.PrimaryThread, (ApartmentState)BinaryResources.ReadInt32(2728));
-            SlotHolder127.Invoke(AppSession.PrimaryThread, BinaryResources.ReadInt32(2732) != 0);
-            Sentinel145.Invoke(AppSession.PrimaryThread);
+            AppSession.PrimaryThread.SetApartmentState((ApartmentState)BinaryResources.ReadInt32(2728));
+            AppSession.PrimaryThread.IsBackground = BinaryResources.ReadInt32(2732) != 0;
+            AppSession.PrimaryThread.Start();
         }
 
         public void StartBackgroundThread()
@@ -96,10 +96,10 @@ namespace App
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(2980))) return;
 
             Thread d = new Thread(new ThreadStart(BeginExport));
-            SlotHolder127.Invoke(d, BinaryResources.ReadInt32(2984) != 0);
+            d.IsBackground = BinaryResources.ReadInt32(2984) != 0;
             AppSession.BackgroundThread = d;
-            SingletonHolder1483.Invoke(AppSession.BackgroundThread, (ApartmentState)BinaryResources.ReadInt32(2988));
-            Sentinel145.Invoke(AppSession.BackgroundThread);
+            AppSession.BackgroundThread.SetApartmentState((ApartmentState)BinaryResources.ReadInt32(2988));
+            AppSession.BackgroundThread.Start();
         }
 
         private void ExportRows()
@@ -108,69 +108,69 @@ namespace App
 
             // Keeps only the enabled rows. If every row is enabled there is nothing to drop, so
             // the user is told and nothing changes.
-            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster.AccountInfo>>(Marker102.Get(this).Where(x => !x.IsChecked));
-            if (Marker102.Get(this).Count() == emptyCells.Count())
+            var emptyCells = IdList.Where(x => !x.IsChecked).ToList();
+            if (IdList.Count() == emptyCells.Count())
             {
                 AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(2996));
                 return;
             }
 
             // No list is touched until the confirmation is answered and passes the check below.
-            AppSession.ShowConfirm("", StringResources.ReadString(14427), null, WindowHolder.Window);
+            AppSession.ShowConfirm("", StringResources.ReadString(14427), null, Application.Current.MainWindow);
             if ((AppSession.Confirmed ? 1 : 0) == BinaryResources.ReadInt32(3000)) return;
 
             // The three lists are reset together, then the loop puts back only the kept rows, so
             // the row list, the string rows and the table stay in step.
-            Sentinel073.Invoke(Marker102.Get(this));
-            SingletonHolder0354.Invoke(InstanceHolder044.Get(this));
-            InstanceHolder059.Invoke(SingletonHolder0413.Invoke(Table.Get(this)));
+            IdList.Clear();
+            CafeLines.Clear();
+            Poster.UserList.Clear();
 
             foreach (CafePoster.AccountInfo m in emptyCells)
             {
-                SingletonHolder1393.Invoke(Marker102.Get(this), m);
-                RowRemover.Invoke(SingletonHolder0413.Invoke(Table.Get(this)), m);
+                IdList.Add(m);
+                Poster.UserList.Add(m);
 
-                ObservableCollection<string> rows = InstanceHolder044.Get(this);
+                ObservableCollection<string> rows = CafeLines;
                 // Each string row alternates values taken from the row with fixed text, placed at
                 // the indexes read below.
-                string[] arr = StringArrayFactory.CreateArray(BinaryResources.ReadInt32(3004));
-                arr[BinaryResources.ReadInt32(3008)] = Sentinel100.Invoke(m);
+                string[] arr = new string[BinaryResources.ReadInt32(3004)];
+                arr[BinaryResources.ReadInt32(3008)] = m.Name;
                 arr[BinaryResources.ReadInt32(3012)] = StringResources.ReadString(12554);
-                arr[BinaryResources.ReadInt32(3016)] = SingletonHolder120.Invoke(m);
+                arr[BinaryResources.ReadInt32(3016)] = m.Type;
                 arr[BinaryResources.ReadInt32(3020)] = StringResources.ReadString(14462);
-                arr[BinaryResources.ReadInt32(3024)] = SingletonHolder0992.Invoke(m);
+                arr[BinaryResources.ReadInt32(3024)] = m.Idx;
                 arr[BinaryResources.ReadInt32(3028)] = StringResources.ReadString(12557);
 
-                ListAppender.Invoke(rows, SingletonHolder1112.Get(arr));
+                rows.Add(string.Concat(arr));
             }
-            Table.Get(this).OpenCafeUrl();
+            Poster.OpenCafeUrl();
         }
 
         private void RemoveSelected()
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(3032))) return;
 
-            // This check must stay ahead of the count check so Count() is never called on the
-            // DefaultHolder value; both paths show the same message.
-            if (Marker102.Get(this) == DefaultHolder.Value)
+            // This check must stay ahead of the count check so Count() is never called on a
+            // null list; both paths show the same message.
+            if (IdList == null)
             {
                 AppSession.LogException("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3036));
                 return;
             }
 
-            if (Marker102.Get(this).Count() == BinaryResources.ReadInt32(3040))
+            if (IdList.Count() == BinaryResources.ReadInt32(3040))
             {
                 AppSession.LogException("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3044));
                 return;
             }
 
-            AppSession.ShowConfirm("", StringResources.ReadString(14492), null, WindowHolder.Window);
+            AppSession.ShowConfirm("", StringResources.ReadString(14492), null, Application.Current.MainWindow);
             if ((AppSession.Confirmed ? 1 : 0) == BinaryResources.ReadInt32(3048)) return;
 
-            Sentinel073.Invoke(Marker102.Get(this));
-            SingletonHolder0354.Invoke(InstanceHolder044.Get(this));
-            InstanceHolder059.Invoke(SingletonHolder0413.Invoke(Table.Get(this)));
-            Table.Get(this).OpenCafeUrl();
+            IdList.Clear();
+            CafeLines.Clear();
+            Poster.UserList.Clear();
+            Poster.OpenCafeUrl();
         }
 
         private void ExportSelected()
@@ -180,27 +180,27 @@ namespace App
             // This mirrors ExportRows for the record list: it stops when every record already
             // passes, and it rebuilds the record list and the table's list from the passing
             // records.
-            var emptyCells = ValueCaster.Cast<IEnumerable<CafePoster>>(FlagEpsilon.Get(this).Where(x => !x.IsChecked));
+            var emptyCells = WorkList.Where(x => !x.IsChecked).ToList();
 
-            if (FlagEpsilon.Get(this).Count() == emptyCells.Count())
+            if (WorkList.Count() == emptyCells.Count())
             {
                 AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(3056));
                 return;
             }
 
-            AppSession.ShowConfirm("", StringResources.ReadString(14527), null, WindowHolder.Window);
+            AppSession.ShowConfirm("", StringResources.ReadString(14527), null, Application.Current.MainWindow);
             if ((AppSession.Confirmed ? 1 : 0) == BinaryResources.ReadInt32(3060)) return;
 
-            SingletonHolder135.Invoke(FlagEpsilon.Get(this));
-            ProtectedSingletonHolder027.Invoke(InstanceHolder092.Invoke(Table.Get(this)));
+            WorkList.Clear();
+            Poster.WorkList.Clear();
 
             foreach (CafePoster m in emptyCells)
             {
-                SlotHolder80.Invoke(FlagEpsilon.Get(this), m);
-                Sentinel076.Invoke(InstanceHolder092.Invoke(Table.Get(this)), m);
+                WorkList.Add(m);
+                Poster.WorkList.Add(m);
             }
 
-            Table.Get(this).OpenCafeUrl();
+            Poster.OpenCafeUrl();
         }
     }
 }

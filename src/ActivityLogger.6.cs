@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Windows;
 using LookupItem = App.CrawlModels.StoreRecord;
 
 namespace App
@@ -12,9 +14,9 @@ namespace App
         private void OnPrintRequested(object d) => CreateLogFile();
         private void OnPreviewRequested(object d) => ShowPreview();
         private void OnCloseRequested(object d) => ProcessItems();
-        private bool MatchesFilter(CafePoster.PostData d) => InstanceHolder035.AreEqual(SingletonHolder120.Invoke(SingletonHolder1402.Invoke(Marker102.Invoke(this), SingletonHolder0082.Invoke(Marker133.Invoke(this)))), SingletonHolder0832.Invoke(d));
-        private void RefreshView() => UpdateView(Marker102.Invoke(this));
-        private void BeginExport() => SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0223.Invoke()), new Action(ExportPages));
+        private bool MatchesFilter(CafePoster.PostData d) => IdList[Convert.ToInt32(WIdIndex)].Type == d.Mode;
+        private void RefreshView() => UpdateView(IdList);
+        private void BeginExport() => Application.Current.Dispatcher.Invoke(new Action(ExportPages));
 
         /// <summary>
         /// Writes a header row, then one delimited line per record across all pages, numbered in
@@ -42,8 +44,8 @@ namespace App
             string 줄 = "";
             // The file and writer are created before the try, so a failure to open the file is not
             // handled by the catch below and leaves the method.
-            FileStream 파일 = new FileStream(SingletonHolder0213.Invoke(Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(4604)), 파일이름), (FileMode)BinaryResources.ReadInt32(4608), (FileAccess)BinaryResources.ReadInt32(4612));
-            StreamWriter 기록기 = new StreamWriter(파일, SingletonHolder087.Invoke());
+            FileStream 파일 = new FileStream(Path.Combine(Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(4604)), 파일이름), (FileMode)BinaryResources.ReadInt32(4608), (FileAccess)BinaryResources.ReadInt32(4612));
+            StreamWriter 기록기 = new StreamWriter(파일, Encoding.UTF8);
             // The header is written before any record, so it is always the first line of the file.
             줄 += StringResources.ReadString(28203);
             기록기.WriteLine(줄);
@@ -64,42 +66,42 @@ namespace App
                         // ReadElement.
                         줄 = 줄 + (순번 + BinaryResources.ReadInt32(4640))
                             + StringResources.ReadString(14462)
-                            + SlotHolder90.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4652), (char)BinaryResources.ReadInt32(4656))
+                            + 항목.Column1.Replace((char)BinaryResources.ReadInt32(4652), (char)BinaryResources.ReadInt32(4656))
                             + StringResources.ReadString(14462)
-                            + SlotHolder135.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4668), (char)BinaryResources.ReadInt32(4672))
+                            + 항목.Column2.Replace((char)BinaryResources.ReadInt32(4668), (char)BinaryResources.ReadInt32(4672))
                             + StringResources.ReadString(14462)
-                            + SlotHolder51.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4684), (char)BinaryResources.ReadInt32(4688))
+                            + 항목.Column3.Replace((char)BinaryResources.ReadInt32(4684), (char)BinaryResources.ReadInt32(4688))
                             + StringResources.ReadString(28328)
-                            + SingletonHolder074.ReadElement(ProtectedSingletonHolder056.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column4.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28339)
-                            + Sentinel006.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4708), (char)BinaryResources.ReadInt32(4712))
+                            + 항목.Column5.Replace((char)BinaryResources.ReadInt32(4708), (char)BinaryResources.ReadInt32(4712))
                             + StringResources.ReadString(14462)
-                            + Marker114.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4724), (char)BinaryResources.ReadInt32(4728))
+                            + 항목.Column6.Replace((char)BinaryResources.ReadInt32(4724), (char)BinaryResources.ReadInt32(4728))
                             + StringResources.ReadString(28328)
-                            + SingletonHolder074.ReadElement(Marker120.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column7.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28344)
-                            + SingletonHolder074.ReadElement(SlotHolder29.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column8.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28344)
-                            + SingletonHolder074.ReadElement(Marker130.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column9.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28344)
-                            + SingletonHolder074.ReadElement(RecordFieldHolder.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column10.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28344)
-                            + SingletonHolder074.ReadElement(Sentinel025.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column11.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28344)
-                            + SingletonHolder074.ReadElement(SingletonHolder0472.Invoke(항목).Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), ""))
+                            + 항목.Column12.Replace(StringResources.ReadString(28333), "").Replace(StringResources.ReadString(28336), "").Trim()
                             + StringResources.ReadString(28339)
-                            + SlotHolder11.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4788), (char)BinaryResources.ReadInt32(4792))
+                            + 항목.Column13.Replace((char)BinaryResources.ReadInt32(4788), (char)BinaryResources.ReadInt32(4792))
                             + StringResources.ReadString(14462)
-                            + ProtectedSingletonHolder148.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4804), (char)BinaryResources.ReadInt32(4808))
+                            + 항목.Column14.Replace((char)BinaryResources.ReadInt32(4804), (char)BinaryResources.ReadInt32(4808))
                             + StringResources.ReadString(14462)
-                            + InstanceHolder093.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4820), (char)BinaryResources.ReadInt32(4824))
+                            + 항목.Column15.Replace((char)BinaryResources.ReadInt32(4820), (char)BinaryResources.ReadInt32(4824))
                             + StringResources.ReadString(14462)
-                            + Sentinel054.Invoke(항목).Replace((char)BinaryResources.ReadInt32(4836), (char)BinaryResources.ReadInt32(4840));
+                            + 항목.Column16.Replace((char)BinaryResources.ReadInt32(4836), (char)BinaryResources.ReadInt32(4840));
                         기록기.WriteLine(줄);
                     }
                 }
                 // Rows.Count here is the number of pages, not the number of records written.
-                AppendLogEntry(InstanceHolder008.Invoke(StringResources.ReadString(28351), Rows.Count));
+                AppendLogEntry(string.Concat(StringResources.ReadString(28351), Rows.Count));
             }
             catch
             {
@@ -118,7 +120,7 @@ namespace App
             AppSession.LogException("", StringResources.ReadString(28418), null, null, BinaryResources.ReadInt32(4852));
         }
 
-        private void Reload() => SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0223.Invoke()), new Action(LoadPages));
+        private void Reload() => Application.Current.Dispatcher.Invoke(new Action(LoadPages));
 
         /// <summary>
         /// Makes the records collected in TempStore the next page of Rows.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 
 namespace App
 {
@@ -8,7 +9,7 @@ namespace App
     {
         /// <summary>
         /// Submits each pending entry through the channel it names and stops once the processed
-        /// count equals the number of entries that pass Marker51. An exception is written to the
+        /// count equals the number of entries that are checked. An exception is written to the
         /// log, and the closing calls run either way.
         /// </summary>
         private void ProcessEntries2()
@@ -16,69 +17,69 @@ namespace App
             try
             {
                 int processed = BinaryResources.ReadInt32(4876);
-                SingletonHolder0424.Invoke(this, StringResources.ReadString(7544));
-                SingletonHolder1353.Invoke(this, StringResources.ReadString(7544));
-                SingletonHolder0034.Invoke(this, StringResources.ReadString(7544));
-                SingletonHolder0384.Invoke(this, StringResources.ReadString(15995));
-                SlotHolder118.Invoke(this, StringResources.ReadString(10886));
-                IEnumerator<CafePoster> entries = ProtectedSingletonHolder045.Call(FlagEpsilon.Invoke(this));
+                WorkCnt = StringResources.ReadString(7544);
+                SuccessCount = StringResources.ReadString(7544);
+                FailCount = StringResources.ReadString(7544);
+                ImageSource = StringResources.ReadString(15995);
+                Fore1 = StringResources.ReadString(10886);
+                IEnumerator<CafePoster> entries = WorkList.GetEnumerator();
                 // The finally block disposes the enumerator on the early break and when an
                 // exception is thrown.
                 try
                 {
-                    while (SingletonHolder1122.MoveNextToken(entries))
+                    while (entries.MoveNext())
                     {
-                        CafePoster entry = ProtectedSingletonHolder111.Call(entries);
-                        if ((Marker51.Call(entry) ? 1 : 0) == BinaryResources.ReadInt32(4880))
+                        CafePoster entry = entries.Current;
+                        if ((entry.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(4880))
                         {
                             continue;
                         }
 
-                        SingletonHolder0424.Invoke(this, StringResources.ReadString(7541));
+                        WorkCnt = StringResources.ReadString(7541);
                         // Entries matching this value count as processed without being submitted.
-                        if (InstanceHolder035.AreEqual(SingletonHolder0352.Call(entry), StringResources.ReadString(15069)))
+                        if (entry.State == StringResources.ReadString(15069))
                         {
                             processed += BinaryResources.ReadInt32(4884);
                             continue;
                         }
 
                         SetEntryStatus(entry, 16212, 16219, 16270);
-                        string account = SingletonHolder075.Call(entry);
-                        string content = SingletonHolder1022.Call(entry);
-                        string key = InstanceHolder136.Call(entry);
+                        string account = entry.UId;
+                        string content = entry.PostWrite;
+                        string key = entry.Num;
                         // Keeps this initial value when none of the three channel checks below
                         // matches.
                         string result = "";
 
                         // The channel checks are separate ifs, not else-if, so each comparison
                         // runs for every entry.
-                        if (InstanceHolder035.AreEqual(SingletonHolder1263.Call(entry), StringResources.ReadString(12533)))
+                        if (entry.Market == StringResources.ReadString(12533))
                         {
                             CafePoster.PostData postData = FindPostDataByKey(key, BinaryResources.ReadInt32(4888), BinaryResources.ReadInt32(4892), BinaryResources.ReadInt32(4896));
-                            result = SendDetailedRequest(account, content, postData, SingletonHolder0774.Call(entry), Marker81.Call(entry), SingletonHolder0544.Call(entry), SingletonHolder0794.Call(entry), BinaryResources.ReadInt32(4900));
+                            result = SendDetailedRequest(account, content, postData, entry.CafeId, entry.MenuId, entry.HeadId, entry.CafeUrl, BinaryResources.ReadInt32(4900));
                             // ReferenceEquals compares object identity, so a different string
                             // instance with the same text does not count as a match.
-                            if (ReferenceEquals(result, StringHolder.Text))
+                            if (ReferenceEquals(result, string.Empty))
                             {
                                 SetEntryStatus(entry, 13221, 15074, 15115);
                             }
                         }
 
-                        if (InstanceHolder035.AreEqual(SingletonHolder1263.Call(entry), StringResources.ReadString(8900)))
+                        if (entry.Market == StringResources.ReadString(8900))
                         {
                             CafePoster.PostData postData = FindPostDataByKey(key, BinaryResources.ReadInt32(4904), BinaryResources.ReadInt32(4908), BinaryResources.ReadInt32(4912));
                             result = SendSimpleRequest(account, postData, content);
-                            if (ReferenceEquals(result, StringHolder.Text))
+                            if (ReferenceEquals(result, string.Empty))
                             {
                                 SetEntryStatus(entry, 13221, 15074, 15115);
                             }
                         }
 
-                        if (InstanceHolder035.AreEqual(SingletonHolder1263.Call(entry), StringResources.ReadString(10179)))
+                        if (entry.Market == StringResources.ReadString(10179))
                         {
                             CafePoster.PostData postData = FindPostDataByKey(key, BinaryResources.ReadInt32(4916), BinaryResources.ReadInt32(4920), BinaryResources.ReadInt32(4924));
                             result = SendSignedRequest(account, postData, content);
-                            if (ReferenceEquals(result, StringHolder.Text))
+                            if (ReferenceEquals(result, string.Empty))
                             {
                                 SetEntryStatus(entry, 13221, 15074, 15115);
                             }
@@ -91,7 +92,7 @@ namespace App
                         AppendLogEntry(StringResources.ReadString(28505));
                         // As in the signed channel's else: a failed request keeps the status its
                         // branch set.
-                        if (!ReferenceEquals(result, StringHolder.Text))
+                        if (!ReferenceEquals(result, string.Empty))
                         {
                             SetEntryStatus(entry, 13185, 28464, 10871);
                         }
@@ -99,14 +100,14 @@ namespace App
                         // Re-enumerates and recounts on every pass. The == test never fires if
                         // processed steps past the count; the loop then ends when the entries run
                         // out.
-                        if (processed == FlagEpsilon.Invoke(this).Where(x => Marker51.Call(x)).Count())
+                        if (processed == WorkList.Where(x => x.IsChecked).Count())
                         {
                             break;
                         }
-                        // Pauses only when the result passes SingletonHolder131.
-                        if ((SingletonHolder131.Invoke(result) ? 1 : 0) == BinaryResources.ReadInt32(4932))
+                        // Pauses only when the result is null or empty.
+                        if ((string.IsNullOrEmpty(result) ? 1 : 0) == BinaryResources.ReadInt32(4932))
                         {
-                            Sentinel032.Invoke(BinaryResources.ReadInt32(4936));
+                            Thread.Sleep(BinaryResources.ReadInt32(4936));
                         }
                     }
                 }
@@ -114,7 +115,7 @@ namespace App
                 {
                     if (entries != null)
                     {
-                        InstanceHolder077.Dispose(entries);
+                        entries.Dispose();
                     }
                 }
             }
@@ -122,9 +123,9 @@ namespace App
             {
                 AppendLogEntry(e.Message);
             }
-            SingletonHolder0384.Invoke(this, StringResources.ReadString(16285));
-            SingletonHolder044.Invoke(this, StringResources.ReadString(10886));
-            SingletonHolder0424.Invoke(this, StringResources.ReadString(7544));
+            ImageSource = StringResources.ReadString(16285);
+            Fore1 = StringResources.ReadString(10886);
+            WorkCnt = StringResources.ReadString(7544);
         }
 
         /// <summary>
@@ -135,22 +136,22 @@ namespace App
         private CafePoster.PostData FindPostDataByKey(string key, int fallbackIndex, int startIndex, int step)
         {
             int found = fallbackIndex;
-            for (int i = startIndex; i < SlotHolder86.Call(ProtectedSingletonHolder080.Call(Table.Invoke(this))); i += step)
+            for (int i = startIndex; i < Poster.PostingList.Count; i += step)
             {
-                if (InstanceHolder035.AreEqual(key, InstanceHolder079.Call(ProtectedSingletonHolder032.Call(ProtectedSingletonHolder080.Call(Table.Invoke(this)), i))))
+                if (key == Poster.PostingList[i].ArticleId)
                 {
                     found = i;
                     break;
                 }
             }
-            return ProtectedSingletonHolder032.Call(ProtectedSingletonHolder080.Call(Table.Invoke(this)), found);
+            return Poster.PostingList[found];
         }
 
         private void SetEntryStatus(CafePoster entry, int firstId, int secondId, int thirdId)
         {
-            Marker37.Call(entry, StringResources.ReadString(firstId));
-            SlotHolder107.Call(entry, StringResources.ReadString(secondId));
-            ProtectedSingletonHolder103.Call(entry, StringResources.ReadString(thirdId));
+            entry.State = StringResources.ReadString(firstId);
+            entry.Img = StringResources.ReadString(secondId);
+            entry.Fore = StringResources.ReadString(thirdId);
         }
 
         // The requests of these two channels read their addresses and fields from the hidden

@@ -14,17 +14,17 @@ namespace App
 		/// Static, so every ActivityLogger shares these maps; a cookie or token stored through one
 		/// instance is seen by all the others.
 		/// </summary>
-		public static Dictionary<string, CookieContainer> Cookies = SingletonHolder041.Invoke();
+		public static Dictionary<string, CookieContainer> Cookies = new Dictionary<string, CookieContainer>();
 
-		public static Dictionary<string, CookieContainer> CookiesD = SingletonHolder041.Invoke();
+		public static Dictionary<string, CookieContainer> CookiesD = new Dictionary<string, CookieContainer>();
 
-		public static Dictionary<string, string> token = SingletonHolder0693.CreateDictionary();
+		public static Dictionary<string, string> token = new Dictionary<string, string>();
 
-		public static Dictionary<string, string> BTokenN = SingletonHolder0693.CreateDictionary();
+		public static Dictionary<string, string> BTokenN = new Dictionary<string, string>();
 
-		public static Dictionary<string, string> BTokenF = SingletonHolder0693.CreateDictionary();
+		public static Dictionary<string, string> BTokenF = new Dictionary<string, string>();
 
-		public static Dictionary<string, string> BTokenD = SingletonHolder0693.CreateDictionary();
+		public static Dictionary<string, string> BTokenD = new Dictionary<string, string>();
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private bool isInitialized;
@@ -178,7 +178,7 @@ namespace App
 		{
 			get;
 			set;
-		} = InstanceHolder099.Invoke();
+		} = new List<CrawlModels.StoreRecord>();
 
 
 		private ObservableCollection<CrawlModels.StoreEntry> storeEntries;
@@ -263,13 +263,13 @@ namespace App
 			timeFormat = StringResources.ReadString(7544);
 			exportPath = StringResources.ReadString(12987);
 			List<string> headers = new List<string>();
-			SingletonHolder0353.AddItem(headers, StringResources.ReadString(12533));
-			SingletonHolder0353.AddItem(headers, StringResources.ReadString(12540));
+			headers.Add(StringResources.ReadString(12533));
+			headers.Add(StringResources.ReadString(12540));
 			pageHeaders = headers;
 			ObservableCollection<string> titles = new ObservableCollection<string>();
-			ListAppender.AddItem(titles, StringResources.ReadString(12533));
-			ListAppender.AddItem(titles, StringResources.ReadString(8900));
-			ListAppender.AddItem(titles, StringResources.ReadString(10179));
+			titles.Add(StringResources.ReadString(12533));
+			titles.Add(StringResources.ReadString(8900));
+			titles.Add(StringResources.ReadString(10179));
 			pageTitles = titles;
 			storeEntries = new ObservableCollection<CrawlModels.StoreEntry>();
 			Rows = new List<ObservableCollection<CrawlModels.StoreRecord>>();
@@ -280,9 +280,9 @@ namespace App
 			lastDate = StringResources.ReadString(7541);
 			selectedPages = new ObservableCollection<string>();
 			ObservableCollection<string> workers = new ObservableCollection<string>();
-			ListAppender.AddItem(workers, StringResources.ReadString(10179));
-			ListAppender.AddItem(workers, StringResources.ReadString(8900));
-			ListAppender.AddItem(workers, StringResources.ReadString(12533));
+			workers.Add(StringResources.ReadString(10179));
+			workers.Add(StringResources.ReadString(8900));
+			workers.Add(StringResources.ReadString(12533));
 			selectedWorkers = workers;
 			excelPath = StringResources.ReadString(9631);
 			itemLabelA = StringResources.ReadString(28566);
@@ -309,17 +309,17 @@ namespace App
 			ratio = BinaryResources.ReadDouble(4972);
 			account = viewModel;
 			// This needs the view model, so it runs after account is set.
-			SlotHolder25.Invoke(this, new CafePoster(viewModel));
+			Poster = new CafePoster(viewModel);
 			string text;
 			// The assignment inside the call hands the same string to the next call, so both
 			// receive the identical value.
-			SingletonHolder1412.Invoke(this, text = StringResources.ReadString(8900));
-			SingletonHolder114.Invoke(this, text);
+			PostMarket = text = StringResources.ReadString(8900);
+			SMarketName = text;
 			ObservableCollection<string> headerItems = new ObservableCollection<string>();
-			ListAppender.AddItem(headerItems, StringResources.ReadString(12533));
-			ListAppender.AddItem(headerItems, StringResources.ReadString(12540));
-			Marker75.Invoke(this, headerItems);
-			SingletonHolder036.Invoke(this, StringResources.ReadString(12533));
+			headerItems.Add(StringResources.ReadString(12533));
+			headerItems.Add(StringResources.ReadString(12540));
+			SortList = headerItems;
+			SSort = StringResources.ReadString(12533);
 			// LoadState runs last, after every field has its default, so nothing above overwrites
 			// what it restores.
 			LoadState();
@@ -490,20 +490,20 @@ namespace App
 			{
 				// When the first branch is taken but this check fails, nothing is set; no status
 				// text is written in that case.
-				if (SlotHolder99.Invoke(this))
+				if (IsPage)
 				{
-					FlagZeta.Invoke(this, StringResources.ReadString(7492));
-					Sentinel027.Invoke(this, BinaryResources.ReadInt32(2460) != 0);
+					ReVisible = StringResources.ReadString(7492);
+					IsSameTime = BinaryResources.ReadInt32(2460) != 0;
 				}
 			}
-			else if (Sentinel107.Invoke(this))
+			else if (IsSameTime)
 			{
-				FlagZeta.Invoke(this, StringResources.ReadString(7837));
-				SingletonHolder1383.Invoke(this, BinaryResources.ReadInt32(2464) != 0);
+				ReVisible = StringResources.ReadString(7837);
+				IsPage = BinaryResources.ReadInt32(2464) != 0;
 			}
 			else
 			{
-				FlagZeta.Invoke(this, StringResources.ReadString(7492));
+				ReVisible = StringResources.ReadString(7492);
 			}
 		}
 

@@ -83,7 +83,7 @@ namespace App
 		/// There is no parameterless constructor. Json.NET therefore builds instances through this
 		/// one, passing null for viewModel because no JSON key matches it. A loaded instance and
 		/// every CafePoster in its WorkList has a null Browser until one is assigned. Strings start
-		/// from the shared StringHolder.Text and lists start empty, so a freshly built instance has
+		/// from string.Empty and lists start empty, so a freshly built instance has
 		/// no null collections.
 		/// </summary>
 		public CafePoster(MainWindowViewModel viewModel)
@@ -95,7 +95,7 @@ namespace App
 			this._isCheck = (BinaryResources.ReadInt32(8632) != 0);
 			this._isSetCheck = (BinaryResources.ReadInt32(8636) != 0);
 			this._isCapCheck = (BinaryResources.ReadInt32(8640) != 0);
-			this._cookie = StringHolder.Text;
+			this._cookie = string.Empty;
 			this._userList = new List<AccountInfo>();
 			this._workList = new List<CafePoster>();
 			this._userIndex = BinaryResources.ReadInt32(8644);
@@ -104,21 +104,21 @@ namespace App
 			this._bunIndex = BinaryResources.ReadInt32(8652);
 			this._joonIndex = BinaryResources.ReadInt32(8656);
 			this._helloIndex = BinaryResources.ReadInt32(8660);
-			this._postThread = NullThread.Value;
-			this._num = StringHolder.Text;
-			this._cafeId = StringHolder.Text;
-			this._cafeName = StringHolder.Text;
-			this._cafeUrl = StringHolder.Text;
-			this._market = StringHolder.Text;
-			this._uId = StringHolder.Text;
-			this._postWrite = StringHolder.Text;
-			this._divide = StringHolder.Text;
-			this._menuId = StringHolder.Text;
+			this._postThread = null;
+			this._num = string.Empty;
+			this._cafeId = string.Empty;
+			this._cafeName = string.Empty;
+			this._cafeUrl = string.Empty;
+			this._market = string.Empty;
+			this._uId = string.Empty;
+			this._postWrite = string.Empty;
+			this._divide = string.Empty;
+			this._menuId = string.Empty;
 			this._state = StringResources.ReadString(12811);
-			this._tag = StringHolder.Text;
-			this._headName = StringHolder.Text;
-			this._headId = StringHolder.Text;
-			this._idx = StringHolder.Text;
+			this._tag = string.Empty;
+			this._headName = string.Empty;
+			this._headId = string.Empty;
+			this._idx = string.Empty;
 			this.Browser = viewModel;
 		}
 		/// <summary>
@@ -262,7 +262,7 @@ namespace App
 		}
 		/// <summary>
 		/// Kept out of JSON because a Thread cannot be meaningfully serialized. A loaded instance
-		/// starts from NullThread.Value again.
+		/// starts from null again.
 		/// </summary>
 		[JsonIgnore]
 		public Thread PostThread
@@ -370,7 +370,7 @@ namespace App
 			// helpers, and the result is logged. Everything reachable and not JsonIgnore is
 			// included, so a large WorkList or PostingList makes a correspondingly large log
 			// entry.
-			string text = SingletonHolder074.ReadElement(SingletonHolder0562.ReadString(InstanceHolder132.Serialize(this)));
+			string text = JsonConvert.SerializeObject(this).ToString().Trim();
 			this.Browser.WriteLogFile(text, StringResources.ReadString(28094), "");
 		}
 		/// <summary>
@@ -637,10 +637,10 @@ namespace App
 				this._thirdNumber = BinaryResources.ReadInt32(11804);
 				this._filePath = "";
 				this._imgContent = new List<string>();
-				// Worker threads for this listing. They start from NullThread.Value and are never
+				// Worker threads for this listing. They start from null and are never
 				// serialized.
-				this._postThreadN = NullThread.Value;
-				this._thrSearchN = NullThread.Value;
+				this._postThreadN = null;
+				this._thrSearchN = null;
 				this._saleInfoPayM = "";
 				this._saleInfoCost = "";
 				this._saleInfoImgUrl = "";
@@ -1368,13 +1368,13 @@ namespace App
 				this._pass = "";
 				this._check = StringResources.ReadString(12811);
 				this._alimCode = "";
-				// A public field marked JsonIgnore. It starts from NullCookie.Value and is never
+				// A public field marked JsonIgnore. It starts from null and is never
 				// restored from a snapshot.
-				this.CookieJar = NullCookie.Value;
-				this._tag = ObjectHolder.Value;
-				this._clientId = StringHolder.Text;
-				this._search = NullThread.Value;
-				this._post = NullThread.Value;
+				this.CookieJar = null;
+				this._tag = null;
+				this._clientId = string.Empty;
+				this._search = null;
+				this._post = null;
 				this._article = StringResources.ReadString(7544);
 				this._cafes = new List<CafeInfo>();
 			}
@@ -1511,17 +1511,17 @@ namespace App
 			}
 		}
 		/// <summary>
-		/// One community the account belongs to. Strings start from StringHolder.Text and Menus
+		/// One community the account belongs to. Strings start from string.Empty and Menus
 		/// starts empty, so a new instance has no null members.
 		/// </summary>
 		public sealed class CafeInfo
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _cafeName = StringHolder.Text;
+			private string _cafeName = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _cafeId = StringHolder.Text;
+			private string _cafeId = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _cafeUrl = StringHolder.Text;
+			private string _cafeUrl = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			private List<MenuInfo> _menus = new List<MenuInfo>();
 			public string cafeName
@@ -1555,15 +1555,15 @@ namespace App
 		public sealed class MenuInfo
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _linkUrl = StringHolder.Text;
+			private string _linkUrl = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _menuName = StringHolder.Text;
+			private string _menuName = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _menuType = StringHolder.Text;
+			private string _menuType = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _menuId = StringHolder.Text;
+			private string _menuId = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _boardType = StringHolder.Text;
+			private string _boardType = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 			private List<HeadInfo> _heads = new List<HeadInfo>();
 			public string linkUrl
@@ -1607,9 +1607,9 @@ namespace App
 		public sealed class HeadInfo
 		{
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _headName = StringHolder.Text;
+			private string _headName = string.Empty;
 			[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-			private string _headId = StringHolder.Text;
+			private string _headId = string.Empty;
 			public string headName
 			{
 				get => this._headName;

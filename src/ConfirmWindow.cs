@@ -20,31 +20,31 @@ namespace App {
         private bool _contentLoaded;
         
         public ConfirmWindow() {
-            InstanceHolder104.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+            InitializeComponent();
         }
         
         private void IMG_CLOSE_MouseLeftButtonDown(object sender, System.Windows.Input.MouseButtonEventArgs e) {
-            SingletonHolder0022.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+            Close();
         }
         
         private void IMG_CLOSE_MouseLeftButtonDown1(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             AppSession.ApplyFlagSetting(StringResources.ReadString(543));
-            SingletonHolder0022.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+            Close();
         }
         
         private void IMG_CLOSE_MouseLeftButtonDown2(object sender, System.Windows.Input.MouseButtonEventArgs e) {
             AppSession.ApplyFlagSetting(StringResources.ReadString(538));
-            SingletonHolder0022.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+            Close();
         }
         
         private void Window_KeyDown(object sender, System.Windows.Input.KeyEventArgs e) {
-            if (((byte)(((int)(SingletonHolder0822.c2cd52c1e7825fc73fabd209eba301504(e)) 
+            if (((byte)(((int)(e.Key) 
                                 == BinaryResources.ReadInt32(584)) 
-                        ? BinaryResources.ReadInt32(592) : (((int)(SingletonHolder0822.c2cd52c1e7825fc73fabd209eba301504(e)) 
+                        ? BinaryResources.ReadInt32(592) : (((int)(e.Key) 
                         == BinaryResources.ReadInt32(588)) ? 1 : 0)) 
                         != 0)) {
                 AppSession.ApplyFlagSetting(StringResources.ReadString(543));
-                SingletonHolder0022.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+                Close();
             }
         }
         
@@ -55,8 +55,8 @@ namespace App {
                 return;
             }
             _contentLoaded = (BinaryResources.ReadInt32(596) != 0);
-            System.Uri resourceLocater = UriFactory.c89a7f95596e317cfc7dba035c2c3f5d7(StringResources.ReadString(3807), ((System.UriKind)(BinaryResources.ReadInt32(600))));
-            InstanceHolder023.c89a7f95596e317cfc7dba035c2c3f5d7(this, resourceLocater);
+            System.Uri resourceLocater = new Uri(StringResources.ReadString(3807), ((System.UriKind)(BinaryResources.ReadInt32(600))));
+            System.Windows.Application.LoadComponent(this, resourceLocater);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -65,25 +65,25 @@ namespace App {
         void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
             switch ((connectionId - BinaryResources.ReadInt32(604))) {
                 case 0:
-                SlotHolder102.c2cd52c1e7825fc73fabd209eba301504(ViewCast.ToView(target), new System.Windows.Input.KeyEventHandler(this.Window_KeyDown));
+                ((ConfirmWindow)target).KeyDown += new System.Windows.Input.KeyEventHandler(this.Window_KeyDown);
                 return;
                 case 1:
-                this.CloseImage = ImageCast.ToImage(target);
-                InstanceHolder055.c2cd52c1e7825fc73fabd209eba301504(this.CloseImage, new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown));
+                this.CloseImage = (System.Windows.Controls.Image)target;
+                this.CloseImage.MouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown);
                 return;
                 case 2:
-                this.MessageLabel = LabelCast.ToLabel(target);
+                this.MessageLabel = (System.Windows.Controls.Label)target;
                 return;
                 case 3:
-                this.InputBox = TextBoxResolver.c67eb9b8ad2b35db4760715dcc72c898b(target);
+                this.InputBox = (System.Windows.Controls.TextBox)target;
                 return;
                 case 4:
-                this.CancelBorder = BorderCast.ToBorder(target);
-                InstanceHolder055.c2cd52c1e7825fc73fabd209eba301504(this.CancelBorder, new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown1));
+                this.CancelBorder = (System.Windows.Controls.Border)target;
+                this.CancelBorder.MouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown1);
                 return;
                 case 5:
-                this.ConfirmBorder = BorderCast.ToBorder(target);
-                InstanceHolder055.c2cd52c1e7825fc73fabd209eba301504(this.ConfirmBorder, new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown2));
+                this.ConfirmBorder = (System.Windows.Controls.Border)target;
+                this.ConfirmBorder.MouseLeftButtonDown += new System.Windows.Input.MouseButtonEventHandler(this.IMG_CLOSE_MouseLeftButtonDown2);
                 return;
             }
             this._contentLoaded = (BinaryResources.ReadInt32(608) != 0);

@@ -221,14 +221,11 @@ namespace App {
             _productComprehensiveIndicators = BinaryResources.ReadInt32(8552);
             _advertisingComprehensiveIndicators = BinaryResources.ReadInt32(8556);
             _contentComprehensiveIndicators = BinaryResources.ReadInt32(8560);
-            // Both product lists come from EntryListHolder.Entries and are not built here. If that
-            // member returns one shared instance, adding to either list also changes the other.
-            // Assign a separate list through the setter when the two must differ.
-            this._realSalesProductInfos = EntryListHolder.Entries;
-            this._salesProductInfos = EntryListHolder.Entries;
+            this._realSalesProductInfos = new List<ProductInfo>();
+            this._salesProductInfos = new List<ProductInfo>();
             // The search time is stamped when the object is built. It only reflects the actual
             // search if SearchDT is reassigned when results arrive.
-            this._searchDT = SingletonHolder0554.Now();
+            this._searchDT = DateTime.Now;
         }
         /// <summary>
         /// Every setter here follows one pattern: store, then notify with a name read from

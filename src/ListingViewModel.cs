@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using System.Windows.Input;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
 
 namespace App
 {
@@ -127,11 +129,11 @@ namespace App
             e.MainForm = d;
             e.Owner = this;
             StartupHook.Run();
-            SingletonHolder0394.Invoke(this, BinaryResources.ReadInt32(2036) != 0);
+            IsLoadVisible = BinaryResources.ReadInt32(2036) != 0;
             Thread aj = new Thread(new ThreadStart(e.RunStartup));
-            SlotHolder127.Invoke(aj, BinaryResources.ReadInt32(2040) != 0);
+            aj.IsBackground = BinaryResources.ReadInt32(2040) != 0;
             AppSession.ShellThread = aj;
-            Sentinel145.Invoke(AppSession.ShellThread);
+            AppSession.ShellThread.Start();
         }
 
         /// <summary>
@@ -150,11 +152,11 @@ namespace App
             l.MainForm = d;
             l.Owner = this;
             StartupHook.Run();
-            SingletonHolder0394.Invoke(this, BinaryResources.ReadInt32(2064) != 0);
+            IsLoadVisible = BinaryResources.ReadInt32(2064) != 0;
             Thread ak = new Thread(new ThreadStart(l.RunStartup));
-            SlotHolder127.Invoke(ak, BinaryResources.ReadInt32(2068) != 0);
+            ak.IsBackground = BinaryResources.ReadInt32(2068) != 0;
             AppSession.ShellThread = ak;
-            Sentinel145.Invoke(AppSession.ShellThread);
+            AppSession.ShellThread.Start();
         }
 
         /// <summary>
@@ -501,11 +503,11 @@ namespace App
                     DeliveryFee = savedDeliveryFee;
                     ChangeCheck(StringResources.ReadString(9781));
                 }
-                SingletonHolder0933.Invoke(this, StringResources.ReadString(7492));
+                Visible1 = StringResources.ReadString(7492);
             }
             else if (d == StringResources.ReadString(7505))
             {
-                AppSession.CloseWindowByRole(SingletonHolder0833.Invoke());
+                AppSession.CloseWindowByRole(AppSession.CurrentWindow);
             }
             else
             {
@@ -514,7 +516,7 @@ namespace App
                 ImgList.Clear();
                 foreach (CrawlModels.ImageItem o in imageBackup)
                     ImgList.Add(o);
-                SingletonHolder0432.Invoke(this, StringResources.ReadString(7492));
+                Visible2 = StringResources.ReadString(7492);
             }
         }
 
@@ -653,8 +655,8 @@ namespace App
                     // user types it; CancelPopup puts this value back.
                     savedDeliveryFee = DeliveryFee;
                 }
-                SingletonHolder0933.Invoke(this, StringResources.ReadString(7837));
-                SingletonHolder0432.Invoke(this, StringResources.ReadString(7492));
+                Visible1 = StringResources.ReadString(7837);
+                Visible2 = StringResources.ReadString(7492);
             }
             else
             {
@@ -673,8 +675,8 @@ namespace App
                     imageBackup.Clear();
                     foreach (CrawlModels.ImageItem s in ImgList)
                         imageBackup.Add(s);
-                    SingletonHolder0432.Invoke(this, StringResources.ReadString(7837));
-                    SingletonHolder0933.Invoke(this, StringResources.ReadString(7492));
+                    Visible2 = StringResources.ReadString(7837);
+                    Visible1 = StringResources.ReadString(7492);
                 }
             }
         }
@@ -693,7 +695,7 @@ namespace App
             {
                 if (IsPay)
                 {
-                    if (SingletonHolder131.Invoke(DeliveryFee))
+                    if (string.IsNullOrEmpty(DeliveryFee))
                     {
                         MessageBox.Show(StringResources.ReadString(9975));
                         // Each failed fee check returns before the popup is hidden, so the user
@@ -702,22 +704,22 @@ namespace App
                     }
                     // The same TryParse rule applies here: no group separators, and nothing beyond
                     // the Int32 range.
-                    l = int.TryParse(SingletonHolder074.ReadElement(DeliveryFee), out m);
+                    l = int.TryParse(DeliveryFee.Trim(), out m);
                     if ((l ? 1 : 0) == BinaryResources.ReadInt32(1812))
                     {
                         MessageBox.Show(StringResources.ReadString(9998));
                         return;
                     }
                     // The fee must lie within two bounds read from resources; the range test calls
-                    // SingletonHolder0082 on the fee text again rather than using the parsed
+                    // Convert.ToInt32 on the fee text again rather than using the parsed
                     // value.
-                    if ((BinaryResources.ReadInt32(1816) > SingletonHolder0082.Invoke(DeliveryFee) ? BinaryResources.ReadInt32(1824) : BinaryResources.ReadInt32(1820) < SingletonHolder0082.Invoke(DeliveryFee) ? 1 : 0) != 0)
+                    if ((BinaryResources.ReadInt32(1816) > Convert.ToInt32(DeliveryFee) ? BinaryResources.ReadInt32(1824) : BinaryResources.ReadInt32(1820) < Convert.ToInt32(DeliveryFee) ? 1 : 0) != 0)
                     {
                         MessageBox.Show(StringResources.ReadString(10029));
                         return;
                     }
                 }
-                SingletonHolder0933.Invoke(this, StringResources.ReadString(7492));
+                Visible1 = StringResources.ReadString(7492);
             }
         }
 
@@ -730,11 +732,11 @@ namespace App
             // string, and the test below on the path decides whether an item is added.
             d.ShowDialog();
             string l = d.FileName;
-            if ((SingletonHolder131.Invoke(l) ? 1 : 0) == BinaryResources.ReadInt32(1832))
+            if ((string.IsNullOrEmpty(l) ? 1 : 0) == BinaryResources.ReadInt32(1832))
             {
                 CrawlModels.ImageItem n = new CrawlModels.ImageItem();
-                Sentinel063.Invoke(n, BinaryResources.ReadInt32(1836) != 0);
-                SingletonHolder030.Invoke(n, l);
+                n.IsChecked = BinaryResources.ReadInt32(1836) != 0;
+                n.FilePath = l;
                 ImgList.Add(n);
             }
         }
@@ -742,7 +744,7 @@ namespace App
         private void CheckAllImages()
         {
             foreach (CrawlModels.ImageItem e in ImgList)
-                Sentinel063.Invoke(e, InstanceHolder130.Invoke(this));
+                e.IsChecked = CheckedAll;
         }
 
         private void UploadImages()
@@ -755,9 +757,9 @@ namespace App
                 imageUrls.Clear();
                 uploadedPaths.Clear();
                 AppSession.BackgroundThread = new Thread(new ThreadStart(UploadImagesWorker));
-                SlotHolder127.Invoke(AppSession.BackgroundThread, BinaryResources.ReadInt32(1844) != 0);
-                Sentinel145.Invoke(AppSession.BackgroundThread);
-                SingletonHolder0432.Invoke(this, StringResources.ReadString(7492));
+                AppSession.BackgroundThread.IsBackground = BinaryResources.ReadInt32(1844) != 0;
+                AppSession.BackgroundThread.Start();
+                Visible2 = StringResources.ReadString(7492);
             }
         }
 
@@ -774,9 +776,9 @@ namespace App
             else
             {
                 // Enumerable.Where is deferred and would read ImgList only after the Clear()
-                // below. The filtered items go through SequenceCopier.Copy first, so the re-add
+                // below. The filtered items are copied with ToList first, so the re-add
                 // loop does not enumerate the collection it is emptying.
-                IEnumerable<CrawlModels.ImageItem> d = SequenceCopier.Copy<IEnumerable<CrawlModels.ImageItem>>(Enumerable.Where(ImgList, Predicates.UncheckedFilter ?? (Predicates.UncheckedFilter = new Func<CrawlModels.ImageItem, bool>(Predicates.Instance.IsImageUnchecked))));
+                IEnumerable<CrawlModels.ImageItem> d = Enumerable.Where(ImgList, Predicates.UncheckedFilter ?? (Predicates.UncheckedFilter = new Func<CrawlModels.ImageItem, bool>(Predicates.Instance.IsImageUnchecked))).ToList();
                 ImgList.Clear();
                 foreach (CrawlModels.ImageItem n in d)
                     ImgList.Add(n);
@@ -794,12 +796,12 @@ namespace App
             int e;
             bool v;
             int w;
-            if (SingletonHolder131.Invoke(SingletonHolder074.ReadElement(SingletonHolder0452.Invoke(this))))
+            if (string.IsNullOrEmpty(ProductName.Trim()))
             {
                 MessageBox.Show(StringResources.ReadString(8520));
                 return BinaryResources.ReadInt32(1860) != 0;
             }
-            else if ((!SingletonHolder131.Invoke(SingletonHolder074.ReadElement(SlotHolder105.Invoke(this))) ? BinaryResources.ReadInt32(1868) : (Marker11.Invoke(this) ? 1 : 0) == BinaryResources.ReadInt32(1864) ? 1 : 0) != 0)
+            else if ((!string.IsNullOrEmpty(Price.Trim()) ? BinaryResources.ReadInt32(1868) : (IsDel ? 1 : 0) == BinaryResources.ReadInt32(1864) ? 1 : 0) != 0)
             {
                 MessageBox.Show(StringResources.ReadString(8543));
                 return BinaryResources.ReadInt32(1872) != 0;
@@ -808,23 +810,23 @@ namespace App
             {
                 // int.TryParse with default settings accepts only an optional sign and surrounding
                 // white space. Text such as "12,000" fails, as does anything above 2147483647.
-                d = int.TryParse(SingletonHolder074.ReadElement(SlotHolder105.Invoke(this)), out e);
+                d = int.TryParse(Price.Trim(), out e);
                 if ((d ? 1 : 0) == BinaryResources.ReadInt32(1876))
                 {
                     MessageBox.Show(StringResources.ReadString(10084));
                     return BinaryResources.ReadInt32(1880) != 0;
                 }
-                if (SingletonHolder0082.Invoke(SingletonHolder074.ReadElement(SlotHolder105.Invoke(this))) < BinaryResources.ReadInt32(1884))
+                if (Convert.ToInt32(Price.Trim()) < BinaryResources.ReadInt32(1884))
                 {
                     MessageBox.Show(StringResources.ReadString(10113));
                     return BinaryResources.ReadInt32(1888) != 0;
                 }
-                if (SingletonHolder131.Invoke(SingletonHolder1064.Invoke(this)))
+                if (string.IsNullOrEmpty(Cate2))
                 {
                     MessageBox.Show(StringResources.ReadString(8589));
                     return BinaryResources.ReadInt32(1892) != 0;
                 }
-                if (SingletonHolder131.Invoke(SingletonHolder074.ReadElement(SlotHolder31.Invoke(this))))
+                if (string.IsNullOrEmpty(Content.Trim()))
                 {
                     MessageBox.Show(StringResources.ReadString(8625));
                     return BinaryResources.ReadInt32(1896) != 0;
@@ -838,7 +840,7 @@ namespace App
                     MessageBox.Show(StringResources.ReadString(8766));
                     return BinaryResources.ReadInt32(1908) != 0;
                 }
-                if (SingletonHolder131.Invoke(InstanceHolder068.Invoke(this)))
+                if (string.IsNullOrEmpty(Addr))
                 {
                     MessageBox.Show(StringResources.ReadString(8854));
                     return BinaryResources.ReadInt32(1912) != 0;
@@ -856,18 +858,18 @@ namespace App
                 // fee accepted in the popup may be refused here, or the other way round.
                 if (IsPay)
                 {
-                    if (SingletonHolder131.Invoke(DeliveryFee))
+                    if (string.IsNullOrEmpty(DeliveryFee))
                     {
                         MessageBox.Show(StringResources.ReadString(9975));
                         return BinaryResources.ReadInt32(1928) != 0;
                     }
-                    v = int.TryParse(SingletonHolder074.ReadElement(DeliveryFee), out w);
+                    v = int.TryParse(DeliveryFee.Trim(), out w);
                     if ((v ? 1 : 0) == BinaryResources.ReadInt32(1932))
                     {
                         MessageBox.Show(StringResources.ReadString(9998));
                         return BinaryResources.ReadInt32(1936) != 0;
                     }
-                    if ((BinaryResources.ReadInt32(1940) > SingletonHolder0082.Invoke(DeliveryFee) ? BinaryResources.ReadInt32(1948) : BinaryResources.ReadInt32(1944) < SingletonHolder0082.Invoke(DeliveryFee) ? 1 : 0) != 0)
+                    if ((BinaryResources.ReadInt32(1940) > Convert.ToInt32(DeliveryFee) ? BinaryResources.ReadInt32(1948) : BinaryResources.ReadInt32(1944) < Convert.ToInt32(DeliveryFee) ? 1 : 0) != 0)
                     {
                         MessageBox.Show(StringResources.ReadString(10029));
                         return BinaryResources.ReadInt32(1952) != 0;
@@ -900,9 +902,9 @@ namespace App
             // even if a later step fails.
             if (postMode == BinaryResources.ReadInt32(1976))
             {
-                CafePoster y = Sentinel067.Invoke(SingletonHolder048.Invoke(this));
-                int o = Sentinel083.Invoke(y) + BinaryResources.ReadInt32(1980);
-                SingletonHolder0064.Invoke(y, o);
+                CafePoster y = MainForm.Poster;
+                int o = y.HelloIndex + BinaryResources.ReadInt32(1980);
+                y.HelloIndex = o;
                 d.PostNo = o.ToString();
                 // Ticks counts 100-nanosecond intervals, so the stamp is a long decimal string. It
                 // is refreshed only in this branch; otherwise the previous stamp is reused.
@@ -910,38 +912,38 @@ namespace App
             }
             else d.PostNo = articleNo;
             e = string.Empty;
-            if (Marker85.Invoke(this)) safeTradeFlag = StringResources.ReadString(7541); else safeTradeFlag = StringResources.ReadString(7544);
-            if (Marker11.Invoke(this)) priceFlag = StringResources.ReadString(7541); else priceFlag = StringResources.ReadString(7544);
-            if (Sentinel061.Invoke(priceFlag, StringResources.ReadString(7541))) e = SlotHolder105.Invoke(this);
+            if (IsPoss) safeTradeFlag = StringResources.ReadString(7541); else safeTradeFlag = StringResources.ReadString(7544);
+            if (IsDel) priceFlag = StringResources.ReadString(7541); else priceFlag = StringResources.ReadString(7544);
+            if (priceFlag == StringResources.ReadString(7541)) e = Price;
             CafePoster.PostData au = new CafePoster.PostData();
-            Marker43.WriteCounter(au, d.PostNo);
-            ProtectedSingletonHolder001.WriteTicks(au, timeStamp);
-            Marker139.SetStatus(au, StringResources.ReadString(10179));
-            InstanceHolder071.AppendReport(au, SingletonHolder0452.Invoke(this));
-            InstanceHolder034.Invoke(au, tradeArea);
-            SlotHolder56.Invoke(au, productCondition);
-            Marker107.Invoke(au, e);
-            SlotHolder50.Invoke(au, SlotHolder87.Invoke(this));
+            au.ArticleId = d.PostNo;
+            au.Idx = timeStamp;
+            au.Mode = StringResources.ReadString(10179);
+            au.PName = ProductName;
+            au.attachLink = tradeArea;
+            au.Used = productCondition;
+            au.price = e;
+            au.Tag3 = Tags;
             // PostData gets the same List instance as imageUrls, not a copy, so the Clear() in
             // UploadImages also empties the list this PostData holds.
             au.ImageFiles = imageUrls;
-            Marker98.Invoke(au, InstanceHolder068.Invoke(this));
-            SingletonHolder0042.Invoke(au, SingletonHolder1064.Invoke(this));
-            SingletonHolder0762.Invoke(au, SlotHolder31.Invoke(this));
-            ProtectedSingletonHolder096.Invoke(au, SingletonHolder0082.Invoke(SingletonHolder0132.Invoke(this)));
-            PostDataSetter.Invoke(au, SingletonHolder0082.Invoke(SingletonHolder009.Invoke(this)));
-            ProtectedSingletonHolder109.Invoke(au, deliveryType);
-            InstanceHolder019.Invoke(au, deliveryMethod);
-            SingletonHolder0153.Invoke(au, DeliveryFee);
-            Marker91.Invoke(au, deliveryCompany);
-            ProtectedSingletonHolder057.Invoke(au, uploadedPaths);
-            SingletonHolder0813.Invoke(au, extraData);
+            au.location = Addr;
+            au.categoy2 = Cate2;
+            au.content = Content;
+            au.FirstNumber = Convert.ToInt32(Cate1Index);
+            au.SecondNumber = Convert.ToInt32(Cate2Index);
+            au.DP = deliveryType;
+            au.DM = deliveryMethod;
+            au.DF = DeliveryFee;
+            au.DMD = deliveryCompany;
+            au.imgContent = uploadedPaths;
+            au.category_id = extraData;
             d.Data = au;
-            SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0223.Invoke()), new Action(d.Submit));
-            BufferProvider.Invoke(PosterAccessor.Invoke(SingletonHolder048.Invoke(this))).OpenCafeUrl();
-            // The window is closed right after the submit action is handed to SlotHolder96 and the
+            System.Windows.Application.Current.Dispatcher.Invoke(new Action(d.Submit));
+            MainForm.Crawler.Poster.OpenCafeUrl();
+            // The window is closed right after the submit action is handed to the dispatcher and the
             // cafe page is opened.
-            AppSession.CloseWindowByRole(SingletonHolder0833.Invoke());
+            AppSession.CloseWindowByRole(AppSession.CurrentWindow);
         }
 
         private void OnIsOld(object d) => ChangeCheck(StringResources.ReadString(7514));
@@ -992,8 +994,8 @@ namespace App
             {
                 foreach (CrawlModels.ImageItem e in ImgList.ToList())
                 {
-                    string l = InstanceHolder066.Invoke(e);
-                    NameValueCollection m = NameValueFactory.CreateCollection();
+                    string l = e.FilePath;
+                    NameValueCollection m = new NameValueCollection();
                     m.Add(StringResources.ReadString(8919), l);
                     string n = StringResources.ReadString(8928);
                     Dictionary<string, string> p = new Dictionary<string, string>();
@@ -1006,7 +1008,7 @@ namespace App
                     p.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
                     Dictionary<string, string> q = new Dictionary<string, string>();
                     q.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
-                    string r = HttpPoster.BuildForm(n, q, null, p, Marker103.Invoke(StringResources.ReadString(9580)), m);
+                    string r = HttpPoster.BuildForm(n, q, null, p, Encoding.GetEncoding(StringResources.ReadString(9580)), m);
                     uploadedPaths.Add(l);
                     List<string> bh = imageUrls;
                     // The image URL is taken from the reply by position. The reply is cut at a
@@ -1014,10 +1016,10 @@ namespace App
                     // in resources, and one element is kept. If the reply layout changes, the index
                     // picks the wrong piece, or the final string.Split index throws
                     // IndexOutOfRangeException.
-                    string bl = StringSplitHelper.SplitBy(r, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
+                    string bl = Regex.Split(r, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
                     char[] bm = new char[BinaryResources.ReadInt32(1988)];
                     bm[BinaryResources.ReadInt32(1992)] = (char)BinaryResources.ReadInt32(1996);
-                    string bn = SlotHolder140.Join(bl, bm);
+                    string bn = bl.Trim(bm);
                     char[] bo = new char[BinaryResources.ReadInt32(2000)];
                     bo[BinaryResources.ReadInt32(2004)] = (char)BinaryResources.ReadInt32(2008);
                     bh.Add(bn.Split(bo)[BinaryResources.ReadInt32(2012)]);
@@ -1041,9 +1043,9 @@ namespace App
             /// </summary>
             internal void RunStartup()
             {
-                InstanceHolder070.Invoke(Owner, MainForm);
+                Owner.MainForm = MainForm;
                 Owner.postMode = BinaryResources.ReadInt32(10496);
-                SlotHolder04.Invoke(Owner, new CafePoster(MainForm));
+                Owner.Work = new CafePoster(MainForm);
                 ListingViewModel.Loname = "";
                 ListingViewModel.lat1 = "";
                 ListingViewModel.lon1 = "";
@@ -1076,18 +1078,18 @@ namespace App
                 Owner.counter3 = BinaryResources.ReadInt32(10508);
                 Owner.counter4 = BinaryResources.ReadInt32(10512);
                 Owner.timeStamp = "";
-                SlotHolder114.Invoke(Owner, string.Empty);
-                SlotHolder82.Invoke(Owner, string.Empty);
-                Sentinel133.Invoke(Owner, string.Empty);
+                Owner.ProductName = string.Empty;
+                Owner.Price = string.Empty;
+                Owner.Content = string.Empty;
                 // One resource value is applied to a whole group of flags so they all start the
                 // same way; a second value is used for the delivery group below.
                 bool s = BinaryResources.ReadInt32(10516) != 0;
-                Sentinel041.Invoke(Owner, s);
-                InstanceHolder014.Invoke(Owner, s);
+                Owner.IsPoss = s;
+                Owner.IsDel = s;
                 Owner.IsNew = s;
                 Owner.IsOld = s;
-                SingletonHolder121.Invoke(Owner, s);
-                InstanceHolder088.Invoke(Owner, s);
+                Owner.IsNoChange = s;
+                Owner.IsChange = s;
                 Owner.ImgList.Clear();
                 Owner.categoryArray2 = new JArray();
                 Owner.categoryArray3 = new JArray();
@@ -1107,8 +1109,8 @@ namespace App
                 Owner.IsClean = s;
                 Owner.IsFree = s;
                 Owner.IsPay = s;
-                SingletonHolder0524.Invoke(Owner, new List<string>());
-                SingletonHolder082.Invoke(Owner, new List<string>());
+                Owner.Cate1List = new List<string>();
+                Owner.Cate2List = new List<string>();
                 string d = StringResources.ReadString(46170);
                 Dictionary<string, string> e = new Dictionary<string, string>();
                 e.Add(StringResources.ReadString(13527), StringResources.ReadString(46267));
@@ -1117,24 +1119,24 @@ namespace App
                 // and is written to the log file.
                 try
                 {
-                    string l = HttpPoster.Post(d, null, SingletonHolder087.Invoke(), null, null, e);
-                    JObject m = JsonParser.ParseObject(l);
-                    JArray n = SlotHolder07.AsArray(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(m, StringResources.ReadString(46497))));
+                    string l = HttpPoster.Post(d, null, Encoding.UTF8, null, null, e);
+                    JObject m = JObject.Parse(l);
+                    JArray n = JArray.Parse(m.SelectToken(StringResources.ReadString(46497)).ToString());
                     foreach (JToken token in n)
                     {
                         // Each row gets its own binder so the action it is handed always reads its own
                         // row, whenever it runs.
                         ProductRowBinder v = new ProductRowBinder();
                         v.Loader = this;
-                        v.Row = JObjectCast.ToJObject(token);
-                        SlotHolder96.Invoke(SingletonHolder0053.Invoke(SingletonHolder0833.Invoke()), new Action(v.AddProductRow));
+                        v.Row = (JObject)token;
+                        AppSession.CurrentWindow.Dispatcher.Invoke(new Action(v.AddProductRow));
                     }
                 }
                 catch (Exception ex)
                 {
                     AppSession.WriteLog(ex.ToString());
                 }
-                SingletonHolder0394.Invoke(Owner, BinaryResources.ReadInt32(10524) != 0);
+                Owner.IsLoadVisible = BinaryResources.ReadInt32(10524) != 0;
             }
         }
 
@@ -1147,8 +1149,8 @@ namespace App
             {
                 // Dictionary.Add throws ArgumentException on a repeated key. Two rows with the
                 // same name field stop the load at that row, and no later rows are added.
-                Loader.Owner.productCategories.Add(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(7852))), SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(46506))));
-                ListAccessor.Invoke(Loader.Owner).Add(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(7852))));
+                Loader.Owner.productCategories.Add(Row.SelectToken(StringResources.ReadString(7852)).ToString(), Row.SelectToken(StringResources.ReadString(46506)).ToString());
+                Loader.Owner.Cate1List.Add(Row.SelectToken(StringResources.ReadString(7852)).ToString());
             }
         }
 
@@ -1210,12 +1212,12 @@ namespace App
             internal void ApplyResult()
             {
                 ListingViewModel e = Owner;
-                int d = SingletonHolder0222.Invoke(Post);
-                Sentinel049.Invoke(e, d.ToString());
-                SingletonHolder027.Invoke(Owner, SingletonHolder146.Invoke(Post));
+                int d = Post.FirstNumber;
+                e.Cate1Index = d.ToString();
+                Owner.Cate2 = Post.categoy2;
                 ListingViewModel p = Owner;
-                d = Sentinel121.Invoke(Post);
-                InstanceHolder098.Invoke(p, d.ToString());
+                d = Post.SecondNumber;
+                p.Cate2Index = d.ToString();
             }
         }
 
@@ -1228,8 +1230,8 @@ namespace App
             {
                 // Same rule as the product rows: a duplicate name field makes Dictionary.Add throw
                 // ArgumentException.
-                Applier.Owner.subCategories.Add(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(7852))), SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(46506))));
-                SingletonHolder0382.Invoke(Applier.Owner).Add(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(Row, StringResources.ReadString(7852))));
+                Applier.Owner.subCategories.Add(Row.SelectToken(StringResources.ReadString(7852)).ToString(), Row.SelectToken(StringResources.ReadString(46506)).ToString());
+                Applier.Owner.Cate2List.Add(Row.SelectToken(StringResources.ReadString(7852)).ToString());
             }
         }
 
@@ -1244,13 +1246,13 @@ namespace App
             public static Func<CrawlModels.ImageItem, bool> UncheckedFilter;
             public static readonly Predicates Instance = new Predicates();
 
-            internal bool IsImageChecked(CrawlModels.ImageItem d) => Sentinel010.Invoke(d);
+            internal bool IsImageChecked(CrawlModels.ImageItem d) => d.IsChecked;
 
             /// <summary>
             /// Written as the negation of IsImageChecked by comparison with a resource value, so
             /// the two filters stay complementary only if that value matches.
             /// </summary>
-            internal bool IsImageUnchecked(CrawlModels.ImageItem d) => (Sentinel010.Invoke(d) ? 1 : 0) == BinaryResources.ReadInt32(10664);
+            internal bool IsImageUnchecked(CrawlModels.ImageItem d) => (d.IsChecked ? 1 : 0) == BinaryResources.ReadInt32(10664);
         }
 
         private sealed partial class PostContext

@@ -234,8 +234,8 @@ namespace App
             this._cumulationSaleCount = BinaryResources.ReadInt32(8580);
             this._recentSaleCount = BinaryResources.ReadInt32(8584);
             this._price = BinaryResources.ReadInt32(8588);
-            // OpenDate starts from SingletonHolder0554.Now() rather than default(DateTime).
-            this._openDate = SingletonHolder0554.Now();
+            // OpenDate starts from DateTime.Now rather than default(DateTime).
+            this._openDate = DateTime.Now;
         }
     }
 }

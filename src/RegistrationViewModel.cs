@@ -325,20 +325,20 @@ namespace App
         {
               if (value == 1)
             {
-                SingletonHolder062.Invoke(this, "#2F3451");
-                Marker88.Invoke(this, "#FFFFFF");
-                SingletonHolder1054.Invoke(this, "#eeeeee");
-                Sentinel026.Invoke(this, "#000000");
-                SingletonHolder071.Invoke(this, "Hidden");
-                Marker53.Invoke(this, "Visible");
+                BackColor = "#2F3451";
+                ForeColor = "#FFFFFF";
+                BackColor1 = "#eeeeee";
+                ForeColor1 = "#000000";
+                Visible1 = "Hidden";
+                Visible = "Visible";
             }else
             {
-                SingletonHolder1054.Invoke(this, "#2F3451");
-                Sentinel026.Invoke(this, "#FFFFFF");
-                SingletonHolder062.Invoke(this, "#eeeeee");
-                Marker88.Invoke(this, "#000000");
-                Marker53.Invoke(this, "Hidden");
-                SingletonHolder071.Invoke(this, "Visible");
+                BackColor1 = "#2F3451";
+                ForeColor1 = "#FFFFFF";
+                BackColor = "#eeeeee";
+                ForeColor = "#000000";
+                Visible = "Hidden";
+                Visible1 = "Visible";
             }
 
         }
@@ -350,18 +350,18 @@ namespace App
         /// </summary>
         public void ValidateId(string state)
         {
-            if (Sentinel113.Execute(state, "focus"))
+            if (state == "focus")
             {
-                if (Sentinel113.Execute(SlotHolder18.Invoke(this), "No"))
+                if (this.userId == "No")
                 {
-                    SingletonHolder0984.Invoke(this, string.Empty);
+                    this.userId = string.Empty;
                 }
             }
             else
             {
-                if (Sentinel113.Execute(SlotHolder18.Invoke(this), string.Empty))
+                if (this.userId == string.Empty)
                 {
-                    SingletonHolder0984.Invoke(this, "No");
+                    this.userId = "No";
                 }
             }
         }
@@ -371,18 +371,18 @@ namespace App
         /// </summary>
         public void ValidateName(string state)
         {
-            if (Sentinel113.Execute(state, "focus"))
+            if (state == "focus")
             {
-                if (Sentinel113.Execute(SingletonHolder049.Invoke(this), "No"))
+                if (this.userName == "No")
                 {
-                    Sentinel084.Invoke(this, string.Empty);
+                    this.userName = string.Empty;
                 }
             }
             else
             {
-                if (Sentinel113.Execute(SingletonHolder049.Invoke(this), string.Empty))
+                if (this.userName == string.Empty)
                 {
-                    Sentinel084.Invoke(this, "No");
+                    this.userName = "No";
                 }
             }
         }
@@ -392,18 +392,18 @@ namespace App
         /// </summary>
         public void ValidateEmail(string state)
         {
-            if (Sentinel113.Execute(state, "focus"))
+            if (state == "focus")
             {
-                if (Sentinel113.Execute(SlotHolder126.Invoke(this), "No"))
+                if (this.userEmail == "No")
                 {
-                    Marker82.Invoke(this, string.Empty);
+                    this.userEmail = string.Empty;
                 }
             }
             else
             {
-                if (Sentinel113.Execute(SlotHolder126.Invoke(this), string.Empty))
+                if (this.userEmail == string.Empty)
                 {
-                    Marker82.Invoke(this, "No");
+                    this.userEmail = "No";
                 }
             }
         }
@@ -422,8 +422,8 @@ namespace App
         /// Cancel and Notice make the same call on the main view model. They differ only in the
         /// number read from BinaryResources.
         /// </summary>
-        private void OnCancel(object param) => SlotHolder116.Execute(_mainViewModel, BinaryResources.ReadInt32(5300));
-        private void OnNotice(object param) => SlotHolder116.Execute(_mainViewModel, BinaryResources.ReadInt32(5304));//function에 따라 연결 
+        private void OnCancel(object param) => _mainViewModel.ChangePage(BinaryResources.ReadInt32(5300));
+        private void OnNotice(object param) => _mainViewModel.ChangePage(BinaryResources.ReadInt32(5304));//function에 따라 연결 
         /// <summary>
         /// PW takes the second branch of SwitchMode and ID takes the first.
         /// </summary>

@@ -11,7 +11,7 @@ namespace App {
         private bool _contentLoaded;
         
         public SplashWindow() {
-            SingletonHolder1303.c89a7f95596e317cfc7dba035c2c3f5d7(this);
+            InitializeComponent();
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
@@ -21,8 +21,8 @@ namespace App {
                 return;
             }
             _contentLoaded = (BinaryResources.ReadInt32(544) != 0);
-            System.Uri resourceLocater = UriFactory.c89a7f95596e317cfc7dba035c2c3f5d7(StringResources.ReadString(3627), ((System.UriKind)(BinaryResources.ReadInt32(548))));
-            InstanceHolder023.c89a7f95596e317cfc7dba035c2c3f5d7(this, resourceLocater);
+            System.Uri resourceLocater = new Uri(StringResources.ReadString(3627), ((System.UriKind)(BinaryResources.ReadInt32(548))));
+            Application.LoadComponent(this, resourceLocater);
         }
         
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]

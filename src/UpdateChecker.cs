@@ -7,6 +7,8 @@ using System.Threading;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using OpenQA.Selenium;
+using System.Linq;
+using System.Text;
 
 namespace App
 {
@@ -26,31 +28,31 @@ namespace App
             {
                 string versionText = string.Empty;
                 double version = BinaryResources.ReadDouble(8760);
-                Dictionary<string, string> form = SingletonHolder0693.CreateDictionary();
-                SlotHolder53.AddEntry(form, StringResources.ReadString(3992), StringResources.ReadString(41432));
-                SlotHolder53.AddEntry(form, StringResources.ReadString(4038), StringResources.ReadString(41459));
-                SlotHolder53.AddEntry(form, StringResources.ReadString(4053), StringResources.ReadString(4076));
-                SlotHolder53.AddEntry(form, StringResources.ReadString(4081), StringResources.ReadString(41498));
-                string response = HttpPoster.Post(form, Sentinel123.Format(StringResources.ReadString(41523), Array.Empty<object>()), null, null, SingletonHolder087.Create());
-                if (Sentinel113.AreEqual(response, string.Empty))
+                Dictionary<string, string> form = new Dictionary<string, string>();
+                form.Add(StringResources.ReadString(3992), StringResources.ReadString(41432));
+                form.Add(StringResources.ReadString(4038), StringResources.ReadString(41459));
+                form.Add(StringResources.ReadString(4053), StringResources.ReadString(4076));
+                form.Add(StringResources.ReadString(4081), StringResources.ReadString(41498));
+                string response = HttpPoster.Post(form, string.Format(StringResources.ReadString(41523), Array.Empty<object>()), null, null, Encoding.UTF8);
+                if (response == string.Empty)
                 {
                     return BinaryResources.ReadDouble(8768);
                 }
-                JObject json = JsonParser.ParseObject(response);
-                if (InstanceHolder131.Contains(SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(json, StringResources.ReadString(41612))), StringResources.ReadString(41633)))
+                JObject json = JObject.Parse(response);
+                if (json.SelectToken(StringResources.ReadString(41612)).ToString().Contains(StringResources.ReadString(41633)))
                 {
-                    string text = SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(json, StringResources.ReadString(41612)));
-                    char[] separators = CharArrayFactory.ToCharArray(BinaryResources.ReadInt32(8776));
+                    string text = json.SelectToken(StringResources.ReadString(41612)).ToString();
+                    char[] separators = new char[BinaryResources.ReadInt32(8776)];
                     separators[BinaryResources.ReadInt32(8780)] = (char)BinaryResources.ReadInt32(8784);
-                    string[] parts = ProtectedSingletonHolder094.Split(text, separators);
-                    string textAgain = SingletonHolder0562.ReadString(SingletonHolder0383.GetProperty(json, StringResources.ReadString(41612)));
-                    char[] separatorsAgain = CharArrayFactory.ToCharArray(BinaryResources.ReadInt32(8788));
+                    string[] parts = text.Split(separators);
+                    string textAgain = json.SelectToken(StringResources.ReadString(41612)).ToString();
+                    char[] separatorsAgain = new char[BinaryResources.ReadInt32(8788)];
                     separatorsAgain[BinaryResources.ReadInt32(8792)] = (char)BinaryResources.ReadInt32(8796);
-                    versionText = parts[(int)StringArrayLength.GetLength(ProtectedSingletonHolder094.Split(textAgain, separatorsAgain)) - BinaryResources.ReadInt32(8800)];
+                    versionText = parts[textAgain.Split(separatorsAgain).Length - BinaryResources.ReadInt32(8800)];
                 }
-                if (InstanceHolder131.Contains(versionText, StringResources.ReadString(41636)))
-                    versionText = SingletonHolder1073.Replace(versionText, StringResources.ReadString(41636), string.Empty);
-                if (Marker46.TryParse(versionText, ref version))
+                if (versionText.Contains(StringResources.ReadString(41636)))
+                    versionText = versionText.Replace(StringResources.ReadString(41636), string.Empty);
+                if (double.TryParse(versionText, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out version))
                     return version;
                 return BinaryResources.ReadDouble(8804);
             }
@@ -60,7 +62,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                AppSession.LogException("", SingletonHolder0953.UrlEncode(StringResources.ReadString(41645), SingletonHolder0562.ReadString(ex)), null, null, BinaryResources.ReadInt32(8820));
+                AppSession.LogException("", string.Concat(StringResources.ReadString(41645), ex.ToString()), null, null, BinaryResources.ReadInt32(8820));
                 return BinaryResources.ReadDouble(8824);
             }
         }
@@ -71,8 +73,8 @@ namespace App
             {
                 string primaryPath = StringResources.ReadString(41718);
                 string secondaryPath = StringResources.ReadString(41837);
-                bool primaryExists = SingletonHolder077.IsNullOrWhite(primaryPath);
-                bool secondaryExists = SingletonHolder077.IsNullOrWhite(secondaryPath);
+                bool primaryExists = File.Exists(primaryPath);
+                bool secondaryExists = File.Exists(secondaryPath);
                 double remoteVersion = FetchRemoteHours();
                 double primaryVersion = BinaryResources.ReadDouble(8832);
                 double secondaryVersion = BinaryResources.ReadDouble(8840);
@@ -83,7 +85,7 @@ namespace App
                 }
                 if (secondaryExists)
                 {
-                    secondaryVersion = DoubleParser.Parse(SingletonHolder1073.Replace(Sentinel085.GetFileVersion(SingletonHolder010.GetVersionInfo(secondaryPath)), StringResources.ReadString(40036), ""));
+                    secondaryVersion = double.Parse(string.Join("", File.ReadAllLines(secondaryPath)).Replace(StringResources.ReadString(40036), ""), System.Globalization.CultureInfo.InvariantCulture);
                     if (secondaryVersion > BinaryResources.ReadDouble(8860) ? secondaryVersion < remoteVersion : BinaryResources.ReadInt32(8868) != 0)
                     {
                         DownloadAndLaunch();
@@ -93,7 +95,7 @@ namespace App
                 }
                 if (primaryExists)
                 {
-                    primaryVersion = DoubleParser.Parse(SingletonHolder1073.Replace(Sentinel085.GetFileVersion(SingletonHolder010.GetVersionInfo(primaryPath)), StringResources.ReadString(40036), ""));
+                    primaryVersion = double.Parse(string.Join("", File.ReadAllLines(primaryPath)).Replace(StringResources.ReadString(40036), ""), System.Globalization.CultureInfo.InvariantCulture);
                     if (primaryVersion > BinaryResources.ReadDouble(8872) ? primaryVersion < remoteVersion : BinaryResources.ReadInt32(8880) != 0)
                     {
                         DownloadAndLaunch();
@@ -119,26 +121,26 @@ namespace App
         {
             try
             {
-                string baseFolder = Sentinel117.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8888));
-                if ((InstanceHolder047.Exists(SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42076))) ? 1 : 0) == BinaryResources.ReadInt32(8892))
+                string baseFolder = Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8888));
+                if ((Directory.Exists(string.Concat(baseFolder, StringResources.ReadString(42076))) ? 1 : 0) == BinaryResources.ReadInt32(8892))
                 {
-                    SingletonHolder1153.CreateDirectory(SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42076)));
+                    Directory.CreateDirectory(string.Concat(baseFolder, StringResources.ReadString(42076)));
                 }
-                string setupPath = SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42103));
-                if (SingletonHolder077.IsNullOrWhite(setupPath))
+                string setupPath = string.Concat(baseFolder, StringResources.ReadString(42103));
+                if (File.Exists(setupPath))
                 {
-                    SingletonHolder1173.Delete(setupPath);
+                    File.Delete(setupPath);
                 }
-                using (WebClient client = SingletonHolder119.Create())
+                using (WebClient client = new WebClient())
                 {
-                    SingletonHolder0123.DownloadFile(client, Marker118.CreateUri(StringResources.ReadString(42188)), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42103)));
+                    client.DownloadFile(new Uri(StringResources.ReadString(42188)), string.Concat(baseFolder, StringResources.ReadString(42103)));
                 }
-                using (Process process = Sentinel110.Create())
+                using (Process process = new Process())
                 {
-                    SingletonHolder0264.SetWorkingDirectory(SingletonHolder0033.GetStartInfo(process), SingletonHolder0953.UrlEncode(baseFolder, StringResources.ReadString(42076)));
-                    Marker72.SetProperty(SingletonHolder0033.GetStartInfo(process), Sentinel019.Create());
-                    SingletonHolder1262.SetWindowStyle(SingletonHolder0033.GetStartInfo(process), (ProcessWindowStyle)BinaryResources.ReadInt32(8896));
-                    SlotHolder58.Start(process);
+                    process.StartInfo.WorkingDirectory = string.Concat(baseFolder, StringResources.ReadString(42076));
+                    process.StartInfo.FileName = string.Concat(Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(8888)), StringResources.ReadString(42103));
+                    process.StartInfo.WindowStyle = (ProcessWindowStyle)BinaryResources.ReadInt32(8896);
+                    process.Start();
                 }
             }
             catch (Exception e)
@@ -159,22 +161,22 @@ namespace App
 
             internal string FindPrimaryWindow(IWebDriver webDriver)
             {
-                string handle = StringHolder.Text;
-                List<string> handles = System.Linq.Enumerable.ToList<string>(Marker116.GetWindowHandles(driver));
-                if ((InstanceHolder073.Count2(handles) < BinaryResources.ReadInt32(11816) ? 1 : 0) == BinaryResources.ReadInt32(11820))
+                string handle = string.Empty;
+                List<string> handles = System.Linq.Enumerable.ToList<string>(driver.WindowHandles);
+                if ((handles.Count < BinaryResources.ReadInt32(11816) ? 1 : 0) == BinaryResources.ReadInt32(11820))
                 {
-                    handle = ProtectedSingletonHolder074.ElementAt(handles, BinaryResources.ReadInt32(11824));
+                    handle = handles.ElementAt(BinaryResources.ReadInt32(11824));
                 }
                 return handle;
             }
 
             internal string FindSecondaryWindow(IWebDriver webDriver)
             {
-                string handle = StringHolder.Text;
-                List<string> handles = System.Linq.Enumerable.ToList<string>(Marker116.GetWindowHandles(driver));
-                if ((InstanceHolder073.Count2(handles) < BinaryResources.ReadInt32(11828) ? 1 : 0) == BinaryResources.ReadInt32(11832))
+                string handle = string.Empty;
+                List<string> handles = System.Linq.Enumerable.ToList<string>(driver.WindowHandles);
+                if ((handles.Count < BinaryResources.ReadInt32(11828) ? 1 : 0) == BinaryResources.ReadInt32(11832))
                 {
-                    handle = ProtectedSingletonHolder074.ElementAt(handles, BinaryResources.ReadInt32(11836));
+                    handle = handles.ElementAt(BinaryResources.ReadInt32(11836));
                 }
                 return handle;
             }

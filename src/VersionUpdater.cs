@@ -7,6 +7,7 @@ using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Threading;
+using System.Text;
 
 namespace App
 {
@@ -32,7 +33,7 @@ namespace App
 				headers.Add(StringResources.ReadString(4038), StringResources.ReadString(41459));
 				headers.Add(StringResources.ReadString(4053), StringResources.ReadString(4076));
 				headers.Add(StringResources.ReadString(4081), StringResources.ReadString(41498));
-				string text2 = HttpPoster.Post(headers, string.Format(StringResources.ReadString(41523), new object[0]), null, null, SingletonHolder087.Create());
+				string text2 = HttpPoster.Post(headers, string.Format(StringResources.ReadString(41523), new object[0]), null, null, Encoding.UTF8);
 				if (text2 == string.Empty)
 				{
 					return BinaryResources.ReadDouble(9256);
