@@ -142,60 +142,60 @@ namespace App
             }
         }
 
-        private void HandleRefresh(object parameter) => StartBackgroundThread();
+        private void OnSaveExcel(object parameter) => StartBackgroundThread();
 
-        private void HandleClear(object parameter) => SynchronizeItems();
+        private void OnWId(object parameter) => ListAccountPosts();
 
-        private void HandleExport(object parameter) => ExportAll();
+        private void OnCafeS(object parameter) => ExportAll();
 
-        private void HandleImport(object parameter) => ImportItems();
+        private void OnHead(object parameter) => ImportItems();
 
-        private void HandleCopy(object parameter) => OpenFolderInExplorer();
+        private void OnDown(object parameter) => OpenFolderInExplorer();
 
-        private void HandleOpenFolder(object parameter) => UpdateLoginState(BinaryResources.ReadInt32(4552));
+        private void OnIsPage(object parameter) => UpdatePageOptions(BinaryResources.ReadInt32(4552));
 
-        private void HandlePause(object parameter) => Reserved();
+        private void OnIsDel(object parameter) => Reserved();
 
-        private void HandleOpenFile(object parameter) => UpdateLoginState(BinaryResources.ReadInt32(4556));
+        private void OnIsSameTime(object parameter) => UpdatePageOptions(BinaryResources.ReadInt32(4556));
 
-        private void HandleResume(object parameter) => Reserved();
+        private void OnIsOld(object parameter) => Reserved();
 
-        private void HandleFilter(object parameter) => OpenLogWindow();
+        private void OnPAdd(object parameter) => OpenNewEntry();
 
-        private void HandleSort(object parameter) => SortItems();
+        private void OnPSDel(object parameter) => RemoveCheckedPosts();
 
-        private void HandleSelectAll(object parameter) => StartWorkerThread();
+        private void OnWrite(object parameter) => StartWorkerThread();
 
-        private void HandleDelete(object parameter) => Login();
+        private void OnStop(object parameter) => AbortPrimaryThread();
 
-        private void HandleReload(object parameter) => AddAccount();
+        private void OnAdd(object parameter) => AddAccount();
 
-        private void HandleSave(object parameter) => StartStaThread();
+        private void OnIdCert(object parameter) => StartStaThread();
 
-        private void HandleRename(object parameter) => RenameItem();
+        private void OnFAdd(object parameter) => RenameItem();
 
-        private void HandleNext(object parameter) => WarnIfNotConfigured();
+        private void OnFAdd1(object parameter) => WarnIfNotConfigured();
 
-        private void HandlePrevious(object parameter) => ShowPrevious();
+        private void OnWAdd(object parameter) => AddWork();
 
-        private void HandleShow(object parameter) => OpenEntry(parameter);
+        private void OnPEdit(object parameter) => OpenEntry(parameter);
 
-        private void HandleHide(object parameter) => ExportRows();
+        private void OnSDel(object parameter) => RemoveCheckedAccounts();
 
-        private void HandleExpand(object parameter) => RebuildWorkLists();
+        private void OnMarket(object parameter) => RebuildSortList();
 
-        private void HandleCollapse(object parameter) => RemoveSelected();
+        private void OnADel(object parameter) => RemoveAllAccounts();
 
-        private void HandleClose(object parameter) => ExportSelected();
+        private void OnWSDel(object parameter) => RemoveCheckedWorks();
 
-        private void HandleAbout(object parameter) => ProcessEntries();
+        private void OnCheckAll(object parameter) => CheckAllAccounts();
 
-        private void HandleHelp(object parameter) => ProcessItems2();
+        private void OnWCheckAll(object parameter) => CheckAllWorks();
 
         /// <summary>
         /// Lists the posts that MatchesFilter pairs with the account chosen for a work item.
         /// </summary>
-        private void SynchronizeItems()
+        private void ListAccountPosts()
         {
             WPostList.Clear();
             foreach (CafePoster.PostData post in PostList.Where(MatchesFilter))
@@ -205,7 +205,7 @@ namespace App
         /// <summary>
         /// Adds a work item from the chosen cafe, board, heading, account and post.
         /// </summary>
-        private void ShowPrevious()
+        private void AddWork()
         {
             CafePoster item = new CafePoster(account);
             item.CafeName = WCafe;
@@ -222,7 +222,7 @@ namespace App
         /// <summary>
         /// Opens the chosen market's editor on a new listing, as OpenEntry opens an existing one.
         /// </summary>
-        private void OpenLogWindow()
+        private void OpenNewEntry()
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(2676))) return;
             ShowEditor(null, PostMarket);
@@ -243,7 +243,7 @@ namespace App
             Poster.OpenCafeUrl();
         }
 
-        private void SortItems()
+        private void RemoveCheckedPosts()
         {
             foreach (CafePoster.PostData post in PostList.Where(x => x.IsChecked).ToList())
             {
@@ -253,21 +253,21 @@ namespace App
             Poster.OpenCafeUrl();
         }
 
-        private void Login() => AppSession.PrimaryThread?.Abort();
+        private void AbortPrimaryThread() => AppSession.PrimaryThread?.Abort();
 
-        private void ProcessEntries()
+        private void CheckAllAccounts()
         {
             foreach (CafePoster.AccountInfo item in IdList)
                 item.IsChecked = CheckedAll;
         }
 
-        private void ProcessItems2()
+        private void CheckAllWorks()
         {
             foreach (CafePoster item in WorkList)
                 item.IsChecked = WCheckedAll;
         }
 
-        private void ProcessItems()
+        private void CheckAllPosts()
         {
             foreach (CafePoster.PostData item in PostList)
                 item.IsChecked = PCheckedAll;

@@ -11,9 +11,9 @@ namespace App
 {
     public sealed partial class ActivityLogger : NotifyPropertyChangedBase, INamed
     {
-        private void OnPrintRequested(object d) => CreateLogFile();
-        private void OnPreviewRequested(object d) => ShowPreview();
-        private void OnCloseRequested(object d) => ProcessItems();
+        private void OnLogSave(object d) => CreateLogFile();
+        private void OnLog(object d) => ShowPreview();
+        private void OnPCheckAll(object d) => CheckAllPosts();
         private bool MatchesFilter(CafePoster.PostData d) => IdList[Convert.ToInt32(WIdIndex)].Type == d.Mode;
         private void RefreshView() => UpdateView(IdList);
         private void BeginExport() => Application.Current.Dispatcher.Invoke(new Action(ExportPages));

@@ -12,7 +12,7 @@ namespace App
         /// count equals the number of entries that are checked. An exception is written to the
         /// log, and the closing calls run either way.
         /// </summary>
-        private void ProcessEntries2()
+        private void PostCheckedWorks()
         {
             try
             {

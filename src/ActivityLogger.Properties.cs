@@ -15,62 +15,62 @@ namespace App
         /// <summary>
         /// input 1개 이어 붙이는 커맨드
         /// </summary>
-        public ICommand FAdd1Command => _FAdd1Command ?? (_FAdd1Command = new RelayCommand(HandleNext));
+        public ICommand FAdd1Command => _FAdd1Command ?? (_FAdd1Command = new RelayCommand(OnFAdd1));
 
         /// <summary>
         /// 웹사이트 추가 커맨드
         /// </summary>
-        public ICommand WAddCommand => _WAddCommand ?? (_WAddCommand = new RelayCommand(HandlePrevious));
+        public ICommand WAddCommand => _WAddCommand ?? (_WAddCommand = new RelayCommand(OnWAdd));
 
         /// <summary>
         /// 게시물 수정 커맨드
         /// </summary>
-        public ICommand PEditCommand => _PEditCommand ?? (_PEditCommand = new RelayCommand(HandleShow));
+        public ICommand PEditCommand => _PEditCommand ?? (_PEditCommand = new RelayCommand(OnPEdit));
 
         /// <summary>
         /// 기존 게시물 삭제 기능
         /// </summary>
-        public ICommand SDelCOmmand => _SDelCOmmand ?? (_SDelCOmmand = new RelayCommand(HandleHide));
+        public ICommand SDelCOmmand => _SDelCOmmand ?? (_SDelCOmmand = new RelayCommand(OnSDel));
 
         /// <summary>
         /// 장터 커맨드
         /// </summary>
-        public ICommand MarketCommand => _MarketCommand ?? (_MarketCommand = new RelayCommand(HandleExpand));
+        public ICommand MarketCommand => _MarketCommand ?? (_MarketCommand = new RelayCommand(OnMarket));
 
         /// <summary>
         /// 삭제기능
         /// </summary>
-        public ICommand ADelCOmmand => _ADelCOmmand ?? (_ADelCOmmand = new RelayCommand(HandleCollapse));
+        public ICommand ADelCOmmand => _ADelCOmmand ?? (_ADelCOmmand = new RelayCommand(OnADel));
 
         /// <summary>
         /// 웹사이트 선택 삭제 기능
         /// </summary>
-        public ICommand WSDelCOmmand => _WSDelCommand ?? (_WSDelCommand = new RelayCommand(HandleClose));
+        public ICommand WSDelCOmmand => _WSDelCommand ?? (_WSDelCommand = new RelayCommand(OnWSDel));
 
         /// <summary>
         /// 전체 체크
         /// </summary>
-        public ICommand CheckAllCommand => _CheckAllCommand ?? (_CheckAllCommand = new RelayCommand(HandleAbout));
+        public ICommand CheckAllCommand => _CheckAllCommand ?? (_CheckAllCommand = new RelayCommand(OnCheckAll));
 
         /// <summary>
         /// 웹사이트 전체 체크
         /// </summary>
-        public ICommand WCheckAllCommand => _WCheckAllCommand ?? (_WCheckAllCommand = new RelayCommand(HandleHelp));
+        public ICommand WCheckAllCommand => _WCheckAllCommand ?? (_WCheckAllCommand = new RelayCommand(OnWCheckAll));
 
         /// <summary>
         /// 로그 저장 경로 커맨드
         /// </summary>
-        public ICommand LogSaveCommand => _LogSaveCommand ?? (_LogSaveCommand = new RelayCommand(OnPrintRequested));
+        public ICommand LogSaveCommand => _LogSaveCommand ?? (_LogSaveCommand = new RelayCommand(OnLogSave));
 
         /// <summary>
         /// 로그 커맨드
         /// </summary>
-        public ICommand LogCommand => _LogCommand ?? (_LogCommand = new RelayCommand(OnPreviewRequested));
+        public ICommand LogCommand => _LogCommand ?? (_LogCommand = new RelayCommand(OnLog));
 
         /// <summary>
         /// 포스트 전체체크
         /// </summary>
-        public ICommand PCheckAllCommand => _PCheckAllCommand ?? (_PCheckAllCommand = new RelayCommand(OnCloseRequested));
+        public ICommand PCheckAllCommand => _PCheckAllCommand ?? (_PCheckAllCommand = new RelayCommand(OnPCheckAll));
 
         /// <summary>
         /// 현재 보여질 ViewModel
@@ -515,14 +515,14 @@ namespace App
         /// </summary>
         public string SMarketName
         {
-            // This is the value RebuildWorkLists compares against the market resource strings.
+            // This is the value RebuildSortList compares against the market resource strings.
             get
             {
                 return sortOrder;
             }
             set
             {
-                // The setter does not rebuild SortList by itself. RebuildWorkLists has to run
+                // The setter does not rebuild SortList by itself. RebuildSortList has to run
                 // after this changes, or the sort choices belong to the previous market.
                 sortOrder = value;
                 RaisePropertyChanged("SMarketName");
@@ -556,7 +556,7 @@ namespace App
             }
             set
             {
-                // SSort is set by RebuildWorkLists to the first sort entry, or to "" when the
+                // SSort is set by RebuildSortList to the first sort entry, or to "" when the
                 // market offers none.
                 endDate = value;
                 RaisePropertyChanged("SSort");
@@ -934,7 +934,7 @@ namespace App
         /// "". SortList must not be null when this runs, because it is cleared before any branch is
         /// tested.
         /// </summary>
-        private void RebuildWorkLists()
+        private void RebuildSortList()
         {
             // The selection is reset before the list changes, so SSort never points at an entry
             // that the new list lacks. If no branch below matches, it stays "".

@@ -17,7 +17,7 @@ namespace App
         }
         private void StartWorkerThread()
         {
-            AppSession.PrimaryThread = new Thread(new ThreadStart(ProcessEntries2));
+            AppSession.PrimaryThread = new Thread(new ThreadStart(PostCheckedWorks));
             AppSession.PrimaryThread.IsBackground = BinaryResources.ReadInt32(3932) != 0;
             AppSession.PrimaryThread.Start();
         }

@@ -102,14 +102,14 @@ namespace App
             AppSession.BackgroundThread.Start();
         }
 
-        private void ExportRows()
+        private void RemoveCheckedAccounts()
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(2992))) return;
 
-            // Keeps only the enabled rows. If every row is enabled there is nothing to drop, so
+            // Keeps only the unchecked rows. If no row is checked there is nothing to drop, so
             // the user is told and nothing changes.
-            var emptyCells = IdList.Where(x => !x.IsChecked).ToList();
-            if (IdList.Count() == emptyCells.Count())
+            var keptAccounts = IdList.Where(x => !x.IsChecked).ToList();
+            if (IdList.Count() == keptAccounts.Count())
             {
                 AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(2996));
                 return;
@@ -125,7 +125,7 @@ namespace App
             CafeLines.Clear();
             Poster.UserList.Clear();
 
-            foreach (CafePoster.AccountInfo m in emptyCells)
+            foreach (CafePoster.AccountInfo m in keptAccounts)
             {
                 IdList.Add(m);
                 Poster.UserList.Add(m);
@@ -146,7 +146,7 @@ namespace App
             Poster.OpenCafeUrl();
         }
 
-        private void RemoveSelected()
+        private void RemoveAllAccounts()
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(3032))) return;
 
@@ -173,16 +173,16 @@ namespace App
             Poster.OpenCafeUrl();
         }
 
-        private void ExportSelected()
+        private void RemoveCheckedWorks()
         {
             if (AppSession.IsBlocked(BinaryResources.ReadInt32(3052))) return;
 
-            // This mirrors ExportRows for the record list: it stops when every record already
-            // passes, and it rebuilds the record list and the table's list from the passing
-            // records.
-            var emptyCells = WorkList.Where(x => !x.IsChecked).ToList();
+            // This mirrors RemoveCheckedAccounts for the work list: it stops when no work is
+            // checked, and it rebuilds the work list and the poster's list from the unchecked
+            // works.
+            var keptWorks = WorkList.Where(x => !x.IsChecked).ToList();
 
-            if (WorkList.Count() == emptyCells.Count())
+            if (WorkList.Count() == keptWorks.Count())
             {
                 AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(3056));
                 return;
@@ -194,7 +194,7 @@ namespace App
             WorkList.Clear();
             Poster.WorkList.Clear();
 
-            foreach (CafePoster m in emptyCells)
+            foreach (CafePoster m in keptWorks)
             {
                 WorkList.Add(m);
                 Poster.WorkList.Add(m);

@@ -391,7 +391,7 @@ namespace App
 			{
 				if (_SaveExcelCommand == null)
 				{
-					_SaveExcelCommand = new RelayCommand(HandleRefresh);
+					_SaveExcelCommand = new RelayCommand(OnSaveExcel);
 				}
 				return _SaveExcelCommand;
 			}
@@ -403,7 +403,7 @@ namespace App
 			{
 				if (_WIdCommand == null)
 				{
-					_WIdCommand = new RelayCommand(HandleClear);
+					_WIdCommand = new RelayCommand(OnWId);
 				}
 				return _WIdCommand;
 			}
@@ -415,7 +415,7 @@ namespace App
 			{
 				if (_CafeSCommand == null)
 				{
-					_CafeSCommand = new RelayCommand(HandleExport);
+					_CafeSCommand = new RelayCommand(OnCafeS);
 				}
 				return _CafeSCommand;
 			}
@@ -427,7 +427,7 @@ namespace App
 			{
 				if (_HeadCommand == null)
 				{
-					_HeadCommand = new RelayCommand(HandleImport);
+					_HeadCommand = new RelayCommand(OnHead);
 				}
 				return _HeadCommand;
 			}
@@ -439,7 +439,7 @@ namespace App
 			{
 				if (_DownCommand == null)
 				{
-					_DownCommand = new RelayCommand(HandleCopy);
+					_DownCommand = new RelayCommand(OnDown);
 				}
 				return _DownCommand;
 			}
@@ -451,7 +451,7 @@ namespace App
 			{
 				if (_IsPageCommand == null)
 				{
-					_IsPageCommand = new RelayCommand(HandleOpenFolder);
+					_IsPageCommand = new RelayCommand(OnIsPage);
 				}
 				return _IsPageCommand;
 			}
@@ -463,7 +463,7 @@ namespace App
 			{
 				if (_IsDelCommand == null)
 				{
-					_IsDelCommand = new RelayCommand(HandlePause);
+					_IsDelCommand = new RelayCommand(OnIsDel);
 				}
 				return _IsDelCommand;
 			}
@@ -475,7 +475,7 @@ namespace App
 			{
 				if (_IsSameTimeCommand == null)
 				{
-					_IsSameTimeCommand = new RelayCommand(HandleOpenFile);
+					_IsSameTimeCommand = new RelayCommand(OnIsSameTime);
 				}
 				return _IsSameTimeCommand;
 			}
@@ -484,7 +484,7 @@ namespace App
 		/// <summary>
 		/// d defaults to 0, and the first branch runs only when d equals the stored value.
 		/// </summary>
-		private void UpdateLoginState(int d = 0)
+		private void UpdatePageOptions(int d = 0)
 		{
 			if (d == BinaryResources.ReadInt32(2456))
 			{
@@ -513,7 +513,7 @@ namespace App
 			{
 				if (_IsOldCommand == null)
 				{
-					_IsOldCommand = new RelayCommand(HandleResume);
+					_IsOldCommand = new RelayCommand(OnIsOld);
 				}
 				return _IsOldCommand;
 			}
@@ -525,7 +525,7 @@ namespace App
 			{
 				if (_PAddCommand == null)
 				{
-					_PAddCommand = new RelayCommand(HandleFilter);
+					_PAddCommand = new RelayCommand(OnPAdd);
 				}
 				return _PAddCommand;
 			}
@@ -537,7 +537,7 @@ namespace App
 			{
 				if (_PSDelCOmmand == null)
 				{
-					_PSDelCOmmand = new RelayCommand(HandleSort);
+					_PSDelCOmmand = new RelayCommand(OnPSDel);
 				}
 				return _PSDelCOmmand;
 			}
@@ -549,7 +549,7 @@ namespace App
 			{
 				if (_WriteCommand == null)
 				{
-					_WriteCommand = new RelayCommand(HandleSelectAll);
+					_WriteCommand = new RelayCommand(OnWrite);
 				}
 				return _WriteCommand;
 			}
@@ -561,7 +561,7 @@ namespace App
 			{
 				if (_StopCommand == null)
 				{
-					_StopCommand = new RelayCommand(HandleDelete);
+					_StopCommand = new RelayCommand(OnStop);
 				}
 				return _StopCommand;
 			}
@@ -573,7 +573,7 @@ namespace App
 			{
 				if (_AddCommand == null)
 				{
-					_AddCommand = new RelayCommand(HandleReload);
+					_AddCommand = new RelayCommand(OnAdd);
 				}
 				return _AddCommand;
 			}
@@ -585,7 +585,7 @@ namespace App
 			{
 				if (_IdCertCommand == null)
 				{
-					_IdCertCommand = new RelayCommand(HandleSave);
+					_IdCertCommand = new RelayCommand(OnIdCert);
 				}
 				return _IdCertCommand;
 			}
@@ -597,7 +597,7 @@ namespace App
 			{
 				if (_FAddCommand == null)
 				{
-					_FAddCommand = new RelayCommand(HandleRename);
+					_FAddCommand = new RelayCommand(OnFAdd);
 				}
 				return _FAddCommand;
 			}
