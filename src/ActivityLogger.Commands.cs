@@ -273,8 +273,8 @@ namespace App
                 item.IsChecked = PCheckedAll;
         }
 
-        // Nothing in the first commit shows what these commands do beyond their names, and any
-        // text they used would be read at offsets it does not hold, so they do nothing.
+        // Nothing in these sources shows what these commands do beyond their names, and any
+        // text they used would be read at offsets they do not hold, so they do nothing.
         private void ExportAll()
         {
         }

@@ -131,8 +131,8 @@ namespace App
             TempStore.Clear();
         }
 
-        // The sign-in it runs for the checked accounts reads the hidden tables at offsets the
-        // first commit does not hold, so it does nothing.
+        // The sign-in it runs for the checked accounts reads the hidden tables at offsets these
+        // sources do not hold, so it does nothing.
         private void UpdateView(IEnumerable<CafePoster.AccountInfo> accounts)
         {
         }

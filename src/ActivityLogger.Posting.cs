@@ -155,7 +155,7 @@ namespace App
         }
 
         // The requests of these two channels read their addresses and fields from the hidden
-        // tables at offsets the first commit does not hold, so nothing is sent and the entry
+        // tables at offsets these sources do not hold, so nothing is sent and the entry
         // counts as not posted, as SendSignedRequest reports a failure.
         private string SendDetailedRequest(string Acc, string Proxy, CafePoster.PostData Post, string cafeId, string menuId, string headId, string cafeUrl, int option)
         {
