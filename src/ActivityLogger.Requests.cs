@@ -92,7 +92,7 @@ namespace App
             headers.Add(StringResources.ReadString(9045), StringResources.ReadString(13858));
             string Url = StringResources.ReadString(17164);
 
-            var source = HttpPoster.PostString(body, Url, (string)null, Cookies[Acc + Proxy], Encoding.UTF8, headers);
+            var source = HttpPoster.PostString(body, Url, null, Cookies[Acc + Proxy], Encoding.UTF8, headers);
 
             try
             {

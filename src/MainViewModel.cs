@@ -507,7 +507,7 @@ namespace App
                 // file; the polling loop below still runs.
                 try
                 {
-                    string resultjson = HttpPoster.Post(sUrl, sData, (CookieContainer)null, Encoding.UTF8, _headers);
+                    string resultjson = HttpPoster.Post(sUrl, sData, null, Encoding.UTF8, _headers);
 
                     JObject jj = JObject.Parse(resultjson);
                     // The "as" cast gives null when the node is not an array. The foreach below then
@@ -581,7 +581,7 @@ namespace App
                 // written to the log file; the saved fields below are still copied.
                 try
                 {
-                    string resultjson = HttpPoster.Post(_categoryUrl, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
+                    string resultjson = HttpPoster.Post(_categoryUrl, _categoryPostData, null, Encoding.UTF8, _headers);
 
                     JObject jj = JObject.Parse(resultjson);
                     JArray jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
@@ -612,7 +612,7 @@ namespace App
                         // order as when the post was saved. An index at or past the list's count
                         // throws ArgumentOutOfRangeException.
                         string url = StringResources.ReadString(48227) + _cate1Codes[info.FirstNumber] + StringResources.ReadString(48350);
-                        resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
+                        resultjson = HttpPoster.Post(url, _categoryPostData, null, Encoding.UTF8, _headers);
                         jj = JObject.Parse(resultjson);
                         jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
                         _cate2Codes.Clear();
@@ -635,7 +635,7 @@ namespace App
                             // As above, the saved second-level index must fall within the second-level
                             // codes just downloaded.
                             url = StringResources.ReadString(48227) + _cate2Codes[info.SecondNumber] + StringResources.ReadString(48350);
-                            resultjson = HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers);
+                            resultjson = HttpPoster.Post(url, _categoryPostData, null, Encoding.UTF8, _headers);
                             jj = JObject.Parse(resultjson);
                             jArray = jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray;
                             _cate3Codes.Clear();
@@ -963,7 +963,7 @@ namespace App
         private List<string> LoadLevel(string code, List<string> codes)
         {
             string url = StringResources.ReadString(48227) + code + StringResources.ReadString(48350);
-            JObject jj = JObject.Parse(HttpPoster.Post(url, _categoryPostData, (CookieContainer)null, Encoding.UTF8, _headers));
+            JObject jj = JObject.Parse(HttpPoster.Post(url, _categoryPostData, null, Encoding.UTF8, _headers));
             List<string> names = new List<string>();
             codes.Clear();
             foreach (JObject j in jj[StringResources.ReadString(14327)][StringResources.ReadString(48188)] as JArray)

@@ -918,7 +918,7 @@ namespace App
                     string url = StringResources.ReadString(46026);
                     Dictionary<string, string> header = new Dictionary<string, string>();
                     header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
-                    string response = HttpPoster.Post(url, (CookieContainer)null, Encoding.UTF8, (string)null, (string)null, header);
+                    string response = HttpPoster.Post(url, null, Encoding.UTF8, null, null, header);
                     JObject json = JObject.Parse(response);
                     // If the response lacks this key or its value is not an array, the as-cast yields
                     // null and the foreach below throws NullReferenceException. JObject.Parse itself
@@ -988,7 +988,7 @@ namespace App
                 {
                     Dictionary<string, string> header = new Dictionary<string, string>();
                     header.Add(StringResources.ReadString(7699), StringResources.ReadString(7708));
-                    string response = HttpPoster.Post(StringResources.ReadString(46026), (CookieContainer)null, Encoding.UTF8, (string)null, (string)null, header);
+                    string response = HttpPoster.Post(StringResources.ReadString(46026), null, Encoding.UTF8, null, null, header);
                     owner.task = JObject.Parse(response)[StringResources.ReadString(46131)] as JArray;
                     foreach (JToken token in owner.task)
                     {

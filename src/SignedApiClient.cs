@@ -58,7 +58,7 @@ namespace App
             string path = uri;
             // When uri contains the marker character, only a cut-down substring of it is signed.
             // The request itself still goes to the full uri.
-            if (System.Linq.Enumerable.Contains<char>((System.Collections.Generic.IEnumerable<char>)path, (char)BinaryResources.ReadInt32(8616))) path = path.Substring(BinaryResources.ReadInt32(8620), path.IndexOf((char)BinaryResources.ReadInt32(8624)));
+            if (path.Contains((char)BinaryResources.ReadInt32(8616))) path = path.Substring(BinaryResources.ReadInt32(8620), path.IndexOf((char)BinaryResources.ReadInt32(8624)));
             Console.WriteLine(string.Concat(StringResources.ReadString(40039), path));
             Console.WriteLine(string.Concat(StringResources.ReadString(40078), uri));
             System.Net.CookieContainer cookies = new CookieContainer();
@@ -67,15 +67,14 @@ namespace App
             headers.Add(StringResources.ReadString(40122), apiKey);
             headers.Add(StringResources.ReadString(40141), customerId.ToString());
             headers.Add(StringResources.ReadString(40162), BuildSignature(timestamp.ToString(), method, path));
-            System.Collections.Generic.Dictionary<string, string> requestHeaders = headers;
             // Only three methods are sent. Any other method returns an empty string without making
             // a request.
             if (method == StringResources.ReadString(19553))
-                return HttpPoster.Get(string.Concat(baseUrl, uri), cookies, Encoding.UTF8, null, requestHeaders, null, string.Empty);
+                return HttpPoster.Get(string.Concat(baseUrl, uri), cookies, Encoding.UTF8, null, headers, null, string.Empty);
             else if (method == StringResources.ReadString(35467))
-                return HttpPoster.Post((object)body, string.Concat(baseUrl, uri), (string)null, cookies, Encoding.UTF8, requestHeaders, string.Empty);
+                return HttpPoster.Post(body, string.Concat(baseUrl, uri), null, cookies, Encoding.UTF8, headers, string.Empty);
             else if (method == StringResources.ReadString(27155))
-                return HttpPoster.Send((object)body, string.Concat(baseUrl, uri), (string)null, cookies, Encoding.UTF8, requestHeaders, string.Empty);
+                return HttpPoster.Send(body, string.Concat(baseUrl, uri), null, cookies, Encoding.UTF8, headers, string.Empty);
             else
                 return string.Empty;
         }

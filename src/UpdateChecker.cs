@@ -162,7 +162,7 @@ namespace App
             internal string FindPrimaryWindow(IWebDriver webDriver)
             {
                 string handle = string.Empty;
-                List<string> handles = System.Linq.Enumerable.ToList<string>(driver.WindowHandles);
+                List<string> handles = driver.WindowHandles.ToList();
                 if ((handles.Count < BinaryResources.ReadInt32(11816) ? 1 : 0) == BinaryResources.ReadInt32(11820))
                 {
                     handle = handles.ElementAt(BinaryResources.ReadInt32(11824));
@@ -173,7 +173,7 @@ namespace App
             internal string FindSecondaryWindow(IWebDriver webDriver)
             {
                 string handle = string.Empty;
-                List<string> handles = System.Linq.Enumerable.ToList<string>(driver.WindowHandles);
+                List<string> handles = driver.WindowHandles.ToList();
                 if ((handles.Count < BinaryResources.ReadInt32(11828) ? 1 : 0) == BinaryResources.ReadInt32(11832))
                 {
                     handle = handles.ElementAt(BinaryResources.ReadInt32(11836));
