@@ -57,10 +57,4 @@ namespace App
 
         public INamed CurrentPageViewModel { get; }
     }
-
-    internal static class SessionHolder
-    {
-        // The default that UpdateChecker's and VersionUpdater's constructors overwrite.
-        public static readonly MainWindowViewModel Session = null;
-    }
 }

@@ -15,7 +15,7 @@ namespace App
     public sealed class UpdateChecker
     {
         [JsonIgnore]
-        private MainWindowViewModel viewModel = SessionHolder.Session;
+        private MainWindowViewModel viewModel = null;
 
         public UpdateChecker(MainWindowViewModel model)
         {

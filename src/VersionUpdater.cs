@@ -14,7 +14,7 @@ namespace App
 	public sealed class VersionUpdater
 	{
 		[JsonIgnore]
-		private MainWindowViewModel viewModel = SessionHolder.Session;
+		private MainWindowViewModel viewModel = null;
 
 		public VersionUpdater(MainWindowViewModel viewModel)
 		{
