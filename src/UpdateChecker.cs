@@ -22,7 +22,7 @@ namespace App
             viewModel = model;
         }
 
-        public static double FetchRemoteHours()
+        public static double FetchVersionNumber()
         {
             try
             {
@@ -75,7 +75,7 @@ namespace App
                 string secondaryPath = StringResources.ReadString(41837);
                 bool primaryExists = File.Exists(primaryPath);
                 bool secondaryExists = File.Exists(secondaryPath);
-                double remoteVersion = FetchRemoteHours();
+                double remoteVersion = FetchVersionNumber();
                 double primaryVersion = BinaryResources.ReadDouble(8832);
                 double secondaryVersion = BinaryResources.ReadDouble(8840);
                 if (remoteVersion < BinaryResources.ReadDouble(8848))
