@@ -79,16 +79,16 @@ namespace App
         {
             get
             {
-                return owner;
+                return currentPageViewModel;
             }
             set
             {
                 // The comparison is by reference, because the operands are typed as the INamed
                 // interface. Assigning the same instance again raises no change, so the page is
                 // not re-shown.
-                if (owner != value)
+                if (currentPageViewModel != value)
                 {
-                    owner = value;
+                    currentPageViewModel = value;
                     OnPropertyChanged("CurrentPageViewModel");
                 }
             }
@@ -121,14 +121,14 @@ namespace App
         {
             get
             {
-                return workItems;
+                return workList;
             }
             set
             {
                 // Replacing the collection raises WorkList, and bound views then switch to the new
                 // instance. Adding to or removing from the current instance is reported by
                 // ObservableCollection itself.
-                workItems = value;
+                workList = value;
                 OnPropertyChanged("WorkList");
             }
         }
@@ -140,14 +140,14 @@ namespace App
         {
             get
             {
-                return workItemLogs;
+                return idList;
             }
             set
             {
                 // The string passed must match the property name exactly, or the binding for
                 // IdList is never refreshed. The same applies to every setter here when a property
                 // is renamed.
-                workItemLogs = value;
+                idList = value;
                 OnPropertyChanged("IdList");
             }
         }
@@ -159,11 +159,11 @@ namespace App
         {
             get
             {
-                return workItemStatuses;
+                return postList;
             }
             set
             {
-                workItemStatuses = value;
+                postList = value;
                 OnPropertyChanged("PostList");
             }
         }
@@ -175,11 +175,11 @@ namespace App
         {
             get
             {
-                return options;
+                return wHeadList;
             }
             set
             {
-                options = value;
+                wHeadList = value;
                 OnPropertyChanged("WHeadList");
             }
         }
@@ -191,11 +191,11 @@ namespace App
         {
             get
             {
-                return regions;
+                return wDivideList;
             }
             set
             {
-                regions = value;
+                wDivideList = value;
                 OnPropertyChanged("WDivideList");
             }
         }
@@ -207,11 +207,11 @@ namespace App
         {
             get
             {
-                return categories;
+                return wCafeList;
             }
             set
             {
-                categories = value;
+                wCafeList = value;
                 OnPropertyChanged("WCafeList");
             }
         }
@@ -223,11 +223,11 @@ namespace App
         {
             get
             {
-                return filters;
+                return wPostList;
             }
             set
             {
-                filters = value;
+                wPostList = value;
                 OnPropertyChanged("WPostList");
             }
         }
@@ -239,11 +239,11 @@ namespace App
         {
             get
             {
-                return fields;
+                return wIdList;
             }
             set
             {
-                fields = value;
+                wIdList = value;
                 OnPropertyChanged("WIdList");
             }
         }
@@ -253,10 +253,10 @@ namespace App
         /// </summary>
         public string WCafe
         {
-            get { return pageUrl; }
+            get { return wCafe; }
             set
             {
-                pageUrl = value;
+                wCafe = value;
                 OnPropertyChanged("WCafe");
             }
         }
@@ -266,10 +266,10 @@ namespace App
         /// </summary>
         public string WDivide
         {
-            get { return cookieName; }
+            get { return wDivide; }
             set
             {
-                cookieName = value;
+                wDivide = value;
                 OnPropertyChanged("WDivide");
             }
         }
@@ -279,10 +279,10 @@ namespace App
         /// </summary>
         public string WHead
         {
-            get { return referer; }
+            get { return wHead; }
             set
             {
-                referer = value;
+                wHead = value;
                 OnPropertyChanged("WHead");
             }
         }
@@ -292,10 +292,10 @@ namespace App
         /// </summary>
         public string WorkId
         {
-            get { return emptyText; }
+            get { return workId; }
             set
             {
-                emptyText = value;
+                workId = value;
                 OnPropertyChanged("WorkId");
             }
         }
@@ -305,10 +305,10 @@ namespace App
         /// </summary>
         public string WPost
         {
-            get { return userAgent; }
+            get { return wPost; }
             set
             {
-                userAgent = value;
+                wPost = value;
                 OnPropertyChanged("WPost");
             }
         }
@@ -318,10 +318,10 @@ namespace App
         /// </summary>
         public string Fore1
         {
-            get { return loginPath; }
+            get { return fore1; }
             set
             {
-                loginPath = value;
+                fore1 = value;
                 OnPropertyChanged("Fore1");
             }
         }
@@ -331,10 +331,10 @@ namespace App
         /// </summary>
         public string Fore2
         {
-            get { return boardPath; }
+            get { return fore2; }
             set
             {
-                boardPath = value;
+                fore2 = value;
                 OnPropertyChanged("Fore2");
             }
         }
@@ -344,10 +344,10 @@ namespace App
         /// </summary>
         public string Fore3
         {
-            get { return threadPath; }
+            get { return fore3; }
             set
             {
-                threadPath = value;
+                fore3 = value;
                 OnPropertyChanged("Fore3");
             }
         }
@@ -357,12 +357,12 @@ namespace App
         /// </summary>
         public string WorkCnt
         {
-            get { return titleFormat; }
+            get { return workCnt; }
             // The post count is kept as a string. Parsing and range checks are left to whoever
             // reads it.
             set
             {
-                titleFormat = value;
+                workCnt = value;
                 OnPropertyChanged("WorkCnt");
             }
         }
@@ -372,12 +372,12 @@ namespace App
         /// </summary>
         public string SucCnt
         {
-            get { return dateFormat; }
+            get { return sucCnt; }
             // The success count is also text. Writing a new value replaces the old one outright,
             // and nothing here adds to it.
             set
             {
-                dateFormat = value;
+                sucCnt = value;
                 OnPropertyChanged("SucCnt");
             }
         }
@@ -387,10 +387,10 @@ namespace App
         /// </summary>
         public string FailCount
         {
-            get { return timeFormat; }
+            get { return failCount; }
             set
             {
-                timeFormat = value;
+                failCount = value;
                 OnPropertyChanged("FailCount");
             }
         }
@@ -400,10 +400,10 @@ namespace App
         /// </summary>
         public string ImageSource
         {
-            get { return exportPath; }
+            get { return imageSource; }
             set
             {
-                exportPath = value;
+                imageSource = value;
                 OnPropertyChanged("ImageSource");
             }
         }
@@ -415,11 +415,11 @@ namespace App
         {
             get
             {
-                return autoStart;
+                return isDel;
             }
             set
             {
-                autoStart = value;
+                isDel = value;
                 OnPropertyChanged("IsDel");
             }
         }
@@ -449,13 +449,13 @@ namespace App
         {
             get
             {
-                return baseUrl;
+                return logType;
             }
             set
             {
                 // The selected log type is expected to be one of the LogTypeList entries, but
                 // nothing here enforces it.
-                baseUrl = value;
+                logType = value;
                 OnPropertyChanged("LogType");
             }
         }
@@ -467,11 +467,11 @@ namespace App
         {
             get
             {
-                return pageTitles;
+                return postMarketList;
             }
             set
             {
-                pageTitles = value;
+                postMarketList = value;
                 OnPropertyChanged("PostMarketList");
             }
         }
@@ -483,11 +483,11 @@ namespace App
         {
             get
             {
-                return storeEntries;
+                return pageList;
             }
             set
             {
-                storeEntries = value;
+                pageList = value;
                 OnPropertyChanged("PageList");
             }
         }
@@ -536,11 +536,11 @@ namespace App
         {
             get
             {
-                return startDate;
+                return sPage;
             }
             set
             {
-                startDate = value;
+                sPage = value;
                 RaisePropertyChanged("SPage");
             }
         }
@@ -552,13 +552,13 @@ namespace App
         {
             get
             {
-                return endDate;
+                return sSort;
             }
             set
             {
                 // SSort is set by RebuildSortList to the first sort entry, or to "" when the
                 // market offers none.
-                endDate = value;
+                sSort = value;
                 RaisePropertyChanged("SSort");
             }
         }
@@ -570,11 +570,11 @@ namespace App
         {
             get
             {
-                return lastDate;
+                return ePage;
             }
             set
             {
-                lastDate = value;
+                ePage = value;
                 RaisePropertyChanged("EPage");
             }
         }
@@ -586,13 +586,13 @@ namespace App
         {
             get
             {
-                return isPageMode;
+                return isSameTime;
             }
             // The setter only stores the flag and raises a change. Nothing here ties it to
             // CheckedAll, so both can be true at once.
             set
             {
-                isPageMode = value;
+                isSameTime = value;
                 RaisePropertyChanged("IsSameTime");
             }
         }
@@ -604,13 +604,13 @@ namespace App
         {
             get
             {
-                return isDeleteMode;
+                return wCheckedAll;
             }
             set
             {
                 // Setting this flag alone does not check or uncheck any site. That is left to the
                 // command bound to WCheckAllCommand.
-                isDeleteMode = value;
+                wCheckedAll = value;
                 RaisePropertyChanged("WCheckedAll");
             }
         }
@@ -622,13 +622,13 @@ namespace App
         {
             get
             {
-                return isSameTime;
+                return pCheckedAll;
             }
             set
             {
                 // PCheckedAll is stored separately from CheckedAll and WCheckedAll, and each has
                 // its own select-all command.
-                isSameTime = value;
+                pCheckedAll = value;
                 RaisePropertyChanged("PCheckedAll");
             }
         }
@@ -640,11 +640,11 @@ namespace App
         {
             get
             {
-                return isOld;
+                return checkedAll;
             }
             set
             {
-                isOld = value;
+                checkedAll = value;
                 RaisePropertyChanged("CheckedAll");
             }
         }
@@ -656,11 +656,11 @@ namespace App
         {
             get
             {
-                return selectedPages;
+                return sortList;
             }
             set
             {
-                selectedPages = value;
+                sortList = value;
                 OnPropertyChanged("SortList");
             }
         }
@@ -672,11 +672,11 @@ namespace App
         {
             get
             {
-                return selectedWorkers;
+                return marketList;
             }
             set
             {
-                selectedWorkers = value;
+                marketList = value;
                 OnPropertyChanged("MarketList");
             }
         }
@@ -689,11 +689,11 @@ namespace App
         {
             get
             {
-                return excelPath;
+                return proHeader;
             }
             set
             {
-                excelPath = value;
+                proHeader = value;
                 RaisePropertyChanged("ProHeader");
             }
         }
@@ -703,11 +703,11 @@ namespace App
         {
             get
             {
-                return itemLabelA;
+                return opHeader;
             }
             set
             {
-                itemLabelA = value;
+                opHeader = value;
                 RaisePropertyChanged("OpHeader");
             }
         }
@@ -717,11 +717,11 @@ namespace App
         {
             get
             {
-                return itemLabelB;
+                return iDHeader;
             }
             set
             {
-                itemLabelB = value;
+                iDHeader = value;
                 RaisePropertyChanged("IDHeader");
             }
         }
@@ -731,11 +731,11 @@ namespace App
         {
             get
             {
-                return itemLabelC;
+                return starHeader;
             }
             set
             {
-                itemLabelC = value;
+                starHeader = value;
                 RaisePropertyChanged("StarHeader");
             }
         }
@@ -745,11 +745,11 @@ namespace App
         {
             get
             {
-                return itemLabelD;
+                return scHeader;
             }
             set
             {
-                itemLabelD = value;
+                scHeader = value;
                 RaisePropertyChanged("ScHeader");
             }
         }
@@ -759,11 +759,11 @@ namespace App
         {
             get
             {
-                return itemLabelE;
+                return coHeader;
             }
             set
             {
-                itemLabelE = value;
+                coHeader = value;
                 RaisePropertyChanged("CoHeader");
             }
         }
@@ -773,11 +773,11 @@ namespace App
         {
             get
             {
-                return itemLabelF;
+                return dateHeader;
             }
             set
             {
-                itemLabelF = value;
+                dateHeader = value;
                 RaisePropertyChanged("DateHeader");
             }
         }
@@ -790,11 +790,11 @@ namespace App
         {
             get
             {
-                return saveLogs;
+                return isStar;
             }
             set
             {
-                saveLogs = value;
+                isStar = value;
                 RaisePropertyChanged("IsStar");
             }
         }
@@ -803,11 +803,11 @@ namespace App
         {
             get
             {
-                return writeHeaders;
+                return isReCnt;
             }
             set
             {
-                writeHeaders = value;
+                isReCnt = value;
                 RaisePropertyChanged("IsReCnt");
             }
         }
@@ -816,11 +816,11 @@ namespace App
         {
             get
             {
-                return stopOnError;
+                return isPage;
             }
             set
             {
-                stopOnError = value;
+                isPage = value;
                 RaisePropertyChanged("IsPage");
             }
         }
@@ -832,11 +832,11 @@ namespace App
         {
             get
             {
-                return cafeName;
+                return userId;
             }
             set
             {
-                cafeName = value;
+                userId = value;
                 RaisePropertyChanged("UserId");
             }
         }
@@ -849,13 +849,13 @@ namespace App
         {
             get
             {
-                return cafeId;
+                return userPw;
             }
             set
             {
                 // The password is held as a plain string like the other fields, and it is raised
                 // to bindings on every set.
-                cafeId = value;
+                userPw = value;
                 RaisePropertyChanged("UserPw");
             }
         }
@@ -881,10 +881,10 @@ namespace App
         /// </summary>
         public string WIdIndex
         {
-            get { return memberId; }
+            get { return wIdIndex; }
             set
             {
-                memberId = value;
+                wIdIndex = value;
                 RaisePropertyChanged("WIdIndex");
             }
         }
@@ -894,10 +894,10 @@ namespace App
         /// </summary>
         public string WDivideIndex
         {
-            get { return menuTitle; }
+            get { return wDivideIndex; }
             set
             {
-                menuTitle = value;
+                wDivideIndex = value;
                 RaisePropertyChanged("WDivideIndex");
             }
         }
@@ -907,10 +907,10 @@ namespace App
         /// </summary>
         public string WHeadIndex
         {
-            get { return boardName; }
+            get { return wHeadIndex; }
             set
             {
-                boardName = value;
+                wHeadIndex = value;
                 RaisePropertyChanged("WHeadIndex");
             }
         }
@@ -920,10 +920,10 @@ namespace App
         /// </summary>
         public string WCafeIndex
         {
-            get { return itemPath; }
+            get { return wCafeIndex; }
             set
             {
-                itemPath = value;
+                wCafeIndex = value;
                 RaisePropertyChanged("WCafeIndex");
             }
         }

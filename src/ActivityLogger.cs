@@ -32,7 +32,7 @@ namespace App
 		public Thread worker;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private CafePoster work;
+		private CafePoster poster;
 
 		private string logText;
 
@@ -95,49 +95,49 @@ namespace App
 
 		private ICommand _PCheckAllCommand;
 
-		private INamed owner;
+		private INamed currentPageViewModel;
 
 		private string accountKey;
 
-		private ObservableCollection<CafePoster> workItems;
+		private ObservableCollection<CafePoster> workList;
 
-		private ObservableCollection<CafePoster.AccountInfo> workItemLogs;
+		private ObservableCollection<CafePoster.AccountInfo> idList;
 
-		private ObservableCollection<CafePoster.PostData> workItemStatuses;
+		private ObservableCollection<CafePoster.PostData> postList;
 
-		private ObservableCollection<string> options;
+		private ObservableCollection<string> wHeadList;
 
-		private ObservableCollection<string> regions;
+		private ObservableCollection<string> wDivideList;
 
-		private ObservableCollection<string> categories;
+		private ObservableCollection<string> wCafeList;
 
-		private ObservableCollection<string> filters;
+		private ObservableCollection<string> wPostList;
 
-		private ObservableCollection<string> fields;
+		private ObservableCollection<string> wIdList;
 
-		private string pageUrl;
+		private string wCafe;
 
-		private string cookieName;
+		private string wDivide;
 
-		private string referer;
+		private string wHead;
 
-		private string emptyText;
+		private string workId;
 
-		private string userAgent;
+		private string wPost;
 
-		private string loginPath;
+		private string fore1;
 
-		private string boardPath;
+		private string fore2;
 
-		private string threadPath;
+		private string fore3;
 
-		private string titleFormat;
+		private string workCnt;
 
-		private string dateFormat;
+		private string sucCnt;
 
-		private string timeFormat;
+		private string failCount;
 
-		private string exportPath;
+		private string imageSource;
 
 		/// <summary>
 		/// Each inner collection is one page of records; the export walks the pages in list order
@@ -145,31 +145,31 @@ namespace App
 		/// </summary>
 		public List<ObservableCollection<CrawlModels.StoreRecord>> Rows;
 
-		private bool autoStart;
+		private bool isDel;
 
 		private string searchWord;
 
 		private string sortOrder;
 
-		private string startDate;
+		private string sPage;
 
-		private string endDate;
+		private string sSort;
 
-		private string lastDate;
+		private string ePage;
 
 		private List<string> pageHeaders;
 
-		private string baseUrl;
-
-		private bool isPageMode;
-
-		private bool isDeleteMode;
+		private string logType;
 
 		private bool isSameTime;
 
-		private bool isOld;
+		private bool wCheckedAll;
 
-		private ObservableCollection<string> pageTitles;
+		private bool pCheckedAll;
+
+		private bool checkedAll;
+
+		private ObservableCollection<string> postMarketList;
 
 		/// <summary>
 		/// Static like the maps above, so the store is shared by every instance.
@@ -181,45 +181,45 @@ namespace App
 		} = new List<CrawlModels.StoreRecord>();
 
 
-		private ObservableCollection<CrawlModels.StoreEntry> storeEntries;
+		private ObservableCollection<CrawlModels.StoreEntry> pageList;
 
-		private ObservableCollection<string> selectedPages;
+		private ObservableCollection<string> sortList;
 
-		private ObservableCollection<string> selectedWorkers;
+		private ObservableCollection<string> marketList;
 
-		private string excelPath;
+		private string proHeader;
 
-		private string itemLabelA;
+		private string opHeader;
 
-		private string itemLabelB;
+		private string iDHeader;
 
-		private string itemLabelC;
+		private string starHeader;
 
-		private string itemLabelD;
+		private string scHeader;
 
-		private string itemLabelE;
+		private string coHeader;
 
-		private string itemLabelF;
+		private string dateHeader;
 
-		private bool saveLogs;
+		private bool isStar;
 
-		private bool writeHeaders;
+		private bool isReCnt;
 
-		private bool stopOnError;
+		private bool isPage;
 
-		private string cafeName;
+		private string userId;
 
-		private string cafeId;
+		private string userPw;
 
 		private string cafeUrl;
 
-		private string memberId;
+		private string wIdIndex;
 
-		private string menuTitle;
+		private string wDivideIndex;
 
-		private string boardName;
+		private string wHeadIndex;
 
-		private string itemPath;
+		private string wCafeIndex;
 
 		public Component Session;
 
@@ -241,27 +241,27 @@ namespace App
 			// Flags from BinaryResources are true for any nonzero stored value; the int reads run
 			// at 4-byte steps up to 4968, and the double follows at 4972.
 			isInitialized = BinaryResources.ReadInt32(4940) != 0;
-			work = null;
+			poster = null;
 			logText = "";
 			accountKey = StringResources.ReadString(7492);
-			workItems = new ObservableCollection<CafePoster>();
-			workItemLogs = new ObservableCollection<CafePoster.AccountInfo>();
-			workItemStatuses = new ObservableCollection<CafePoster.PostData>();
-			options = new ObservableCollection<string>();
-			regions = new ObservableCollection<string>();
-			categories = new ObservableCollection<string>();
-			filters = new ObservableCollection<string>();
-			fields = new ObservableCollection<string>();
-			emptyText = string.Empty;
-			loginPath = StringResources.ReadString(10886);
-			boardPath = StringResources.ReadString(13054);
+			workList = new ObservableCollection<CafePoster>();
+			idList = new ObservableCollection<CafePoster.AccountInfo>();
+			postList = new ObservableCollection<CafePoster.PostData>();
+			wHeadList = new ObservableCollection<string>();
+			wDivideList = new ObservableCollection<string>();
+			wCafeList = new ObservableCollection<string>();
+			wPostList = new ObservableCollection<string>();
+			wIdList = new ObservableCollection<string>();
+			workId = string.Empty;
+			fore1 = StringResources.ReadString(10886);
+			fore2 = StringResources.ReadString(13054);
 			// boardPath and threadPath read the same entry, so they start out equal.
-			threadPath = StringResources.ReadString(13054);
-			titleFormat = StringResources.ReadString(7544);
+			fore3 = StringResources.ReadString(13054);
+			workCnt = StringResources.ReadString(7544);
 			// titleFormat, dateFormat and timeFormat also share one entry and start equal.
-			dateFormat = StringResources.ReadString(7544);
-			timeFormat = StringResources.ReadString(7544);
-			exportPath = StringResources.ReadString(12987);
+			sucCnt = StringResources.ReadString(7544);
+			failCount = StringResources.ReadString(7544);
+			imageSource = StringResources.ReadString(12987);
 			List<string> headers = new List<string>();
 			headers.Add(StringResources.ReadString(12533));
 			headers.Add(StringResources.ReadString(12540));
@@ -270,37 +270,37 @@ namespace App
 			titles.Add(StringResources.ReadString(12533));
 			titles.Add(StringResources.ReadString(8900));
 			titles.Add(StringResources.ReadString(10179));
-			pageTitles = titles;
-			storeEntries = new ObservableCollection<CrawlModels.StoreEntry>();
+			postMarketList = titles;
+			pageList = new ObservableCollection<CrawlModels.StoreEntry>();
 			Rows = new List<ObservableCollection<CrawlModels.StoreRecord>>();
 			searchWord = "";
 			sortOrder = "";
-			startDate = StringResources.ReadString(7541);
-			endDate = StringResources.ReadString(12533);
-			lastDate = StringResources.ReadString(7541);
-			selectedPages = new ObservableCollection<string>();
+			sPage = StringResources.ReadString(7541);
+			sSort = StringResources.ReadString(12533);
+			ePage = StringResources.ReadString(7541);
+			sortList = new ObservableCollection<string>();
 			ObservableCollection<string> workers = new ObservableCollection<string>();
 			workers.Add(StringResources.ReadString(10179));
 			workers.Add(StringResources.ReadString(8900));
 			workers.Add(StringResources.ReadString(12533));
-			selectedWorkers = workers;
-			excelPath = StringResources.ReadString(9631);
-			itemLabelA = StringResources.ReadString(28566);
-			itemLabelB = StringResources.ReadString(28573);
-			itemLabelC = StringResources.ReadString(28578);
-			itemLabelD = StringResources.ReadString(28573);
-			itemLabelE = StringResources.ReadString(28566);
-			itemLabelF = StringResources.ReadString(28583);
-			saveLogs = BinaryResources.ReadInt32(4944) != 0;
-			writeHeaders = BinaryResources.ReadInt32(4948) != 0;
-			stopOnError = BinaryResources.ReadInt32(4952) != 0;
-			cafeName = "";
-			cafeId = "";
+			marketList = workers;
+			proHeader = StringResources.ReadString(9631);
+			opHeader = StringResources.ReadString(28566);
+			iDHeader = StringResources.ReadString(28573);
+			starHeader = StringResources.ReadString(28578);
+			scHeader = StringResources.ReadString(28573);
+			coHeader = StringResources.ReadString(28566);
+			dateHeader = StringResources.ReadString(28583);
+			isStar = BinaryResources.ReadInt32(4944) != 0;
+			isReCnt = BinaryResources.ReadInt32(4948) != 0;
+			isPage = BinaryResources.ReadInt32(4952) != 0;
+			userId = "";
+			userPw = "";
 			cafeUrl = "";
-			memberId = "";
-			menuTitle = "";
-			boardName = "";
-			itemPath = "";
+			wIdIndex = "";
+			wDivideIndex = "";
+			wHeadIndex = "";
+			wCafeIndex = "";
 			Session = null;
 			pageCount = BinaryResources.ReadInt32(4956);
 			maxPages = BinaryResources.ReadInt32(4960);
@@ -348,11 +348,11 @@ namespace App
 		{
 			get
 			{
-				return work;
+				return poster;
 			}
 			set
 			{
-				work = value;
+				poster = value;
 			}
 		}
 
