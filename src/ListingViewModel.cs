@@ -118,21 +118,21 @@ namespace App
         /// RunStartup then resets the full listing state. The thread is kept in
         /// AppSession.ShellThread.
         /// </summary>
-        public ListingViewModel(MainWindowViewModel d)
+        public ListingViewModel(MainWindowViewModel mainForm)
         {
             postMode = BinaryResources.ReadInt32(2016);
             counter2 = BinaryResources.ReadInt32(2020);
             counter3 = BinaryResources.ReadInt32(2024);
             counter4 = BinaryResources.ReadInt32(2028);
             isLoadVisible = BinaryResources.ReadInt32(2032) != 0;
-            StartupLoader e = new StartupLoader();
-            e.MainForm = d;
-            e.Owner = this;
+            StartupLoader loader = new StartupLoader();
+            loader.MainForm = mainForm;
+            loader.Owner = this;
             StartupHook.Run();
             IsLoadVisible = BinaryResources.ReadInt32(2036) != 0;
-            Thread aj = new Thread(new ThreadStart(e.RunStartup));
-            aj.IsBackground = BinaryResources.ReadInt32(2040) != 0;
-            AppSession.ShellThread = aj;
+            Thread thread = new Thread(new ThreadStart(loader.RunStartup));
+            thread.IsBackground = BinaryResources.ReadInt32(2040) != 0;
+            AppSession.ShellThread = thread;
             AppSession.ShellThread.Start();
         }
 
@@ -140,22 +140,22 @@ namespace App
         /// Used when an existing PostData is loaded; ResultApplier is handed the post instead of a
         /// fresh CafePoster.
         /// </summary>
-        public ListingViewModel(MainWindowViewModel d, CafePoster.PostData e)
+        public ListingViewModel(MainWindowViewModel mainForm, CafePoster.PostData data)
         {
             postMode = BinaryResources.ReadInt32(2044);
             counter2 = BinaryResources.ReadInt32(2048);
             counter3 = BinaryResources.ReadInt32(2052);
             counter4 = BinaryResources.ReadInt32(2056);
             isLoadVisible = BinaryResources.ReadInt32(2060) != 0;
-            ResultApplier l = new ResultApplier();
-            l.Post = e;
-            l.MainForm = d;
-            l.Owner = this;
+            ResultApplier applier = new ResultApplier();
+            applier.Post = data;
+            applier.MainForm = mainForm;
+            applier.Owner = this;
             StartupHook.Run();
             IsLoadVisible = BinaryResources.ReadInt32(2064) != 0;
-            Thread ak = new Thread(new ThreadStart(l.RunStartup));
-            ak.IsBackground = BinaryResources.ReadInt32(2068) != 0;
-            AppSession.ShellThread = ak;
+            Thread thread = new Thread(new ThreadStart(applier.RunStartup));
+            thread.IsBackground = BinaryResources.ReadInt32(2068) != 0;
+            AppSession.ShellThread = thread;
             AppSession.ShellThread.Start();
         }
 
@@ -683,11 +683,11 @@ namespace App
 
         private void ConfirmAddress()
         {
-            int v;
-            if (!IsPay && !IsGS25 && !IsCU && !IsFree) v = (IsHP ? 1 : 0) == BinaryResources.ReadInt32(1804) ? 1 : 0; else v = BinaryResources.ReadInt32(1808);
-            bool l;
-            int m;
-            if (v != 0)
+            int noDelivery;
+            if (!IsPay && !IsGS25 && !IsCU && !IsFree) noDelivery = (IsHP ? 1 : 0) == BinaryResources.ReadInt32(1804) ? 1 : 0; else noDelivery = BinaryResources.ReadInt32(1808);
+            bool feeParsed;
+            int fee;
+            if (noDelivery != 0)
             {
                 MessageBox.Show(StringResources.ReadString(9948));
             }
@@ -704,8 +704,8 @@ namespace App
                     }
                     // The same TryParse rule applies here: no group separators, and nothing beyond
                     // the Int32 range.
-                    l = int.TryParse(DeliveryFee.Trim(), out m);
-                    if ((l ? 1 : 0) == BinaryResources.ReadInt32(1812))
+                    feeParsed = int.TryParse(DeliveryFee.Trim(), out fee);
+                    if ((feeParsed ? 1 : 0) == BinaryResources.ReadInt32(1812))
                     {
                         MessageBox.Show(StringResources.ReadString(9998));
                         return;
@@ -792,10 +792,10 @@ namespace App
         /// </summary>
         private bool ValidateInput()
         {
-            bool d;
-            int e;
-            bool v;
-            int w;
+            bool priceParsed;
+            int priceValue;
+            bool feeParsed;
+            int feeValue;
             if (string.IsNullOrEmpty(ProductName.Trim()))
             {
                 MessageBox.Show(StringResources.ReadString(8520));
@@ -810,8 +810,8 @@ namespace App
             {
                 // int.TryParse with default settings accepts only an optional sign and surrounding
                 // white space. Text such as "12,000" fails, as does anything above 2147483647.
-                d = int.TryParse(Price.Trim(), out e);
-                if ((d ? 1 : 0) == BinaryResources.ReadInt32(1876))
+                priceParsed = int.TryParse(Price.Trim(), out priceValue);
+                if ((priceParsed ? 1 : 0) == BinaryResources.ReadInt32(1876))
                 {
                     MessageBox.Show(StringResources.ReadString(10084));
                     return BinaryResources.ReadInt32(1880) != 0;
@@ -831,11 +831,11 @@ namespace App
                     MessageBox.Show(StringResources.ReadString(8625));
                     return BinaryResources.ReadInt32(1896) != 0;
                 }
-                int bk;
+                int noCondition;
                 // When IsOld, IsNew or IsMi is set, the result is a fixed resource value;
                 // otherwise it depends on IsClean alone.
-                if (!IsOld && !IsNew && !IsMi) bk = (IsClean ? 1 : 0) == BinaryResources.ReadInt32(1900) ? 1 : 0; else bk = BinaryResources.ReadInt32(1904);
-                if (bk != 0)
+                if (!IsOld && !IsNew && !IsMi) noCondition = (IsClean ? 1 : 0) == BinaryResources.ReadInt32(1900) ? 1 : 0; else noCondition = BinaryResources.ReadInt32(1904);
+                if (noCondition != 0)
                 {
                     MessageBox.Show(StringResources.ReadString(8766));
                     return BinaryResources.ReadInt32(1908) != 0;
@@ -845,11 +845,11 @@ namespace App
                     MessageBox.Show(StringResources.ReadString(8854));
                     return BinaryResources.ReadInt32(1912) != 0;
                 }
-                int bw;
+                int noDelivery;
                 // Same pattern for delivery: any of CU, GS25, Free or Pay gives a fixed value, and
                 // otherwise IsHP decides.
-                if (!IsCU && !IsGS25 && !IsFree && !IsPay) bw = (IsHP ? 1 : 0) == BinaryResources.ReadInt32(1916) ? 1 : 0; else bw = BinaryResources.ReadInt32(1920);
-                if (bw != 0)
+                if (!IsCU && !IsGS25 && !IsFree && !IsPay) noDelivery = (IsHP ? 1 : 0) == BinaryResources.ReadInt32(1916) ? 1 : 0; else noDelivery = BinaryResources.ReadInt32(1920);
+                if (noDelivery != 0)
                 {
                     MessageBox.Show(StringResources.ReadString(10154));
                     return BinaryResources.ReadInt32(1924) != 0;
@@ -863,8 +863,8 @@ namespace App
                         MessageBox.Show(StringResources.ReadString(9975));
                         return BinaryResources.ReadInt32(1928) != 0;
                     }
-                    v = int.TryParse(DeliveryFee.Trim(), out w);
-                    if ((v ? 1 : 0) == BinaryResources.ReadInt32(1932))
+                    feeParsed = int.TryParse(DeliveryFee.Trim(), out feeValue);
+                    if ((feeParsed ? 1 : 0) == BinaryResources.ReadInt32(1932))
                     {
                         MessageBox.Show(StringResources.ReadString(9998));
                         return BinaryResources.ReadInt32(1936) != 0;
@@ -915,30 +915,30 @@ namespace App
             if (IsPoss) safeTradeFlag = StringResources.ReadString(7541); else safeTradeFlag = StringResources.ReadString(7544);
             if (IsDel) priceFlag = StringResources.ReadString(7541); else priceFlag = StringResources.ReadString(7544);
             if (priceFlag == StringResources.ReadString(7541)) e = Price;
-            CafePoster.PostData au = new CafePoster.PostData();
-            au.ArticleId = d.PostNo;
-            au.Idx = timeStamp;
-            au.Mode = StringResources.ReadString(10179);
-            au.PName = ProductName;
-            au.attachLink = tradeArea;
-            au.Used = productCondition;
-            au.price = e;
-            au.Tag3 = Tags;
+            CafePoster.PostData postData = new CafePoster.PostData();
+            postData.ArticleId = d.PostNo;
+            postData.Idx = timeStamp;
+            postData.Mode = StringResources.ReadString(10179);
+            postData.PName = ProductName;
+            postData.attachLink = tradeArea;
+            postData.Used = productCondition;
+            postData.price = e;
+            postData.Tag3 = Tags;
             // PostData gets the same List instance as imageUrls, not a copy, so the Clear() in
             // UploadImages also empties the list this PostData holds.
-            au.ImageFiles = imageUrls;
-            au.location = Addr;
-            au.categoy2 = Cate2;
-            au.content = Content;
-            au.FirstNumber = Convert.ToInt32(Cate1Index);
-            au.SecondNumber = Convert.ToInt32(Cate2Index);
-            au.DP = deliveryType;
-            au.DM = deliveryMethod;
-            au.DF = DeliveryFee;
-            au.DMD = deliveryCompany;
-            au.imgContent = uploadedPaths;
-            au.category_id = extraData;
-            d.Data = au;
+            postData.ImageFiles = imageUrls;
+            postData.location = Addr;
+            postData.categoy2 = Cate2;
+            postData.content = Content;
+            postData.FirstNumber = Convert.ToInt32(Cate1Index);
+            postData.SecondNumber = Convert.ToInt32(Cate2Index);
+            postData.DP = deliveryType;
+            postData.DM = deliveryMethod;
+            postData.DF = DeliveryFee;
+            postData.DMD = deliveryCompany;
+            postData.imgContent = uploadedPaths;
+            postData.category_id = extraData;
+            d.Data = postData;
             System.Windows.Application.Current.Dispatcher.Invoke(new Action(d.Submit));
             MainForm.Crawler.Poster.OpenCafeUrl();
             // The window is closed right after the submit action is handed to the dispatcher and the
@@ -992,37 +992,36 @@ namespace App
             // failed request or reply ends the upload and is written to the log file.
             try
             {
-                foreach (CrawlModels.ImageItem e in ImgList.ToList())
+                foreach (CrawlModels.ImageItem img in ImgList.ToList())
                 {
-                    string l = e.FilePath;
-                    NameValueCollection m = new NameValueCollection();
-                    m.Add(StringResources.ReadString(8919), l);
-                    string n = StringResources.ReadString(8928);
-                    Dictionary<string, string> p = new Dictionary<string, string>();
-                    p.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
-                    p.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
-                    p.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
-                    p.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
-                    p.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                    p.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
-                    p.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
-                    Dictionary<string, string> q = new Dictionary<string, string>();
-                    q.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
-                    string r = HttpPoster.BuildForm(n, q, null, p, Encoding.GetEncoding(StringResources.ReadString(9580)), m);
-                    uploadedPaths.Add(l);
-                    List<string> bh = imageUrls;
+                    string path = img.FilePath;
+                    NameValueCollection files = new NameValueCollection();
+                    files.Add(StringResources.ReadString(8919), path);
+                    string url = StringResources.ReadString(8928);
+                    Dictionary<string, string> headers = new Dictionary<string, string>();
+                    headers.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
+                    headers.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
+                    headers.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
+                    headers.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
+                    headers.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
+                    headers.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
+                    headers.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
+                    Dictionary<string, string> fields = new Dictionary<string, string>();
+                    fields.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
+                    string response = HttpPoster.BuildForm(url, fields, null, headers, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
+                    uploadedPaths.Add(path);
                     // The image URL is taken from the reply by position. The reply is cut at a
                     // resource marker, the chosen piece is joined and split on single characters held
                     // in resources, and one element is kept. If the reply layout changes, the index
                     // picks the wrong piece, or the final string.Split index throws
                     // IndexOutOfRangeException.
-                    string bl = Regex.Split(r, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
-                    char[] bm = new char[BinaryResources.ReadInt32(1988)];
-                    bm[BinaryResources.ReadInt32(1992)] = (char)BinaryResources.ReadInt32(1996);
-                    string bn = bl.Trim(bm);
-                    char[] bo = new char[BinaryResources.ReadInt32(2000)];
-                    bo[BinaryResources.ReadInt32(2004)] = (char)BinaryResources.ReadInt32(2008);
-                    bh.Add(bn.Split(bo)[BinaryResources.ReadInt32(2012)]);
+                    string part = Regex.Split(response, StringResources.ReadString(9593))[BinaryResources.ReadInt32(1984)];
+                    char[] trimChars = new char[BinaryResources.ReadInt32(1988)];
+                    trimChars[BinaryResources.ReadInt32(1992)] = (char)BinaryResources.ReadInt32(1996);
+                    string trimmed = part.Trim(trimChars);
+                    char[] separators = new char[BinaryResources.ReadInt32(2000)];
+                    separators[BinaryResources.ReadInt32(2004)] = (char)BinaryResources.ReadInt32(2008);
+                    imageUrls.Add(trimmed.Split(separators)[BinaryResources.ReadInt32(2012)]);
                 }
             }
             catch (Exception ex)
