@@ -129,12 +129,12 @@ public static void SubmitReport(string d, string u, string s)
 {
 try
 {
-object[] co = new object[BinaryResources.ReadInt32(220)];
-co[BinaryResources.ReadInt32(224)] = new JProperty(StringResources.ReadString(380), d);
-co[BinaryResources.ReadInt32(228)] = new JProperty(StringResources.ReadString(401), u);
-co[BinaryResources.ReadInt32(232)] = new JProperty(StringResources.ReadString(428), s);
-JObject r = new JObject(co);
-File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + StringResources.ReadString(276), r.ToString());
+object[] properties = new object[BinaryResources.ReadInt32(220)];
+properties[BinaryResources.ReadInt32(224)] = new JProperty(StringResources.ReadString(380), d);
+properties[BinaryResources.ReadInt32(228)] = new JProperty(StringResources.ReadString(401), u);
+properties[BinaryResources.ReadInt32(232)] = new JProperty(StringResources.ReadString(428), s);
+JObject report = new JObject(properties);
+File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + StringResources.ReadString(276), report.ToString());
 }
 catch (Exception e)
 {
@@ -143,36 +143,36 @@ LogException(null, StringResources.ReadString(447), null, null, BinaryResources.
 }
 }
 
-public static void ApplyFlagSetting(string d)
+public static void ApplyFlagSetting(string flag)
 {
-if (d == StringResources.ReadString(538))
+if (flag == StringResources.ReadString(538))
 {
 WorkThreadAdminControl = BinaryResources.ReadInt32(240) != 0;
 }
-if (d == StringResources.ReadString(543))
+if (flag == StringResources.ReadString(543))
 {
 WorkThreadAdminControl = BinaryResources.ReadInt32(244) != 0;
 }
 }
 
-public static void CloseWindowByRole(Window d)
+public static void CloseWindowByRole(Window window)
 {
-if ((d == null ? BinaryResources.ReadInt32(252) : ((d == _MainWindow ? 1 : 0) == BinaryResources.ReadInt32(248) ? 1 : 0)) != 0)
+if ((window == null ? BinaryResources.ReadInt32(252) : ((window == _MainWindow ? 1 : 0) == BinaryResources.ReadInt32(248) ? 1 : 0)) != 0)
 {
-if (d == _SubWindow) _SubWindow.Dispatcher.Invoke(new Action(delegate { d.Close(); }));
-if (d == _ExtendWindow) _ExtendWindow.Dispatcher.Invoke(new Action(delegate { d.Close(); }));
+if (window == _SubWindow) _SubWindow.Dispatcher.Invoke(new Action(delegate { window.Close(); }));
+if (window == _ExtendWindow) _ExtendWindow.Dispatcher.Invoke(new Action(delegate { window.Close(); }));
 }
-if (d == _MainWindow)
+if (window == _MainWindow)
 {
 _MainWindow.Hide();
 Console.WriteLine(string.Format(StringResources.ReadString(550), _MainWindow.WindowState));
 }
-if (d == _SubWindow)
+if (window == _SubWindow)
 {
-d.Close();
+window.Close();
 _SubWindow = null;
 }
-if (d == _ExtendWindow)
+if (window == _ExtendWindow)
 {
 _ExtendWindow = null;
 }
@@ -194,8 +194,8 @@ public static bool IsAlreadyRunning()
 {
 try
 {
-Process[] p = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
-if (p.GetLength(BinaryResources.ReadInt32(268)) > BinaryResources.ReadInt32(272))
+Process[] processes = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
+if (processes.GetLength(BinaryResources.ReadInt32(268)) > BinaryResources.ReadInt32(272))
 {
 return BinaryResources.ReadInt32(276) != 0;
 }
@@ -208,20 +208,20 @@ return BinaryResources.ReadInt32(284) != 0;
 }
 }
 
-public static void MinimizeWindow(Window d)
+public static void MinimizeWindow(Window window)
 {
-d.WindowState = (WindowState)BinaryResources.ReadInt32(288);
+window.WindowState = (WindowState)BinaryResources.ReadInt32(288);
 }
 
-public static void WriteLog(string d)
+public static void WriteLog(string message)
 {
 try
 {
-Console.WriteLine(StringResources.ReadString(623) + d);
-string 클 = Environment.CurrentDirectory;
-string 이름 = StringResources.ReadString(668);
-DateTime l = DateTime.Now;
-File.WriteAllBytes(클 + 이름 + l.ToString(StringResources.ReadString(691)) + StringResources.ReadString(720), Encoding.UTF8.GetBytes(d));
+Console.WriteLine(StringResources.ReadString(623) + message);
+string directory = Environment.CurrentDirectory;
+string fileNamePrefix = StringResources.ReadString(668);
+DateTime now = DateTime.Now;
+File.WriteAllBytes(directory + fileNamePrefix + now.ToString(StringResources.ReadString(691)) + StringResources.ReadString(720), Encoding.UTF8.GetBytes(message));
 }
 catch
 {
@@ -268,7 +268,7 @@ return string.Empty;
 }
 }
 
-public static void SaveSettings()
+public static void LoadSettings()
 {
 try
 {
@@ -277,11 +277,11 @@ SettingsStore.IgnoreShop = Convert.ToBoolean(Registry.GetValue(ConfigTemplate, S
 SettingsStore.BrandByteMoveFolderName = Convert.ToString(Registry.GetValue(ConfigTemplate, StringResources.ReadString(978), Environment.GetFolderPath((Environment.SpecialFolder)BinaryResources.ReadInt32(396)) + StringResources.ReadString(1009)));
 SettingsStore.RegTheme = Convert.ToBoolean(Registry.GetValue(ConfigTemplate, StringResources.ReadString(1044), BinaryResources.ReadInt32(400) != 0).ToString());
 SettingsStore.InstallId = Convert.ToString(Registry.GetValue(ConfigTemplate, StringResources.ReadString(1071), Guid.NewGuid().ToString()));
-AppSettings at = SettingsStore;
-string au = ConfigTemplate;
-string av = StringResources.ReadString(1080);
-DateTime e = DateTime.Now;
-at.LastRunDate = Registry.GetValue(au, av, e.ToString(StringResources.ReadString(1107))).ToString();
+AppSettings settings = SettingsStore;
+string keyName = ConfigTemplate;
+string valueName = StringResources.ReadString(1080);
+DateTime now = DateTime.Now;
+settings.LastRunDate = Registry.GetValue(keyName, valueName, now.ToString(StringResources.ReadString(1107))).ToString();
 SettingsStore.IgnoreProduct = Convert.ToBoolean(Registry.GetValue(ConfigTemplate, StringResources.ReadString(928), BinaryResources.ReadInt32(404) != 0).ToString());
 CryptoProvider.Key = CryptoKey;
 CryptoProvider.IV = CryptoKey;
@@ -294,19 +294,19 @@ catch (Exception)
 }
 }
 
-public static string EncryptString(string d)
+public static string EncryptString(string text)
 {
-if (d.Length == BinaryResources.ReadInt32(408)) return "";
+if (text.Length == BinaryResources.ReadInt32(408)) return "";
 try
 {
-DESCryptoServiceProvider D = new DESCryptoServiceProvider();
-MemoryStream E = new MemoryStream();
-CryptoStream L = new CryptoStream(E, D.CreateEncryptor(CryptoKey, CryptoKey), (CryptoStreamMode)BinaryResources.ReadInt32(412));
-byte[] 형 = Encoding.UTF8.GetBytes(d);
-L.Write(형, BinaryResources.ReadInt32(416), 형.Length);
-L.FlushFinalBlock();
-L.Dispose();
-return Convert.ToBase64String(E.ToArray());
+DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+MemoryStream memoryStream = new MemoryStream();
+CryptoStream cryptoStream = new CryptoStream(memoryStream, des.CreateEncryptor(CryptoKey, CryptoKey), (CryptoStreamMode)BinaryResources.ReadInt32(412));
+byte[] bytes = Encoding.UTF8.GetBytes(text);
+cryptoStream.Write(bytes, BinaryResources.ReadInt32(416), bytes.Length);
+cryptoStream.FlushFinalBlock();
+cryptoStream.Dispose();
+return Convert.ToBase64String(memoryStream.ToArray());
 }
 catch (Exception e)
 {
@@ -315,18 +315,18 @@ return "";
 }
 }
 
-public static string DecryptString(string d)
+public static string DecryptString(string text)
 {
-if (d.Length == BinaryResources.ReadInt32(424)) return "";
+if (text.Length == BinaryResources.ReadInt32(424)) return "";
 try
 {
-MemoryStream l = new MemoryStream();
-CryptoStream n = new CryptoStream(l, CryptoProvider.CreateDecryptor(), (CryptoStreamMode)BinaryResources.ReadInt32(428));
-byte[] o = Convert.FromBase64String(d);
-n.Write(o, BinaryResources.ReadInt32(432), o.Length);
-n.FlushFinalBlock();
-n.Dispose();
-return Encoding.UTF8.GetString(l.GetBuffer()).Replace(StringResources.ReadString(1261), "");
+MemoryStream memoryStream = new MemoryStream();
+CryptoStream cryptoStream = new CryptoStream(memoryStream, CryptoProvider.CreateDecryptor(), (CryptoStreamMode)BinaryResources.ReadInt32(428));
+byte[] bytes = Convert.FromBase64String(text);
+cryptoStream.Write(bytes, BinaryResources.ReadInt32(432), bytes.Length);
+cryptoStream.FlushFinalBlock();
+cryptoStream.Dispose();
+return Encoding.UTF8.GetString(memoryStream.GetBuffer()).Replace(StringResources.ReadString(1261), "");
 }
 catch (Exception e)
 {
@@ -335,24 +335,23 @@ return "";
 }
 }
 
-private void EncryptFile(string d, string e)
+private void EncryptFile(string inputPath, string outputPath)
 {
 try
 {
-string l = e;
-FileStream n = new FileStream(l, (FileMode)BinaryResources.ReadInt32(440));
-DESCryptoServiceProvider o = new DESCryptoServiceProvider();
-CryptoStream p = new CryptoStream(n, o.CreateEncryptor(CryptoKey, CryptoKey), (CryptoStreamMode)BinaryResources.ReadInt32(444));
-FileStream q = new FileStream(d, (FileMode)BinaryResources.ReadInt32(448));
-int r;
-while ((((r = q.ReadByte()) == BinaryResources.ReadInt32(452)) ? 1 : 0) == BinaryResources.ReadInt32(456)) p.WriteByte((byte)r);
-q.Close();
-p.Close();
-n.Close();
+FileStream outputStream = new FileStream(outputPath, (FileMode)BinaryResources.ReadInt32(440));
+DESCryptoServiceProvider des = new DESCryptoServiceProvider();
+CryptoStream cryptoStream = new CryptoStream(outputStream, des.CreateEncryptor(CryptoKey, CryptoKey), (CryptoStreamMode)BinaryResources.ReadInt32(444));
+FileStream inputStream = new FileStream(inputPath, (FileMode)BinaryResources.ReadInt32(448));
+int value;
+while ((((value = inputStream.ReadByte()) == BinaryResources.ReadInt32(452)) ? 1 : 0) == BinaryResources.ReadInt32(456)) cryptoStream.WriteByte((byte)value);
+inputStream.Close();
+cryptoStream.Close();
+outputStream.Close();
 }
 catch
 {
-MessageBoxResult xF = System.Windows.MessageBox.Show(StringResources.ReadString(1337), StringResources.ReadString(1374));
+System.Windows.MessageBox.Show(StringResources.ReadString(1337), StringResources.ReadString(1374));
 }
 }
 

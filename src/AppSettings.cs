@@ -1,7 +1,7 @@
 namespace App
 {
     /// <summary>
-    /// The registry settings AppSession.SaveSettings reads.
+    /// The registry settings AppSession.LoadSettings reads.
     /// </summary>
     public sealed class AppSettings
     {
