@@ -61,10 +61,6 @@ namespace App
             return Request("POST", url, cookies, encoding, headers, "multipart/form-data; boundary=" + boundary, body.ToArray());
         }
 
-        // The same request as UploadFiles, arguments in the same places.
-        public static string BuildForm(string url, Dictionary<string, string> fields, CookieContainer cookies, Dictionary<string, string> headers, Encoding encoding, NameValueCollection files)
-            => UploadFiles(url, fields, cookies, headers, encoding, files);
-
         private static string Request(string method, string url, CookieContainer cookies, Encoding encoding, Dictionary<string, string> headers, string contentType, byte[] body)
         {
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);

@@ -1008,7 +1008,7 @@ namespace App
                     headers.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
                     Dictionary<string, string> fields = new Dictionary<string, string>();
                     fields.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
-                    string response = HttpPoster.BuildForm(url, fields, null, headers, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
+                    string response = HttpPoster.UploadFiles(url, fields, null, headers, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
                     uploadedPaths.Add(path);
                     // The image URL is taken from the reply by position. The reply is cut at a
                     // resource marker, the chosen piece is joined and split on single characters held

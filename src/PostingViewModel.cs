@@ -691,19 +691,19 @@ namespace App
                     files.Add(StringResources.ReadString(8919), path);
                     string url = StringResources.ReadString(8928);
 
-                    Dictionary<string, string> fields = new Dictionary<string, string>();
-                    fields.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
-                    fields.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
-                    fields.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
-                    fields.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
-                    fields.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
-                    fields.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
-                    fields.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
-
                     Dictionary<string, string> headers = new Dictionary<string, string>();
-                    headers.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
+                    headers.Add(StringResources.ReadString(9045), StringResources.ReadString(9070));
+                    headers.Add(StringResources.ReadString(9208), StringResources.ReadString(9221));
+                    headers.Add(StringResources.ReadString(9288), StringResources.ReadString(9317));
+                    headers.Add(StringResources.ReadString(9336), StringResources.ReadString(9365));
+                    headers.Add(StringResources.ReadString(9374), StringResources.ReadString(9403));
+                    headers.Add(StringResources.ReadString(9414), StringResources.ReadString(9445));
+                    headers.Add(StringResources.ReadString(7699), StringResources.ReadString(9516));
 
-                    string response = HttpPoster.BuildForm(url, headers, null, fields, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
+                    Dictionary<string, string> fields = new Dictionary<string, string>();
+                    fields.Add(StringResources.ReadString(9569), StringResources.ReadString(7544));
+
+                    string response = HttpPoster.UploadFiles(url, fields, null, headers, Encoding.GetEncoding(StringResources.ReadString(9580)), files);
                     // Recorded before parsing. If the split or an index below throws, _localImages
                     // ends one entry longer than _uploadedUrls and the remaining images are not
                     // uploaded.
