@@ -19,7 +19,7 @@ namespace App {
                 resourceName = System.Text.Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
                 // GetManifestResourceStream returns null when no resource has this name.
                 System.IO.Stream resourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-                ResourceBytes = ResourceDecompressor.cb1906167c243044964ef74c9e6430217(97L, resourceStream);
+                ResourceBytes = ResourceDecompressor.Decompress(97L, resourceStream);
             }
         }
         public BinaryResources() {

@@ -30,7 +30,7 @@ namespace App {
                 byte[] nameBytes = System.Convert.FromBase64String(resourceName);
                 resourceName = System.Text.Encoding.UTF8.GetString(nameBytes, 0, nameBytes.Length);
                 System.IO.Stream resourceStream = System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resourceName);
-                ResourceBytes = ResourceDecompressor.cb1906167c243044964ef74c9e6430217(97L, resourceStream);
+                ResourceBytes = ResourceDecompressor.Decompress(97L, resourceStream);
             }
         }
         public StringResources() {

@@ -5,7 +5,7 @@ namespace App
 {
     internal static class ResourceDecompressor
     {
-        internal static byte[] cb1906167c243044964ef74c9e6430217(long key, System.IO.Stream stream)
+        internal static byte[] Decompress(long key, System.IO.Stream stream)
         {
             System.IO.MemoryStream copy = new System.IO.MemoryStream();
             stream.CopyTo(copy);
