@@ -60,21 +60,21 @@ namespace App
         {
             string json = ReadFileContent(StringResources.ReadString(28094));
             // A missing, unreadable or malformed state file gives a fresh CafePoster tied to the
-            // current account instead of an error.
+            // main window's view model instead of an error.
             try
             {
                 Poster = JsonConvert.DeserializeObject<CafePoster>(json);
-                // The account is attached after deserialization so the restored poster uses this
-                // session's account.
-                Poster.Browser = account;
+                // The view model is attached after deserialization so the restored poster uses
+                // this session's.
+                Poster.Browser = mainForm;
             }
             catch
             {
-                Poster = new CafePoster(account);
+                Poster = new CafePoster(mainForm);
             }
             if (Poster == null)
             {
-                Poster = new CafePoster(account);
+                Poster = new CafePoster(mainForm);
             }
             // Check flags and statuses are overwritten on load, so saved selections and results
             // are not carried into the new session.
@@ -207,7 +207,7 @@ namespace App
         /// </summary>
         private void AddWork()
         {
-            CafePoster item = new CafePoster(account);
+            CafePoster item = new CafePoster(mainForm);
             item.CafeName = WCafe;
             item.Divide = WDivide;
             item.HeadName = WHead;

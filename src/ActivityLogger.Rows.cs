@@ -52,7 +52,7 @@ namespace App
             // The splash window is set up before Session is created, and
             // AppSession.CurrentWindow is configured only once Session exists.
             AppSession.CurrentWindow = new SplashWindow();
-            Session = new Component(account, e, market);
+            Session = new Component(mainForm, e, market);
 
             AppSession.CurrentWindow.DataContext = Session;
             AppSession.CurrentWindow.Owner = Application.Current.MainWindow;

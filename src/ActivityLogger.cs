@@ -8,7 +8,7 @@ namespace App
 {
 	public sealed partial class ActivityLogger : NotifyPropertyChangedBase, INamed
 	{
-		private MainWindowViewModel account;
+		private MainWindowViewModel mainForm;
 
 		/// <summary>
 		/// Static, so every ActivityLogger shares these maps; a cookie or token stored through one
@@ -255,10 +255,10 @@ namespace App
 			workId = string.Empty;
 			fore1 = StringResources.ReadString(10886);
 			fore2 = StringResources.ReadString(13054);
-			// boardPath and threadPath read the same entry, so they start out equal.
+			// fore2 and fore3 read the same entry, so they start out equal.
 			fore3 = StringResources.ReadString(13054);
 			workCnt = StringResources.ReadString(7544);
-			// titleFormat, dateFormat and timeFormat also share one entry and start equal.
+			// workCnt, sucCnt and failCount also share one entry and start equal.
 			sucCnt = StringResources.ReadString(7544);
 			failCount = StringResources.ReadString(7544);
 			imageSource = StringResources.ReadString(12987);
@@ -307,8 +307,8 @@ namespace App
 			delayMs = BinaryResources.ReadInt32(4964);
 			retryCount = BinaryResources.ReadInt32(4968);
 			ratio = BinaryResources.ReadDouble(4972);
-			account = viewModel;
-			// This needs the view model, so it runs after account is set.
+			mainForm = viewModel;
+			// This needs the view model, so it runs after mainForm is set.
 			Poster = new CafePoster(viewModel);
 			string text;
 			// The assignment inside the call hands the same string to the next call, so both
