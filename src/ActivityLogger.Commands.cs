@@ -66,7 +66,7 @@ namespace App
                 Poster = JsonConvert.DeserializeObject<CafePoster>(json);
                 // The view model is attached after deserialization so the restored poster uses
                 // this session's.
-                Poster.Browser = mainForm;
+                Poster.MainForm = mainForm;
             }
             catch
             {
@@ -117,7 +117,7 @@ namespace App
                 Poster.PostingList[i].IsChecked = BinaryResources.ReadInt32(4536) != 0;
                 PostItems.Add(Poster.PostingList[i]);
             }
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace App
             item.Market = PostMarket;
             WorkList.Add(item);
             Poster.WorkList.Add(item);
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace App
             IdList.Add(item);
             Poster.UserList.Add(item);
             WIdList.Add(item.Name + StringResources.ReadString(12554) + item.Type + StringResources.ReadString(14462) + item.Idx + StringResources.ReadString(12557));
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         private void RemoveCheckedPosts()
@@ -250,7 +250,7 @@ namespace App
                 PostList.Remove(post);
                 Poster.PostingList.Remove(post);
             }
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         private void AbortPrimaryThread() => AppSession.PrimaryThread?.Abort();

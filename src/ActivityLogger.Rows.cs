@@ -59,7 +59,7 @@ namespace App
             AppSession.CurrentWindow.WindowStartupLocation = (WindowStartupLocation)BinaryResources.ReadInt32(2700);
             AppSession.CurrentWindow.ShowDialog();
 
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         /// <summary>
@@ -143,7 +143,7 @@ namespace App
 
                 rows.Add(string.Concat(arr));
             }
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         private void RemoveAllAccounts()
@@ -170,7 +170,7 @@ namespace App
             IdList.Clear();
             CafeLines.Clear();
             Poster.UserList.Clear();
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
 
         private void RemoveCheckedWorks()
@@ -200,7 +200,7 @@ namespace App
                 Poster.WorkList.Add(m);
             }
 
-            Poster.OpenCafeUrl();
+            Poster.Save();
         }
     }
 }

@@ -37,11 +37,11 @@ namespace App
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int _workIndex;
 		/// <summary>
-		/// Not persisted and not set from JSON. OpenCafeUrl dereferences it, so it must be assigned
+		/// Not persisted and not set from JSON. Save dereferences it, so it must be assigned
 		/// before that call, including on instances created by deserialization.
 		/// </summary>
 		[JsonIgnore]
-		public MainWindowViewModel Browser;
+		public MainWindowViewModel MainForm;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private List<PostData> _postingList;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -82,7 +82,7 @@ namespace App
 		/// <summary>
 		/// There is no parameterless constructor. Json.NET therefore builds instances through this
 		/// one, passing null for viewModel because no JSON key matches it. A loaded instance and
-		/// every CafePoster in its WorkList has a null Browser until one is assigned. Strings start
+		/// every CafePoster in its WorkList has a null MainForm until one is assigned. Strings start
 		/// from string.Empty and lists start empty, so a freshly built instance has
 		/// no null collections.
 		/// </summary>
@@ -119,7 +119,7 @@ namespace App
 			this._headName = string.Empty;
 			this._headId = string.Empty;
 			this._idx = string.Empty;
-			this.Browser = viewModel;
+			this.MainForm = viewModel;
 		}
 		/// <summary>
 		/// This, Img, Fore and State are the only members that raise a change notification. A bound
@@ -361,17 +361,15 @@ namespace App
 			set => this._idx = value;
 		}
 		/// <summary>
-		/// Writes a snapshot of this instance into the log through Browser, so Browser must be
-		/// non-null.
+		/// Writes a snapshot of this instance to the state file that ActivityLogger.LoadState reads
+		/// back, through MainForm, so MainForm must be non-null.
 		/// </summary>
-		public void OpenCafeUrl()
+		public void Save()
 		{
-			// Order matters: the object is serialized first, then the text passes through the two
-			// helpers, and the result is logged. Everything reachable and not JsonIgnore is
-			// included, so a large WorkList or PostingList makes a correspondingly large log
-			// entry.
-			string text = JsonConvert.SerializeObject(this).ToString().Trim();
-			this.Browser.WriteLogFile(text, StringResources.ReadString(28094), "");
+			// Everything reachable and not JsonIgnore is included, so a large WorkList or
+			// PostingList makes a correspondingly large file.
+			string text = JsonConvert.SerializeObject(this).Trim();
+			this.MainForm.WriteFileContent(text, StringResources.ReadString(28094), "");
 		}
 		/// <summary>
 		/// One listing: product details, the market-specific sale fields and the board-posting

@@ -940,7 +940,7 @@ namespace App
             postData.category_id = extraData;
             d.Data = postData;
             System.Windows.Application.Current.Dispatcher.Invoke(new Action(d.Submit));
-            MainForm.Crawler.Poster.OpenCafeUrl();
+            MainForm.Crawler.Poster.Save();
             // The window is closed right after the submit action is handed to the dispatcher and the
             // cafe page is opened.
             AppSession.CloseWindowByRole(AppSession.CurrentWindow);

@@ -1113,7 +1113,7 @@ namespace App
             // Invoke blocks until ApplyPostData has run on the UI thread. The page is opened only
             // after the data is in place.
             Application.Current.Dispatcher.Invoke(new Action(() => ApplyPostData(postData)));
-            MainForm.CafeView.Poster.OpenCafeUrl();
+            MainForm.CafeView.Poster.Save();
             // The window closes last, after the post is applied and the page is opened.
             AppSession.CloseWindowByRole(AppSession.CurrentWindow);
         }

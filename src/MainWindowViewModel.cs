@@ -29,7 +29,7 @@ namespace App
         // One workspace under two names.
         public ActivityLogger CafeView => Crawler;
 
-        // The editors' shared post counter lives on the workspace's poster, which OpenCafeUrl saves.
+        // The editors' shared post counter lives on the workspace's poster, which its Save writes.
         public CafePoster Poster => Crawler.Poster;
 
         // The sign-in page's Cancel and Notice pick a page by its place in the list; it is shown
@@ -37,7 +37,7 @@ namespace App
         public void ChangePage(int index) => Crawler.CurrentPageViewModel = pages[index];
 
         // Writes the file ActivityLogger.ReadFileContent reads back, in the same encoding.
-        public void WriteLogFile(string text, string path, string folder) => File.WriteAllText(Path.Combine(folder, path), text, Encoding.Default);
+        public void WriteFileContent(string text, string path, string folder) => File.WriteAllText(Path.Combine(folder, path), text, Encoding.Default);
     }
 
     /// <summary>

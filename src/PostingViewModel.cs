@@ -667,7 +667,7 @@ namespace App
                 // Save already runs on the UI thread, so Invoke runs Submit inline. It finishes
                 // before the cafe page opens and the window closes.
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(context.Submit));
-                MainForm.Crawler.Poster.OpenCafeUrl();
+                MainForm.Crawler.Poster.Save();
                 AppSession.CloseWindowByRole(AppSession.CurrentWindow);
             }
         }
