@@ -25,11 +25,11 @@ namespace App
             // Trim makes a whitespace-only log count as empty, so no file is written for it.
             if (string.IsNullOrEmpty(LogText.Trim()))
             {
-                AppSession.LogException("", StringResources.ReadString(27959), null, null, BinaryResources.ReadInt32(4412));
+                AppSession.ShowMessage("", StringResources.ReadString(27959), null, null, BinaryResources.ReadInt32(4412));
             }
             else
             {
-                AppSession.LogException("", StringResources.ReadString(27986), null, null, BinaryResources.ReadInt32(4416));
+                AppSession.ShowMessage("", StringResources.ReadString(27986), null, null, BinaryResources.ReadInt32(4416));
                 string path = StringResources.ReadString(28023) + DateTime.Now.ToString(StringResources.ReadString(28046)) + StringResources.ReadString(28071);
                 string path2 = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Desktop), path);
                 // CreateText overwrites any desktop file that already has the same time-based
@@ -224,7 +224,7 @@ namespace App
         /// </summary>
         private void OpenNewEntry()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2676))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(2676))) return;
             ShowEditor(null, PostMarket);
         }
 

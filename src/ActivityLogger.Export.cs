@@ -28,7 +28,7 @@ namespace App
             // case.
             if (Rows.Count == BinaryResources.ReadInt32(4560))
             {
-                AppSession.LogException("", StringResources.ReadString(28113), null, null, BinaryResources.ReadInt32(4564));
+                AppSession.ShowMessage("", StringResources.ReadString(28113), null, null, BinaryResources.ReadInt32(4564));
                 return;
             }
 
@@ -105,7 +105,7 @@ namespace App
             }
             catch
             {
-                AppSession.LogException("", StringResources.ReadString(28370), null, null, BinaryResources.ReadInt32(4848));
+                AppSession.ShowMessage("", StringResources.ReadString(28370), null, null, BinaryResources.ReadInt32(4848));
             }
             finally
             {
@@ -117,7 +117,7 @@ namespace App
             AppendLogEntry(StringResources.ReadString(28401));
             기록기.Close();
             파일.Close();
-            AppSession.LogException("", StringResources.ReadString(28418), null, null, BinaryResources.ReadInt32(4852));
+            AppSession.ShowMessage("", StringResources.ReadString(28418), null, null, BinaryResources.ReadInt32(4852));
         }
 
         private void Reload() => Application.Current.Dispatcher.Invoke(new Action(LoadPages));

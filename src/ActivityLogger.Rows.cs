@@ -15,7 +15,7 @@ namespace App
         /// </summary>
         private void OpenEntry(object d)
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2676))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(2676))) return;
 
             CafePoster.PostData e = new CafePoster.PostData();
 
@@ -25,12 +25,12 @@ namespace App
                 // logs its own message and leaves the session untouched.
                 if (PostList.Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2680))
                 {
-                    AppSession.LogException("", StringResources.ReadString(12915), null, null, BinaryResources.ReadInt32(2684));
+                    AppSession.ShowMessage("", StringResources.ReadString(12915), null, null, BinaryResources.ReadInt32(2684));
                     return;
                 }
                 if (PostList.Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2688))
                 {
-                    AppSession.LogException("", StringResources.ReadString(12946), null, null, BinaryResources.ReadInt32(2692));
+                    AppSession.ShowMessage("", StringResources.ReadString(12946), null, null, BinaryResources.ReadInt32(2692));
                     return;
                 }
 
@@ -68,16 +68,16 @@ namespace App
         /// </summary>
         private void StartStaThread()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2708))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(2708))) return;
 
             if (IdList.Where(x => x.IsChecked).Count() == BinaryResources.ReadInt32(2712))
             {
-                AppSession.LogException("", StringResources.ReadString(13069), null, null, BinaryResources.ReadInt32(2716));
+                AppSession.ShowMessage("", StringResources.ReadString(13069), null, null, BinaryResources.ReadInt32(2716));
                 return;
             }
             else if (IdList.Where(x => x.IsChecked).Count() > BinaryResources.ReadInt32(2720))
             {
-                AppSession.LogException("", StringResources.ReadString(13134), null, null, BinaryResources.ReadInt32(2724));
+                AppSession.ShowMessage("", StringResources.ReadString(13134), null, null, BinaryResources.ReadInt32(2724));
                 return;
             }
 
@@ -93,7 +93,7 @@ namespace App
 
         public void StartBackgroundThread()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2980))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(2980))) return;
 
             Thread d = new Thread(new ThreadStart(BeginExport));
             d.IsBackground = BinaryResources.ReadInt32(2984) != 0;
@@ -104,14 +104,14 @@ namespace App
 
         private void RemoveCheckedAccounts()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(2992))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(2992))) return;
 
             // Keeps only the unchecked rows. If no row is checked there is nothing to drop, so
             // the user is told and nothing changes.
             var keptAccounts = IdList.Where(x => !x.IsChecked).ToList();
             if (IdList.Count() == keptAccounts.Count())
             {
-                AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(2996));
+                AppSession.ShowMessage("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(2996));
                 return;
             }
 
@@ -148,19 +148,19 @@ namespace App
 
         private void RemoveAllAccounts()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(3032))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(3032))) return;
 
             // This check must stay ahead of the count check so Count() is never called on a
             // null list; both paths show the same message.
             if (IdList == null)
             {
-                AppSession.LogException("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3036));
+                AppSession.ShowMessage("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3036));
                 return;
             }
 
             if (IdList.Count() == BinaryResources.ReadInt32(3040))
             {
-                AppSession.LogException("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3044));
+                AppSession.ShowMessage("", StringResources.ReadString(14465), null, null, BinaryResources.ReadInt32(3044));
                 return;
             }
 
@@ -175,7 +175,7 @@ namespace App
 
         private void RemoveCheckedWorks()
         {
-            if (AppSession.IsBlocked(BinaryResources.ReadInt32(3052))) return;
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(3052))) return;
 
             // This mirrors RemoveCheckedAccounts for the work list: it stops when no work is
             // checked, and it rebuilds the work list and the poster's list from the unchecked
@@ -184,7 +184,7 @@ namespace App
 
             if (WorkList.Count() == keptWorks.Count())
             {
-                AppSession.LogException("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(3056));
+                AppSession.ShowMessage("", StringResources.ReadString(14396), null, null, BinaryResources.ReadInt32(3056));
                 return;
             }
 

@@ -139,7 +139,7 @@ File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + StringResources
 catch (Exception e)
 {
 Console.WriteLine(e.ToString());
-LogException(null, StringResources.ReadString(447), null, null, BinaryResources.ReadInt32(236));
+ShowMessage(null, StringResources.ReadString(447), null, null, BinaryResources.ReadInt32(236));
 }
 }
 
@@ -310,7 +310,7 @@ return Convert.ToBase64String(memoryStream.ToArray());
 }
 catch (Exception e)
 {
-LogException("", StringResources.ReadString(1188), e.ToString(), null, BinaryResources.ReadInt32(420));
+ShowMessage("", StringResources.ReadString(1188), e.ToString(), null, BinaryResources.ReadInt32(420));
 return "";
 }
 }
@@ -330,7 +330,7 @@ return Encoding.UTF8.GetString(memoryStream.GetBuffer()).Replace(StringResources
 }
 catch (Exception e)
 {
-LogException("", StringResources.ReadString(1264), e.ToString(), null, BinaryResources.ReadInt32(436));
+ShowMessage("", StringResources.ReadString(1264), e.ToString(), null, BinaryResources.ReadInt32(436));
 return "";
 }
 }
@@ -363,7 +363,7 @@ public static Window CurrentWindow { get => _SubWindow; set => _SubWindow = valu
 // ConfirmWindow's buttons set WorkThreadAdminControl through ApplyFlagSetting.
 public static bool Confirmed => WorkThreadAdminControl;
 
-public static void LogException(string title, string message, string detail, Window owner, int icon)
+public static void ShowMessage(string title, string message, string detail, Window owner, int icon)
 {
 MessageWindow w = new MessageWindow();
 w.TitleLabel.Content = message;
@@ -394,9 +394,5 @@ public static bool IsRunning(int d)
 Thread t = new Thread[] { PrimaryThread, ShellThread, BackgroundThread, CallbackThread, CleanupThread }[d];
 return t != null && t.IsAlive;
 }
-
-public static bool IsBusy(int d) => IsRunning(d);
-
-public static bool IsBlocked(int d) => IsRunning(d);
 }
 }

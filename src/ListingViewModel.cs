@@ -725,7 +725,7 @@ namespace App
 
         private void AddImage()
         {
-            AppSession.LogException("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(1828));
+            AppSession.ShowMessage("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(1828));
             OpenFileDialog d = new OpenFileDialog();
             d.Filter = StringResources.ReadString(8329);
             // The dialog result is not checked; a cancelled dialog leaves FileName as an empty
@@ -750,7 +750,7 @@ namespace App
         private void UploadImages()
         {
             // While AppSession reports busy, the command does nothing and shows no message.
-            if (!AppSession.IsBusy(BinaryResources.ReadInt32(1840)))
+            if (!AppSession.IsRunning(BinaryResources.ReadInt32(1840)))
             {
                 // Both lists are emptied before the worker starts, so a second upload replaces the
                 // earlier results rather than appending to them.
@@ -766,12 +766,12 @@ namespace App
         private void DeleteImages()
         {
             // While busy, the delete does nothing.
-            if (AppSession.IsBusy(BinaryResources.ReadInt32(1848)))
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(1848)))
             {
             }
             else if ((Enumerable.Any(ImgList, Predicates.CheckedFilter ?? (Predicates.CheckedFilter = new Func<CrawlModels.ImageItem, bool>(Predicates.Instance.IsImageChecked))) ? 1 : 0) == BinaryResources.ReadInt32(1852))
             {
-                AppSession.LogException("", StringResources.ReadString(8489), null, null, BinaryResources.ReadInt32(1856));
+                AppSession.ShowMessage("", StringResources.ReadString(8489), null, null, BinaryResources.ReadInt32(1856));
             }
             else
             {
@@ -892,7 +892,7 @@ namespace App
             d.Owner = this;
             // The busy test comes before validation, so no message boxes appear while other work
             // is running.
-            if (AppSession.IsBusy(BinaryResources.ReadInt32(1968)))
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(1968)))
                 return;
             if ((ValidateInput() ? 1 : 0) == BinaryResources.ReadInt32(1972)) return;
             d.PostNo = "";

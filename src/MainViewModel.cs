@@ -786,7 +786,7 @@ namespace App
             }
             else
             {
-                AppSession.LogException("", StringResources.ReadString(29258), null, null, BinaryResources.ReadInt32(5024));
+                AppSession.ShowMessage("", StringResources.ReadString(29258), null, null, BinaryResources.ReadInt32(5024));
             }
         }
         #endregion
@@ -813,7 +813,7 @@ namespace App
                 // and a message is reported instead.
                 if (AppSession.IsRunning(BinaryResources.ReadInt32(5028)))
                 {
-                    AppSession.LogException("", StringResources.ReadString(29293), null, null, BinaryResources.ReadInt32(5032));
+                    AppSession.ShowMessage("", StringResources.ReadString(29293), null, null, BinaryResources.ReadInt32(5032));
                 }
                 else AppSession.CloseWindowByRole(AppSession.CurrentWindow);
             }
@@ -982,7 +982,7 @@ namespace App
         /// </summary>
         private void ImgSelectCall()
         {
-            AppSession.LogException("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(5068));
+            AppSession.ShowMessage("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(5068));
             System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
             dialog.Filter = StringResources.ReadString(8329);
             dialog.ShowDialog();

@@ -491,11 +491,11 @@ namespace App
             // The bool from Any is turned into 0 or 1 so it can be compared with the stored value.
             if ((AddrList.Any(x => x.IsChecked) ? 1 : 0) == BinaryResources.ReadInt32(1420))
             {
-                AppSession.LogException("", StringResources.ReadString(7896), null, null, BinaryResources.ReadInt32(1424));
+                AppSession.ShowMessage("", StringResources.ReadString(7896), null, null, BinaryResources.ReadInt32(1424));
             }
             else if (AddrList.Count(x => x.IsChecked) > BinaryResources.ReadInt32(1428))
             {
-                AppSession.LogException("", StringResources.ReadString(7917), null, null, BinaryResources.ReadInt32(1432));
+                AppSession.ShowMessage("", StringResources.ReadString(7917), null, null, BinaryResources.ReadInt32(1432));
             }
             else
             {
@@ -515,7 +515,7 @@ namespace App
 
         private void AddImage()
         {
-            AppSession.LogException("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(1440));
+            AppSession.ShowMessage("", StringResources.ReadString(7959), null, null, BinaryResources.ReadInt32(1440));
             System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog();
             dialog.Filter = StringResources.ReadString(8329);
             dialog.ShowDialog();
@@ -544,7 +544,7 @@ namespace App
 
         private void StartUpload()
         {
-            if (!AppSession.IsBusy(BinaryResources.ReadInt32(1452)))
+            if (!AppSession.IsRunning(BinaryResources.ReadInt32(1452)))
             {
                 // The upload runs on its own thread and the panel is hidden at once, without
                 // waiting for it to finish. AppSession.BackgroundThread is overwritten with the
@@ -560,12 +560,12 @@ namespace App
         private void DeleteImages()
         {
             // While busy the request is dropped without any message.
-            if (AppSession.IsBusy(BinaryResources.ReadInt32(1460)))
+            if (AppSession.IsRunning(BinaryResources.ReadInt32(1460)))
             {
             }
             else if ((ImgList.Any(x => x.IsChecked) ? 1 : 0) == BinaryResources.ReadInt32(1464))
             {
-                AppSession.LogException("", StringResources.ReadString(8489), null, null, BinaryResources.ReadInt32(1468));
+                AppSession.ShowMessage("", StringResources.ReadString(8489), null, null, BinaryResources.ReadInt32(1468));
             }
             else
             {
@@ -594,7 +594,7 @@ namespace App
         {
             SaveContext context = new SaveContext();
             context.owner = this;
-            if (!AppSession.IsBusy(BinaryResources.ReadInt32(1624)))
+            if (!AppSession.IsRunning(BinaryResources.ReadInt32(1624)))
             {
                 if ((CheckInput() ? 1 : 0) == BinaryResources.ReadInt32(1628))
                     return;

@@ -9,7 +9,7 @@ namespace App {
             // 중복 실행 방지
             if (AppSession.IsAlreadyRunning()) {
                 // 중복 실행이라는 팝업메시지를 보여준 이후 종료 처리함
-                AppSession.LogException(AppSession.Log, "중복 실행", null, null, (int)MessageBoxImage.Stop);
+                AppSession.ShowMessage(AppSession.Log, "중복 실행", null, null, (int)MessageBoxImage.Stop);
                 // A second instance quits here, before any window or tray icon exists.
                 Current.Shutdown();
             } else {

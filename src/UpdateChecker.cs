@@ -62,7 +62,7 @@ namespace App
             }
             catch (Exception ex)
             {
-                AppSession.LogException("", string.Concat(StringResources.ReadString(41645), ex.ToString()), null, null, BinaryResources.ReadInt32(8820));
+                AppSession.ShowMessage("", string.Concat(StringResources.ReadString(41645), ex.ToString()), null, null, BinaryResources.ReadInt32(8820));
                 return BinaryResources.ReadDouble(8824);
             }
         }
@@ -80,7 +80,7 @@ namespace App
                 double secondaryVersion = BinaryResources.ReadDouble(8840);
                 if (remoteVersion < BinaryResources.ReadDouble(8848))
                 {
-                    AppSession.LogException("", StringResources.ReadString(41944), null, null, BinaryResources.ReadInt32(8856));
+                    AppSession.ShowMessage("", StringResources.ReadString(41944), null, null, BinaryResources.ReadInt32(8856));
                     return string.Empty;
                 }
                 if (secondaryExists)
@@ -103,7 +103,7 @@ namespace App
                     }
                     return primaryPath;
                 }
-                AppSession.LogException("", StringResources.ReadString(42021), null, null, BinaryResources.ReadInt32(8884));
+                AppSession.ShowMessage("", StringResources.ReadString(42021), null, null, BinaryResources.ReadInt32(8884));
                 return string.Empty;
             }
             catch (ThreadAbortException)
@@ -148,7 +148,7 @@ namespace App
                 AppSession.WriteLog(e.ToString());
                 return;
             }
-            AppSession.LogException("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(8900));
+            AppSession.ShowMessage("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(8900));
         }
 
         private sealed class WindowHandleResolver

@@ -69,7 +69,7 @@ namespace App
 			}
 			catch (Exception e)
 			{
-				AppSession.LogException("", StringResources.ReadString(41645) + e.ToString(), null, null, BinaryResources.ReadInt32(9308));
+				AppSession.ShowMessage("", StringResources.ReadString(41645) + e.ToString(), null, null, BinaryResources.ReadInt32(9308));
 				result = BinaryResources.ReadDouble(9312);
 			}
 			return result;
@@ -89,7 +89,7 @@ namespace App
 				double num3 = BinaryResources.ReadDouble(9328);
 				if (num < BinaryResources.ReadDouble(9336))
 				{
-					AppSession.LogException("", StringResources.ReadString(41944), null, null, BinaryResources.ReadInt32(9344));
+					AppSession.ShowMessage("", StringResources.ReadString(41944), null, null, BinaryResources.ReadInt32(9344));
 					result = string.Empty;
 				}
 				else
@@ -111,7 +111,7 @@ namespace App
 					{
 						if (!flag)
 						{
-							AppSession.LogException("", StringResources.ReadString(42021), null, null, BinaryResources.ReadInt32(9372));
+							AppSession.ShowMessage("", StringResources.ReadString(42021), null, null, BinaryResources.ReadInt32(9372));
 							return string.Empty;
 						}
 						num2 = double.Parse(String.Join("", File.ReadAllLines(path)).Replace(StringResources.ReadString(40036), ""), CultureInfo.InvariantCulture);
@@ -168,7 +168,7 @@ namespace App
 				AppSession.WriteLog(e.ToString());
 				return;
 			}
-			AppSession.LogException("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(9388));
+			AppSession.ShowMessage("", StringResources.ReadString(42408), null, null, BinaryResources.ReadInt32(9388));
 		}
 	}
 }
