@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows;
-using LookupItem = App.CrawlModels.StoreRecord;
 
 namespace App
 {
@@ -56,7 +55,7 @@ namespace App
                 int 번호 = BinaryResources.ReadInt32(4616);
                 for (int i = BinaryResources.ReadInt32(4620); i < Rows.Count; i += BinaryResources.ReadInt32(4844))
                 {
-                    foreach (LookupItem 항목 in Rows[i])
+                    foreach (CrawlModels.StoreRecord 항목 in Rows[i])
                     {
                         줄 = "";
                         int 순번 = 번호;
@@ -127,7 +126,7 @@ namespace App
         /// </summary>
         private void LoadPages()
         {
-            Rows.Add(new ObservableCollection<LookupItem>(TempStore));
+            Rows.Add(new ObservableCollection<CrawlModels.StoreRecord>(TempStore));
             TempStore.Clear();
         }
 
