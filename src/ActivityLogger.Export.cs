@@ -14,7 +14,7 @@ namespace App
         private void OnLog(object d) => ShowPreview();
         private void OnPCheckAll(object d) => CheckAllPosts();
         private bool MatchesFilter(CafePoster.PostData d) => IdList[Convert.ToInt32(WIdIndex)].Type == d.Mode;
-        private void RefreshView() => UpdateView(IdList);
+        private void RunSignIn() => SignInCheckedAccounts(IdList);
         private void BeginExport() => Application.Current.Dispatcher.Invoke(new Action(ExportPages));
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace App
 
         // The sign-in it runs for the checked accounts reads the hidden tables at offsets these
         // sources do not hold, so it does nothing.
-        private void UpdateView(IEnumerable<CafePoster.AccountInfo> accounts)
+        private void SignInCheckedAccounts(IEnumerable<CafePoster.AccountInfo> accounts)
         {
         }
     }

@@ -103,13 +103,13 @@ namespace App
             {
                 // The retry count is held as text exactly as the field holds it, and nothing here
                 // checks that it is numeric.
-                return accountKey;
+                return reVisible;
             }
             set
             {
                 // Unlike CurrentPageViewModel, this setter raises a change even when the value is
                 // unchanged. Every setter below does the same.
-                accountKey = value;
+                reVisible = value;
                 OnPropertyChanged("ReVisible");
             }
         }
@@ -433,11 +433,11 @@ namespace App
             // notification, so a bound combo box only updates when the whole list is assigned.
             get
             {
-                return pageHeaders;
+                return logTypeList;
             }
             set
             {
-                pageHeaders = value;
+                logTypeList = value;
                 OnPropertyChanged("LogTypeList");
             }
         }
@@ -501,11 +501,11 @@ namespace App
             {
                 // The selected market and SMarketName are stored separately. Changing one never
                 // updates the other.
-                return searchWord;
+                return postMarket;
             }
             set
             {
-                searchWord = value;
+                postMarket = value;
                 RaisePropertyChanged("PostMarket");
             }
         }
@@ -518,13 +518,13 @@ namespace App
             // This is the value RebuildSortList compares against the market resource strings.
             get
             {
-                return sortOrder;
+                return sMarketName;
             }
             set
             {
                 // The setter does not rebuild SortList by itself. RebuildSortList has to run
                 // after this changes, or the sort choices belong to the previous market.
-                sortOrder = value;
+                sMarketName = value;
                 RaisePropertyChanged("SMarketName");
             }
         }
@@ -868,10 +868,10 @@ namespace App
         {
             // The index properties keep their own text, separate from WPost, WorkId and the
             // others. Setting one does not change its list or the matching value.
-            get { return cafeUrl; }
+            get { return wPostIndex; }
             set
             {
-                cafeUrl = value;
+                wPostIndex = value;
                 RaisePropertyChanged("WPostIndex");
             }
         }

@@ -63,7 +63,7 @@ namespace App
         }
 
         /// <summary>
-        /// Runs RefreshView on a new thread only when the checked and ready row counts pass both
+        /// Runs RunSignIn on a new thread only when the checked and ready row counts pass both
         /// guards.
         /// </summary>
         private void StartStaThread()
@@ -83,7 +83,7 @@ namespace App
 
             // The thread is stored on AppSession before it is configured, so the same object is
             // the one later code reaches through PrimaryThread.
-            AppSession.PrimaryThread = new Thread(new ThreadStart(RefreshView));
+            AppSession.PrimaryThread = new Thread(new ThreadStart(RunSignIn));
             // The apartment state is applied before the thread is started, since a
             // thread's apartment state cannot be changed after it starts.
             AppSession.PrimaryThread.SetApartmentState((ApartmentState)BinaryResources.ReadInt32(2728));

@@ -97,7 +97,7 @@ namespace App
 
 		private INamed currentPageViewModel;
 
-		private string accountKey;
+		private string reVisible;
 
 		private ObservableCollection<CafePoster> workList;
 
@@ -147,9 +147,9 @@ namespace App
 
 		private bool isDel;
 
-		private string searchWord;
+		private string postMarket;
 
-		private string sortOrder;
+		private string sMarketName;
 
 		private string sPage;
 
@@ -157,7 +157,7 @@ namespace App
 
 		private string ePage;
 
-		private List<string> pageHeaders;
+		private List<string> logTypeList;
 
 		private string logType;
 
@@ -211,7 +211,7 @@ namespace App
 
 		private string userPw;
 
-		private string cafeUrl;
+		private string wPostIndex;
 
 		private string wIdIndex;
 
@@ -243,7 +243,7 @@ namespace App
 			isInitialized = BinaryResources.ReadInt32(4940) != 0;
 			poster = null;
 			logText = "";
-			accountKey = StringResources.ReadString(7492);
+			reVisible = StringResources.ReadString(7492);
 			workList = new ObservableCollection<CafePoster>();
 			idList = new ObservableCollection<CafePoster.AccountInfo>();
 			postList = new ObservableCollection<CafePoster.PostData>();
@@ -265,25 +265,25 @@ namespace App
 			List<string> headers = new List<string>();
 			headers.Add(StringResources.ReadString(12533));
 			headers.Add(StringResources.ReadString(12540));
-			pageHeaders = headers;
-			ObservableCollection<string> titles = new ObservableCollection<string>();
-			titles.Add(StringResources.ReadString(12533));
-			titles.Add(StringResources.ReadString(8900));
-			titles.Add(StringResources.ReadString(10179));
-			postMarketList = titles;
+			logTypeList = headers;
+			ObservableCollection<string> postMarkets = new ObservableCollection<string>();
+			postMarkets.Add(StringResources.ReadString(12533));
+			postMarkets.Add(StringResources.ReadString(8900));
+			postMarkets.Add(StringResources.ReadString(10179));
+			postMarketList = postMarkets;
 			pageList = new ObservableCollection<CrawlModels.StoreEntry>();
 			Rows = new List<ObservableCollection<CrawlModels.StoreRecord>>();
-			searchWord = "";
-			sortOrder = "";
+			postMarket = "";
+			sMarketName = "";
 			sPage = StringResources.ReadString(7541);
 			sSort = StringResources.ReadString(12533);
 			ePage = StringResources.ReadString(7541);
 			sortList = new ObservableCollection<string>();
-			ObservableCollection<string> workers = new ObservableCollection<string>();
-			workers.Add(StringResources.ReadString(10179));
-			workers.Add(StringResources.ReadString(8900));
-			workers.Add(StringResources.ReadString(12533));
-			marketList = workers;
+			ObservableCollection<string> markets = new ObservableCollection<string>();
+			markets.Add(StringResources.ReadString(10179));
+			markets.Add(StringResources.ReadString(8900));
+			markets.Add(StringResources.ReadString(12533));
+			marketList = markets;
 			proHeader = StringResources.ReadString(9631);
 			opHeader = StringResources.ReadString(28566);
 			iDHeader = StringResources.ReadString(28573);
@@ -296,7 +296,7 @@ namespace App
 			isPage = BinaryResources.ReadInt32(4952) != 0;
 			userId = "";
 			userPw = "";
-			cafeUrl = "";
+			wPostIndex = "";
 			wIdIndex = "";
 			wDivideIndex = "";
 			wHeadIndex = "";

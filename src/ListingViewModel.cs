@@ -942,7 +942,7 @@ namespace App
             System.Windows.Application.Current.Dispatcher.Invoke(new Action(d.Submit));
             MainForm.Crawler.Poster.Save();
             // The window is closed right after the submit action is handed to the dispatcher and the
-            // cafe page is opened.
+            // poster is saved.
             AppSession.CloseWindowByRole(AppSession.CurrentWindow);
         }
 

@@ -346,7 +346,7 @@ namespace App
             {
                 if (_CanCelCommand == null)
                 {
-                    _CanCelCommand = new RelayCommand(param => CancleCall_(StringResources.ReadString(8909)));
+                    _CanCelCommand = new RelayCommand(param => CancelCall(StringResources.ReadString(8909)));
                 }
                 return _CanCelCommand;
             }
@@ -358,7 +358,7 @@ namespace App
             {
                 if (_CanCel1Command == null)
                 {
-                    _CanCel1Command = new RelayCommand(param => CancleCall_(StringResources.ReadString(7329)));
+                    _CanCel1Command = new RelayCommand(param => CancelCall(StringResources.ReadString(7329)));
                 }
                 return _CanCel1Command;
             }
@@ -370,7 +370,7 @@ namespace App
             {
                 if (_CanCel2Command == null)
                 {
-                    _CanCel2Command = new RelayCommand(param => CancleCall_(StringResources.ReadString(7505)));
+                    _CanCel2Command = new RelayCommand(param => CancelCall(StringResources.ReadString(7505)));
                 }
                 return _CanCel2Command;
             }
@@ -382,7 +382,7 @@ namespace App
             {
                 if (_WriteOkCommand == null)
                 {
-                    _WriteOkCommand = new RelayCommand(param => EditOk());
+                    _WriteOkCommand = new RelayCommand(param => SavePost());
                 }
                 return _WriteOkCommand;
             }
@@ -394,7 +394,7 @@ namespace App
             {
                 if (_Cate1Command == null)
                 {
-                    _Cate1Command = new RelayCommand(param => Cate_(StringResources.ReadString(7541)));
+                    _Cate1Command = new RelayCommand(param => SelectCategory(StringResources.ReadString(7541)));
                 }
                 return _Cate1Command;
             }
@@ -406,7 +406,7 @@ namespace App
             {
                 if (_Cate2Command == null)
                 {
-                    _Cate2Command = new RelayCommand(param => Cate_(StringResources.ReadString(7533)));
+                    _Cate2Command = new RelayCommand(param => SelectCategory(StringResources.ReadString(7533)));
                 }
                 return _Cate2Command;
             }
@@ -418,7 +418,7 @@ namespace App
             {
                 if (_Cate3Command == null)
                 {
-                    _Cate3Command = new RelayCommand(param => Cate_(StringResources.ReadString(8916)));
+                    _Cate3Command = new RelayCommand(param => SelectCategory(StringResources.ReadString(8916)));
                 }
                 return _Cate3Command;
             }
@@ -800,12 +800,12 @@ namespace App
             Visible1 = open ? StringResources.ReadString(7837) : StringResources.ReadString(7492);
         }
         #endregion
-        #region CancleCall_
+        #region CancelCall
         /// <summary>
         /// Only the 7505 parameter can close the window. The other cancel commands just reset
         /// Visible1 to the text it starts with.
         /// </summary>
-        private void CancleCall_(string param)
+        private void CancelCall(string param)
         {
             if (param == StringResources.ReadString(7505))
             {
@@ -926,12 +926,12 @@ namespace App
             }
         }
         #endregion
-        #region Cate_
+        #region SelectCategory
         /// <summary>
         /// A choice on one level records its code and loads the next level, as the edit
         /// constructor does for a saved post.
         /// </summary>
-        private void Cate_(string level)
+        private void SelectCategory(string level)
         {
             int index;
             if (level == StringResources.ReadString(7541) && int.TryParse(Cate1Index, out index))
@@ -1024,12 +1024,12 @@ namespace App
             }
         }
         #endregion
-        #region EditOk
+        #region SavePost
         /// <summary>
-        /// Builds the post from the form and applies it on the UI thread. It then opens the site
-        /// page and closes this window, in that order.
+        /// Builds the post from the form and applies it on the UI thread. It then saves the poster
+        /// and closes this window, in that order.
         /// </summary>
-        private void EditOk()
+        private void SavePost()
         {
             // Nothing changes when the input check fails the comparison. No counter is bumped and
             // no post is built.
@@ -1110,11 +1110,11 @@ namespace App
             postData.post_Content = MyHtmlString;
             postData.content = Content;
 
-            // Invoke blocks until ApplyPostData has run on the UI thread. The page is opened only
+            // Invoke blocks until ApplyPostData has run on the UI thread. The poster is saved only
             // after the data is in place.
             Application.Current.Dispatcher.Invoke(new Action(() => ApplyPostData(postData)));
             MainForm.CafeView.Poster.Save();
-            // The window closes last, after the post is applied and the page is opened.
+            // The window closes last, after the post is applied and the poster is saved.
             AppSession.CloseWindowByRole(AppSession.CurrentWindow);
         }
 
