@@ -40,22 +40,6 @@ namespace App
             }
         }
 
-        // The names LoadState and SendSignedRequest give IdList, WIdList, WorkList, PostList and
-        // SucCnt.
-        public ObservableCollection<CafePoster.AccountInfo> CafeItems => IdList;
-
-        public ObservableCollection<string> CafeLines => WIdList;
-
-        public ObservableCollection<CafePoster> AccountItems => WorkList;
-
-        public ObservableCollection<CafePoster.PostData> PostItems => PostList;
-
-        public string SuccessCount
-        {
-            get { return SucCnt; }
-            set { SucCnt = value; }
-        }
-
         private void LoadState()
         {
             string json = ReadFileContent(StringResources.ReadString(28094));
@@ -82,8 +66,8 @@ namespace App
             {
                 Poster.UserList[i].IsChecked = BinaryResources.ReadInt32(4460) != 0;
                 Poster.UserList[i].Check = StringResources.ReadString(12811);
-                CafeItems.Add(Poster.UserList[i]);
-                CafeLines.Add(Poster.UserList[i].Name + StringResources.ReadString(12554) + Poster.UserList[i].Type + StringResources.ReadString(14462) + Poster.UserList[i].Idx + StringResources.ReadString(12557));
+                IdList.Add(Poster.UserList[i]);
+                WIdList.Add(Poster.UserList[i].Name + StringResources.ReadString(12554) + Poster.UserList[i].Type + StringResources.ReadString(14462) + Poster.UserList[i].Idx + StringResources.ReadString(12557));
             }
             for (int i = 0; i < Poster.WorkList.Count; i++)
             {
@@ -91,7 +75,7 @@ namespace App
                 Poster.WorkList[i].State = StringResources.ReadString(12811);
                 Poster.WorkList[i].Img = StringResources.ReadString(12816);
                 Poster.WorkList[i].Fore = StringResources.ReadString(12869);
-                AccountItems.Add(Poster.WorkList[i]);
+                WorkList.Add(Poster.WorkList[i]);
             }
             Poster.BunIndex = BinaryResources.ReadInt32(4508);
             Poster.JoonIndex = BinaryResources.ReadInt32(4512);
@@ -115,7 +99,7 @@ namespace App
                 }
                 // Every post's done flag is reset on load, whatever was saved.
                 Poster.PostingList[i].IsChecked = BinaryResources.ReadInt32(4536) != 0;
-                PostItems.Add(Poster.PostingList[i]);
+                PostList.Add(Poster.PostingList[i]);
             }
             Poster.Save();
         }

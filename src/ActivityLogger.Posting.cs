@@ -18,7 +18,7 @@ namespace App
             {
                 int processed = BinaryResources.ReadInt32(4876);
                 WorkCnt = StringResources.ReadString(7544);
-                SuccessCount = StringResources.ReadString(7544);
+                SucCnt = StringResources.ReadString(7544);
                 FailCount = StringResources.ReadString(7544);
                 ImageSource = StringResources.ReadString(15995);
                 Fore1 = StringResources.ReadString(10886);

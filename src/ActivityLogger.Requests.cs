@@ -103,7 +103,7 @@ namespace App
                     Imgurl = jobject[StringResources.ReadString(16550)][StringResources.ReadString(17245)].ToString();
                     if ((string.IsNullOrEmpty(Imgurl) ? 1 : 0) == BinaryResources.ReadInt32(3960))
                         AppendLogEntry(StringResources.ReadString(17260) + Imgurl);
-                    this.SuccessCount = (int.Parse(this.SuccessCount) + BinaryResources.ReadInt32(3964)).ToString();
+                    this.SucCnt = (int.Parse(this.SucCnt) + BinaryResources.ReadInt32(3964)).ToString();
                     return Imgurl;
                 }
                 AppendLogEntry(StringResources.ReadString(17345) + jobject[StringResources.ReadString(14292)].ToString());

@@ -122,7 +122,7 @@ namespace App
             // The three lists are reset together, then the loop puts back only the kept rows, so
             // the row list, the string rows and the table stay in step.
             IdList.Clear();
-            CafeLines.Clear();
+            WIdList.Clear();
             Poster.UserList.Clear();
 
             foreach (CafePoster.AccountInfo m in keptAccounts)
@@ -130,7 +130,7 @@ namespace App
                 IdList.Add(m);
                 Poster.UserList.Add(m);
 
-                ObservableCollection<string> rows = CafeLines;
+                ObservableCollection<string> rows = WIdList;
                 // Each string row alternates values taken from the row with fixed text, placed at
                 // the indexes read below.
                 string[] arr = new string[BinaryResources.ReadInt32(3004)];
@@ -168,7 +168,7 @@ namespace App
             if ((AppSession.Confirmed ? 1 : 0) == BinaryResources.ReadInt32(3048)) return;
 
             IdList.Clear();
-            CafeLines.Clear();
+            WIdList.Clear();
             Poster.UserList.Clear();
             Poster.Save();
         }
