@@ -321,9 +321,9 @@ namespace App
         /// branch passes the same six values as the first, swapped in pairs: "#2F3451" with
         /// "#eeeeee", "#FFFFFF" with "#000000", and "Hidden" with "Visible".
         /// </summary>
-        private void SwitchMode(int value)
+        private void SwitchMode(int mode)
         {
-              if (value == 1)
+              if (mode == 1)
             {
                 BackColor = "#2F3451";
                 ForeColor = "#FFFFFF";
