@@ -405,7 +405,7 @@ namespace App
                 if (IsOld)
                 {
                     IsNew = BinaryResources.ReadInt32(1380) != 0;
-                    _sellerType = StringResources.ReadString(7521);
+                    _productCondition = StringResources.ReadString(7521);
                 }
             }
             if (type == "개인")
@@ -413,7 +413,7 @@ namespace App
                 if (IsNew)
                 {
                     IsOld = BinaryResources.ReadInt32(1384) != 0;
-                    _sellerType = StringResources.ReadString(7533);
+                    _productCondition = StringResources.ReadString(7533);
                 }
             }
             if (type == "사장")
@@ -421,7 +421,7 @@ namespace App
                 if (IsChange)
                 {
                     IsNoChange = BinaryResources.ReadInt32(1388) != 0;
-                    _ownerCheck = StringResources.ReadString(7541);
+                    _exchangeFlag = StringResources.ReadString(7541);
                 }
             }
             if (type == "미확인")
@@ -429,7 +429,7 @@ namespace App
                 if (IsNoChange)
                 {
                     IsChange = BinaryResources.ReadInt32(1392) != 0;
-                    _ownerCheck = StringResources.ReadString(7544);
+                    _exchangeFlag = StringResources.ReadString(7544);
                 }
             }
         }
@@ -617,19 +617,19 @@ namespace App
                     context.remark = _defaultRemark;
 
                 string extra = string.Empty;
-                // extra is decided from the _addressFlag left by the load or by the previous Save,
-                // because IsDel is copied into _addressFlag only a few lines below. Swapping these
+                // extra is decided from the _taekpoFlag left by the load or by the previous Save,
+                // because IsDel is copied into _taekpoFlag only a few lines below. Swapping these
                 // steps changes when Height is sent.
-                if (_addressFlag == StringResources.ReadString(7541))
+                if (_taekpoFlag == StringResources.ReadString(7541))
                     extra = Height;
                 if (IsPoss)
                     _phoneFlag = StringResources.ReadString(7541);
                 else
                     _phoneFlag = StringResources.ReadString(7544);
                 if (IsDel)
-                    _addressFlag = StringResources.ReadString(7541);
+                    _taekpoFlag = StringResources.ReadString(7541);
                 else
-                    _addressFlag = StringResources.ReadString(7544);
+                    _taekpoFlag = StringResources.ReadString(7544);
 
                 // ImageFiles and imgContent receive the same List instances that UploadImages
                 // clears and refills, not copies, so a later upload changes the lists this
@@ -646,7 +646,7 @@ namespace App
                     categoy1 = Cate1,
                     categoy2 = Cate2,
                     categoy3 = Cate3,
-                    Used = _sellerType,
+                    Used = _productCondition,
                     DF = extra,
                     Contact_hope = _phoneFlag,
                     price = Price,
@@ -656,8 +656,8 @@ namespace App
                     Tag3 = Tags,
                     DetailAddress = SAddr,
                     category_id = Cate1Index,
-                    Taekpo = _addressFlag,
-                    exchg = _ownerCheck,
+                    Taekpo = _taekpoFlag,
+                    exchg = _exchangeFlag,
                     location = Addr.Trim(),
                     latitude = lat.Trim(),
                     longitude = lon.Trim(),
@@ -665,7 +665,7 @@ namespace App
                     Note = _note
                 };
                 // Save already runs on the UI thread, so Invoke runs Submit inline. It finishes
-                // before the cafe page opens and the window closes.
+                // before the poster is saved and the window closes.
                 System.Windows.Application.Current.Dispatcher.Invoke(new Action(context.Submit));
                 MainForm.Crawler.Poster.Save();
                 AppSession.CloseWindowByRole(AppSession.CurrentWindow);
@@ -774,10 +774,10 @@ namespace App
         private string _extra3 = "";
         private string _link = "";
         private string _viewFlag = StringResources.ReadString(7544);
-        private string _sellerType = "";
-        private string _ownerCheck = "";
+        private string _productCondition = "";
+        private string _exchangeFlag = "";
         private string _extra4 = "";
-        private string _addressFlag = StringResources.ReadString(7544);
+        private string _taekpoFlag = StringResources.ReadString(7544);
         private string _phoneFlag = StringResources.ReadString(7544);
         private string _extra5 = "";
         private string _option1 = StringResources.ReadString(9623);
@@ -883,10 +883,10 @@ namespace App
                 owner._extra3 = "";
                 owner._link = "";
                 owner._viewFlag = StringResources.ReadString(7544);
-                owner._sellerType = "";
-                owner._ownerCheck = "";
+                owner._productCondition = "";
+                owner._exchangeFlag = "";
                 owner._extra4 = "";
-                owner._addressFlag = StringResources.ReadString(7544);
+                owner._taekpoFlag = StringResources.ReadString(7544);
                 owner._phoneFlag = StringResources.ReadString(7544);
                 owner._extra5 = "";
                 owner._option1 = StringResources.ReadString(9623);
@@ -911,7 +911,7 @@ namespace App
                 owner.task2 = new JArray();
                 // Invoke is synchronous, so the three empty lists exist on the UI thread before
                 // any ItemApplier adds to Cate1List.
-                System.Windows.Application.Current.Dispatcher.Invoke(new Action(ShowLoaded));
+                System.Windows.Application.Current.Dispatcher.Invoke(new Action(CreateCategoryLists));
 
                 try
                 {
@@ -943,7 +943,7 @@ namespace App
                 owner.IsLoadVisible = BinaryResources.ReadInt32(10376) != 0;
             }
 
-            internal void ShowLoaded()
+            internal void CreateCategoryLists()
             {
                 owner.Cate1List = new ObservableCollection<string>();
                 owner.Cate2List = new ObservableCollection<string>();
@@ -997,7 +997,7 @@ namespace App
                         applier.item = (JObject)token;
                         System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyCategory));
                     }
-                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyWork));
+                    System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyFirstLevel));
                     System.Windows.Application.Current.Dispatcher.Invoke(new Action(ApplyDetails));
                     // A saved index outside the freshly loaded level leaves the lower levels empty.
                     if (data.FirstNumber >= 0 && data.FirstNumber < owner.task.Count)
@@ -1005,10 +1005,10 @@ namespace App
                         owner.task1 = Children(owner.task[data.FirstNumber]);
                         foreach (JToken token in owner.task1)
                         {
-                            PriceApplier applier = new PriceApplier();
+                            SecondLevelApplier applier = new SecondLevelApplier();
                             applier.state = this;
                             applier.item = (JObject)token;
-                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyPrice));
+                            System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplySecondLevel));
                         }
                         System.Windows.Application.Current.Dispatcher.Invoke(new Action(RefreshView));
                         if (data.SecondNumber >= 0 && data.SecondNumber < owner.task1.Count)
@@ -1016,10 +1016,10 @@ namespace App
                             owner.task2 = Children(owner.task1[data.SecondNumber]);
                             foreach (JToken token in owner.task2)
                             {
-                                StatusApplier applier = new StatusApplier();
+                                ThirdLevelApplier applier = new ThirdLevelApplier();
                                 applier.state = this;
                                 applier.item = (JObject)token;
-                                System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyStatus));
+                                System.Windows.Application.Current.Dispatcher.Invoke(new Action(applier.ApplyThirdLevel));
                             }
                         }
                     }
@@ -1043,10 +1043,10 @@ namespace App
                 owner._link = data.attachLink;
                 owner._boardCode = data.menuid;
                 owner._note = data.Note;
-                owner._sellerType = data.Used;
-                owner._ownerCheck = data.exchg;
+                owner._productCondition = data.Used;
+                owner._exchangeFlag = data.exchg;
                 owner._phoneFlag = data.Contact_hope;
-                owner._addressFlag = data.Taekpo;
+                owner._taekpoFlag = data.Taekpo;
                 // The flags light as OnSellerType and Save would have set these codes.
                 owner.IsOld = data.Used == StringResources.ReadString(7521);
                 owner.IsNew = data.Used == StringResources.ReadString(7533);
@@ -1062,7 +1062,7 @@ namespace App
                 owner.IsLoadVisible = false;
             }
 
-            internal void ApplyWork()
+            internal void ApplyFirstLevel()
             {
                 owner.Cate1 = data.categoy1;
                 owner.Cate1Index = data.FirstNumber.ToString();
@@ -1100,7 +1100,7 @@ namespace App
 
         /// <summary>
         /// Each applier adds one item's name field to a different level: this one to Cate1List,
-        /// PriceApplier to Cate2List, StatusApplier to Cate3List.
+        /// SecondLevelApplier to Cate2List, ThirdLevelApplier to Cate3List.
         /// </summary>
         private sealed class CategoryApplier
         {
@@ -1113,23 +1113,23 @@ namespace App
             }
         }
 
-        private sealed class PriceApplier
+        private sealed class SecondLevelApplier
         {
             public JObject item;
             public ItemState state;
 
-            internal void ApplyPrice()
+            internal void ApplySecondLevel()
             {
                 state.owner.Cate2List.Add((string)item[StringResources.ReadString(16559)]);
             }
         }
 
-        private sealed class StatusApplier
+        private sealed class ThirdLevelApplier
         {
             public JObject item;
             public ItemState state;
 
-            internal void ApplyStatus()
+            internal void ApplyThirdLevel()
             {
                 state.owner.Cate3List.Add((string)item[StringResources.ReadString(16559)]);
             }
